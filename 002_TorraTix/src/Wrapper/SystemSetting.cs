@@ -1,0 +1,618 @@
+namespace TorraTix.Wrapper
+{
+    using Common;
+    using System;
+    using System.Collections.Concurrent;
+    using System.Collections.Generic;
+    using System.Text;
+
+    /// <summary>
+    /// Process-wide singleton that holds the connected device index, its cached model name and the
+    /// accessory mount bitmask.
+    /// </summary>
+    class SystemSetting
+    {
+        private static readonly SystemSetting poInstance = new SystemSetting();
+
+        private string MicroScopeType;
+
+        private ulong AccesoryMask;
+
+        private int ConnectedDeviceIndex = 0;
+
+        public enum MicroscopeType
+        {
+            Unknown,
+            Ni_E,
+            Ni_U,
+            Ci_E,
+            Ci_Lplus,
+            Ci_S
+        };
+
+        /// <summary>
+        /// The list index is only a name. The bit value for each accessory comes from MaskName, not
+        /// from its position in this list.
+        /// </summary>
+        public static readonly List<string> AccessoryName = new List<string>() {
+            "ZStage",//0
+            "ZObjective",//1
+            "XYStage",//2
+            "PiezoZ",//3
+            "Nosepiece",//4
+            "Condenser",//5
+            "Turret1",//6
+            "Turret1Shutter",//7
+            "Turret2",//8
+            "Turret2Shutter",//9
+            "ExciterWheel",//10
+            "BarrierWheel",//11
+            "Tirf",//12
+            "LightPath",//13
+            "Analyzer",//14
+            "PFS",//15
+            "EpiShutter",//16
+            "DiaShutter",//17
+            "AuxShutter",//18
+            "DSC1",//19
+            "DSC2",//20
+            "DiaLamp",//21
+            "Intensilight",//22
+            "ApertureStop",//23
+            "FieldStop",//24
+            "OptZoom",//25
+            "NDFilter",//26
+            "Ergo",//27
+            "Joy",//28
+            "Remote",//29
+            "Main",//30
+            "L3",//31
+            "EyePiece",//32
+            };
+        /// <summary>
+        /// From index 11 the bits skip 0x800, so BarrierWheel is 0x1000 and not 1 &lt;&lt; 11. Keep
+        /// these values in step with the literals in OpenMicroScope and UpdateAccesoryMask.
+        /// </summary>
+        public static readonly Dictionary<string, ulong> MaskName = new Dictionary<string, ulong>() {
+            {AccessoryName[0],(ulong)0x0000000000000001},
+            {AccessoryName[1],(ulong)0x0000000000000002},
+            {AccessoryName[2],(ulong)0x0000000000000004},
+            {AccessoryName[3],(ulong)0x0000000000000008},
+            {AccessoryName[4],(ulong)0x0000000000000010},
+            {AccessoryName[5],(ulong)0x0000000000000020},
+            {AccessoryName[6],(ulong)0x0000000000000040},
+            {AccessoryName[7],(ulong)0x0000000000000080},
+            {AccessoryName[8],(ulong)0x0000000000000100},
+            {AccessoryName[9],(ulong)0x0000000000000200},
+            {AccessoryName[10],(ulong)0x0000000000000400},
+            {AccessoryName[11],(ulong)0x0000000000001000},
+            {AccessoryName[12],(ulong)0x0000000000002000},
+            {AccessoryName[13],(ulong)0x0000000000004000},
+            {AccessoryName[14],(ulong)0x0000000000008000},
+            {AccessoryName[15],(ulong)0x0000000000010000},
+            {AccessoryName[16],(ulong)0x0000000000020000},
+            {AccessoryName[17],(ulong)0x0000000000040000},
+            {AccessoryName[18],(ulong)0x0000000000080000},
+            {AccessoryName[19],(ulong)0x0000000000100000},
+            {AccessoryName[20],(ulong)0x0000000000200000},
+            {AccessoryName[21],(ulong)0x0000000000400000},
+            {AccessoryName[22],(ulong)0x0000000000800000},
+            {AccessoryName[23],(ulong)0x0000000001000000},
+            {AccessoryName[24],(ulong)0x0000000002000000},
+            {AccessoryName[25],(ulong)0x0000000004000000},
+            {AccessoryName[26],(ulong)0x0000000008000000},
+            {AccessoryName[27],(ulong)0x0000000010000000},
+            {AccessoryName[28],(ulong)0x0000000020000000},
+            {AccessoryName[29],(ulong)0x0000000040000000},
+            {AccessoryName[30],(ulong)0x0000000080000000},
+            {AccessoryName[31],(ulong)0x0000000100000000},
+            {AccessoryName[32],(ulong)0x0000000200000000},
+        };
+
+        /// <summary>
+        /// GetMicroscopeType matches with Contains in this order and returns the first hit. A
+        /// program name such as "Ni-U / Ni-L" is only matched when the device string contains that
+        /// entire text.
+        /// </summary>
+        private Dictionary<MicroscopeType, string> microscopeTypeDict = new Dictionary<MicroscopeType, string>()
+        {
+            {MicroscopeType.Ni_E, "Ni-E"},
+            {MicroscopeType.Ni_U, "Ni-U / Ni-L"},
+            {MicroscopeType.Ci_E, "Ci-E"},
+            {MicroscopeType.Ci_Lplus, "Ci-L plus"},
+            {MicroscopeType.Ci_S, "Ci-S"}
+        };
+
+        private string ErrMsg = "";
+
+        private SystemSetting() { }
+
+        internal static SystemSetting Instance => poInstance;
+
+        /// <summary>
+        /// True only for Ni-E or Ni-U whose LED firmware version is at least 2.1. Ni-E reads
+        /// through the OP target and Ni-U through the ND target. Characters 1 to 3 of the version
+        /// are parsed, so "V2.10" gives 2.1. A short or unparsable string counts as 0 and returns
+        /// false.
+        /// </summary>
+        public bool IsSupportHighCRILED
+        {
+            get
+            {
+                var microType = SystemSetting.Instance.GetMicroscopeType();
+                if (microType != MicroscopeType.Ni_E && microType != MicroscopeType.Ni_U)
+                {
+                    return false;
+                }
+
+                string verstr = "V1.0";
+                if (microType != MicroscopeType.Ni_U)
+                {
+                    verstr = SystemSetting.Instance.ReadVersion((int)SolreZoControl.TargetSelect.OP, (int)SolreZoControl.OpDeviceSelect.LED);
+                }
+                else
+                {
+                    verstr = SystemSetting.Instance.ReadVersion((int)SolreZoControl.TargetSelect.ND, (int)SolreZoControl.OpDeviceSelect.LED);
+                }
+
+
+                double lightverd = 0;
+                if (verstr != null && verstr.Length >= 4)
+                {
+                    double.TryParse(verstr.Substring(1, 3), out lightverd);
+                }
+
+                return lightverd >= 2.1;
+            }
+        }
+
+        #region Version
+        /// <summary>
+        /// The version text is returned even when the call fails, so it may be empty. Callers must
+        /// handle that.
+        /// </summary>
+        public string ReadVersion(int target, int Device)
+        {
+            StringBuilder sbVer = new StringBuilder(256);
+            int r = SolreZoControl.GetMicVersion(target, Device, 256, sbVer);
+            if (r == 0)
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetVersion Ver:" + sbVer.ToString() + " Result:" + r.ToString());
+            }
+            else
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "GetVersion Result:" + r.ToString());
+            }
+
+            return sbVer.ToString();
+        }
+        #endregion
+
+        #region DeviceList
+        public string ProgramName
+        {
+            get
+            {
+                StringBuilder sbName = new StringBuilder(256);
+                // Device-list lookup uses 1-based indexes, the same as GetDeviceList.
+                int r = SolreZoControl.GetMIC_DeviceList((uint)this.DeviceIndex, 256, sbName);
+                if (r == 0)
+                {
+                    LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetMIC_DeviceList Str:" + sbName.ToString() + " Result:" + r.ToString());
+                }
+                else
+                {
+                    LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "GetMIC_DeviceList Str:" + sbName.ToString() + " Result:" + r.ToString());
+                }
+
+                return sbName.ToString();
+            }
+        }
+
+        public void ClearMicroscopeType()
+        {
+            this.MicroScopeType = null;
+        }
+
+        /// <summary>
+        /// The program name is fetched once and cached. Call ClearMicroscopeType after a reconnect
+        /// so the next call refreshes it. Unknown is returned when no entry matches.
+        /// </summary>
+        public MicroscopeType GetMicroscopeType()
+        {
+            if (this.MicroScopeType == null)
+            {
+                this.MicroScopeType = this.ProgramName;
+            }
+
+            foreach (var microscopeType in microscopeTypeDict)
+            {
+                string typeName = microscopeType.Value;
+                if (this.MicroScopeType.Contains(typeName))
+                {
+                    return microscopeType.Key;
+                }
+            }
+
+            return MicroscopeType.Unknown;
+        }
+
+        /// <summary>
+        /// Calls InitializeFlashData. Failure is only logged.
+        /// </summary>
+        public void IsPreset()
+        {
+            int r = SolreZoControl.InitializeFlashData();
+            if (r == 0)
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "InitializeFlashData Result:" + r.ToString());
+            }
+            else
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "InitializeFlashData Result:" + r.ToString());
+            }
+        }
+
+        public string[] GetDeviceList()
+        {
+            uint DeviceCount = 0;
+            int r = SolreZoControl.GetMiC_DeviceCount(out DeviceCount);
+            if (r == 0)
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetMiC_DeviceCount DeviceCount:" + DeviceCount.ToString() + " Result:" + r.ToString());
+            }
+            else
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "GetMiC_DeviceCount Result:" + r.ToString());
+            }
+
+            // If the count call fails, DeviceCount stays 0 and an empty array is returned.
+            string[] strDeviceNames = new string[DeviceCount];
+            StringBuilder sbDeviceName = new StringBuilder(256);
+            // Device indexes are 1-based. Array slot i-1 holds device i.
+            for (uint i = 1; i <= DeviceCount; i++)
+            {
+                sbDeviceName.Length = 0;
+                r = SolreZoControl.GetMIC_DeviceList(i, 256, sbDeviceName);
+                if (r == 0)
+                {
+                    LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetMIC_DeviceList StrName:" + sbDeviceName.ToString() + " Result:" + r.ToString());
+                }
+                else
+                {
+                    LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "GetMIC_DeviceList Result:" + r.ToString());
+                }
+
+                strDeviceNames[i - 1] = sbDeviceName.ToString();
+            }
+
+            return strDeviceNames;
+        }
+
+        public bool OpenMicroScope(int DeviceIndex)
+        {
+            bool result = false;
+            ulong mask = 0;
+            StringBuilder sbErrMsg = new StringBuilder(256);
+            // A result of 1 means success here, unlike the other calls, where 0 means success.
+            int r = SolreZoControl.OpenMicroscope(DeviceIndex, ref mask, 256, sbErrMsg);
+            if (r == 1)
+            {
+                result = true;
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "OpenMicroscope DeviceIndex:" + DeviceIndex.ToString() + " mount:" + mask.ToString());
+            }
+            else
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "OpenMicroscope Result:" + r.ToString() + " Errror:" + sbErrMsg.ToString());
+            }
+
+            // Drop the cached model name so it is re-read for the newly opened device.
+            this.ClearMicroscopeType();
+
+            // The index and mask are stored even when the open fails. In that case the mask is 0.
+            ConnectedDeviceIndex = DeviceIndex;
+            ConnnectedAccesoryMask = mask;
+
+            // 0x2 is the ZObjective bit. Direction 1 is set when it is mounted. Direction 0 is set
+            // only when other accessories are present, and nothing is set when the mask is empty.
+            if ((ConnnectedAccesoryMask & (ulong)2) == (ulong)2)
+            {
+                if (SolreZoControl.SetObjectiveZDirection(1) == 0)
+                {
+                    LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "SetObjectiveZDirection IsLink:1");
+                }
+                else
+                {
+                    LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "SetObjectiveZDirection Result:" + r.ToString());
+                }
+            }
+            else if (ConnnectedAccesoryMask != 0)
+            {
+                if (SolreZoControl.SetObjectiveZDirection(0) == 0)
+                {
+                    LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "SetObjectiveZDirection IsLink:1");
+                }
+                else
+                {
+                    LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "SetObjectiveZDirection Result:" + r.ToString());
+                }
+            }
+
+            OpenLastErrMsg = sbErrMsg.ToString();
+
+            for (int i = 0; i < AccessoryName.Count; i++)
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, AccessoryName[i] + " mount:" + this.GetMountStatus(AccessoryName[i]));
+            }
+
+            return result;
+        }
+
+        public string OpenLastErrMsg
+        {
+            get { return ErrMsg; }
+            set { ErrMsg = value; }
+        }
+
+        public void SetSim()
+        {
+            int r = SolreZoControl.SetMICMode(1);
+
+            if (r == 0)
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "SetMICMode");
+            }
+            else
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "SetMICMode Result:" + r.ToString());
+            }
+        }
+
+        public uint GetDeviceCount()
+        {
+            uint DeviceCount = 0;
+            int r = SolreZoControl.GetMiC_DeviceCount(out DeviceCount);
+            if (r != 0)
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "GetMiC_DeviceCount:" + DeviceCount.ToString());
+            }
+            else
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetMiC_DeviceCount:" + DeviceCount.ToString());
+            }
+
+            return DeviceCount;
+        }
+        #endregion
+
+        #region Mask
+        public ulong ConnnectedAccesoryMask
+        {
+            get { return AccesoryMask; }
+            set { AccesoryMask = value; }
+        }
+
+        public int DeviceIndex
+        {
+            get { return ConnectedDeviceIndex; }
+            set { ConnectedDeviceIndex = value; }
+        }
+
+        /// <summary>
+        /// Throws KeyNotFoundException for a name that is not in MaskName.
+        /// </summary>
+        public bool GetMountStatus(string maskname)
+        {
+            ulong mask = MaskName[maskname];
+
+            if ((ulong)(AccesoryMask & mask) == 0)
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Re-queries one accessory and sets or clears its bit in the mask. BitMask must be exactly
+        /// one of the literals below. Any other value leaves r at -1, so only an error is logged.
+        /// </summary>
+        public void UpdateAccesoryMask(ulong BitMask)
+        {
+            int IsLink = -1;
+            int r = -1;
+
+            if (BitMask == 0x1)
+            {
+                r = SolreZoControl.GetZStageAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x2)
+            {
+                r = SolreZoControl.GetZObjectiveStageAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x4)
+            {
+                r = SolreZoControl.GetXYStageAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x10)
+            {
+                r = SolreZoControl.GetNosepieceAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x20)
+            {
+                r = SolreZoControl.GetCondenserAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x40)
+            {
+                r = SolreZoControl.GetFilterTurret1AccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x80)
+            {
+                r = SolreZoControl.GetFilterTurret1ShutterAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x100)
+            {
+                r = SolreZoControl.GetFilterTurret2AccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x200)
+            {
+                r = SolreZoControl.GetFilterTurret2ShutterAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x400)
+            {
+                r = SolreZoControl.GetEXFilterAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x1000)
+            {
+                r = SolreZoControl.GetBAFilterAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x4000)
+            {
+                r = SolreZoControl.GetLightPathAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x00020000)
+            {
+                r = SolreZoControl.GetEPIShutterAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x00040000)
+            {
+                r = SolreZoControl.GetDIAShutterAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x00080000)
+            {
+                r = SolreZoControl.GetAUXShutterAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x00100000)
+            {
+                r = SolreZoControl.GetDSC1AccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x00200000)
+            {
+                r = SolreZoControl.GetDSC2AccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x00400000)
+            {
+                r = SolreZoControl.GetDIALampAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x00800000)
+            {
+                r = SolreZoControl.GetIntensilightAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x01000000)
+            {
+                r = SolreZoControl.GetApertureStopAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x02000000)
+            {
+                r = SolreZoControl.GetDIAFieldStopAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x04000000)
+            {
+                r = SolreZoControl.GetOpticalZoomAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x08000000)
+            {
+                r = SolreZoControl.GetNDFilterAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x10000000)
+            {
+                r = SolreZoControl.GetErgoAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x20000000)
+            {
+                r = SolreZoControl.GetJoyAccesoryStatus(out IsLink);
+            }
+            if (BitMask == 0x40000000)
+            {
+                r = SolreZoControl.GetRemoteAccesoryStatus(out IsLink);
+            }
+
+            if (r != 0)
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "Mask:" + BitMask.ToString() + "Result:" + r.ToString());
+            }
+            else
+            {
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "Mask:" + BitMask.ToString() + " Result:" + r.ToString() + " mount:" + IsLink.ToString());
+
+                // The bit is added or subtracted only when its current state disagrees with
+                // IsLink, so it never double-counts. For example, a mask of 0x12 with 0x10
+                // unlinked becomes 0x02.
+                if (((ulong)(AccesoryMask & BitMask) != 0) && IsLink == 0)
+                {
+                    AccesoryMask -= BitMask;
+                }
+                else if (((ulong)(AccesoryMask & BitMask) == 0) && IsLink == 1)
+                {
+                    AccesoryMask += BitMask;
+                }
+
+            }
+        }
+        #endregion
+
+        #region DB
+        /// <summary>
+        /// Ci-E and Ci-L plus load only the objective catalogue. All other models also load the
+        /// filter, mirror and condenser catalogues.
+        /// </summary>
+        public void ReadDB()
+        {
+            DateTime startTime = DateTime.Now;
+
+            DBObjective.Instance.GetDBData();
+
+            if (SystemSetting.Instance.GetMicroscopeType() != MicroscopeType.Ci_E &&
+                SystemSetting.Instance.GetMicroscopeType() != MicroscopeType.Ci_Lplus)
+            {
+                DBExciterFilter.Instance.GetDBData();
+                DBDichroicMirror.Instance.GetDBData();
+                DBBarrierFilter.Instance.GetDBData();
+                DBFilter.Instance.GetDBData();
+                DBCondenser.Instance.GetDBData();
+            }
+
+            TimeSpan calTime = DateTime.Now - startTime;
+            System.Console.WriteLine(string.Format("###ReadDB time: {0}ms###", calTime.TotalMilliseconds));
+        }
+
+        /// <summary>
+        /// Custom catalogues are loaded only for accessories that are mounted. Exciter and barrier
+        /// catalogues are also needed when either fluorescence turret is present.
+        /// </summary>
+        public void ReadCustom()
+        {
+            DateTime startTime = DateTime.Now;
+
+            DBObjective.Instance.GetCustomDBData();
+            if (SystemSetting.Instance.GetMicroscopeType() != MicroscopeType.Ci_E &&
+                SystemSetting.Instance.GetMicroscopeType() != MicroscopeType.Ci_Lplus)
+            {
+                if (Condenser.Instance.IsMounted)
+                {
+                    DBCondenser.Instance.GetCustomDBData();
+                }
+
+                if (ExciterFilterWheel.Instance.IsMounted || TurretFilter.Instance.FL1IsMounted || TurretFilter.Instance.FL2IsMounted)
+                {
+                    DBExciterFilter.Instance.GetCustomDBdata();
+                }
+
+                if (BarrierFilterWheel.Instance.IsMounted || TurretFilter.Instance.FL1IsMounted || TurretFilter.Instance.FL2IsMounted)
+                {
+                    DBBarrierFilter.Instance.GetCustomDBData();
+                }
+
+                if (TurretFilter.Instance.FL1IsMounted || TurretFilter.Instance.FL2IsMounted)
+                {
+                    DBFilter.Instance.GetCustomDBdata();
+                    DBDichroicMirror.Instance.GetCustomDBdata();
+                }
+            }
+
+            TimeSpan calTime = DateTime.Now - startTime;
+            System.Console.WriteLine(string.Format("###ReadCustom time: {0}ms###", calTime.TotalMilliseconds));
+        }
+        #endregion
+    }
+}

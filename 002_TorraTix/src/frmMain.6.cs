@@ -1,0 +1,427 @@
+using MisaRo.Modules;
+using MisaRo.Modules.Reflector;
+using TorraTix.Common;
+using TorraTix.UCs;
+using TorraTix.Wrapper;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Threading;
+using System.Timers;
+using System.Windows.Forms;
+
+namespace TorraTix
+{
+	public partial class frmMain : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// Builds every segment in form coordinates, with pnlMicroscope.Left/Top already added, so
+		/// DrawLightLine is called with a zero offset. The returned value is always 0.
+		/// </summary>
+		private int DrawSampleToPortLightPath(Graphics g, int[] inWaveLength)
+		{
+			List<TorraTix.Wrapper.LightPathLine> lightPathLines = new List<TorraTix.Wrapper.LightPathLine>();
+			int num = inWaveLength[0];
+			int num2 = inWaveLength[1];
+			int num3 = 0;
+			// Moves the vertical sample-to-port axis 4 px left of panel x 141, so it runs at panel
+			// x 137.
+			int num4 = -4;
+			// Vertical shift of the port end points for the main setting: 0, 33 for OneStep or 66
+			// for TwoStepMode. For example, in TwoStepMode the Bino turn sits at panel y 64 + 66 =
+			// 130.
+			int num5 = 0;
+			if (TorraTix.Wrapper.LightPath.Instance.MicMainSetting == TorraTix.Wrapper.LightPath.enMicMainSetting.OneStep)
+			{
+				num5 = 33;
+			}
+			else if (TorraTix.Wrapper.LightPath.Instance.MicMainSetting == TorraTix.Wrapper.LightPath.enMicMainSetting.TwoStepMode)
+			{
+				num5 = 66;
+			}
+			int num6 = 0;
+			if ((TorraTix.Wrapper.LightPath.Instance.MicFL1Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight) == TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight || (TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight) == TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight)
+			{
+				int x = this.skinIntensilightLamp.Location.X;
+				num6 = this.skinIntensilightLamp.Location.Y + this.skinIntensilightLamp.Height / 2;
+				int height = this.skinIntensilightLamp.Height;
+			}
+			else if ((TorraTix.Wrapper.LightPath.Instance.MicFL1Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp) == TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp || (TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp) == TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp)
+			{
+				int x2 = this.pnlEPILampLight.Location.X;
+				num6 = this.pnlEPILampLight.Location.Y + this.pnlEPILampLight.Height / 2;
+				int height2 = this.pnlEPILampLight.Height;
+			}
+			TorraTix.Wrapper.LightPathLine lightPathLine = new TorraTix.Wrapper.LightPathLine();
+			if (this.rbtSystemColor.Checked)
+			{
+				lightPathLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.Sample_to_Up);
+			}
+			else
+			{
+				lightPathLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Sample_to_Up);
+			}
+			// The vertical path always starts at panel y 214, whichever lamp was found above.
+			num6 = 214 + this.pnlMicroscope.Top;
+			// FL2 is tested before FL1, so when both units have a light source the FL2 layout is
+			// the one drawn.
+			if ((TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight) == TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight || (TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp) == TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp)
+			{
+				lightPathLine.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				// Integer division comes before the multiply. For example, a height of 41 gives 41
+				// / 4 * 3 = 30, not 30.75.
+				num6 = this.pctColorFL1.Top + this.pctColorFL1.Height / 4 * 3;
+				lightPathLine.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				lightPathLines.Add(lightPathLine);
+				// Right-hand branch to the camera port at the FL1 dichroic level, drawn only when
+				// the Camera flag is set.
+				if ((TorraTix.Wrapper.LightPath.Instance.MicFL1Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Camera) != 0)
+				{
+					TorraTix.Wrapper.LightPathLine lightPathLine2 = new TorraTix.Wrapper.LightPathLine();
+					if (this.rbtSystemColor.Checked)
+					{
+						lightPathLine2.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Right);
+					}
+					else
+					{
+						lightPathLine2.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Right);
+					}
+					lightPathLine2.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+					lightPathLine2.posList.Add(new Point(this.pctColorFL1.Right, num6));
+					lightPathLines.Add(lightPathLine2);
+					TorraTix.Wrapper.LightPathLine lightPathLine3 = new TorraTix.Wrapper.LightPathLine();
+					if (this.rbtSystemColor.Checked)
+					{
+						lightPathLine3.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.Exciter_to_Right);
+					}
+					else
+					{
+						lightPathLine3.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Exciter_to_Right);
+					}
+					lightPathLine3.posList.Add(new Point(this.pctColorFL1.Right, num6));
+					bool flag = false;
+					int left = this.skinCtrlFL1Shutter.Left;
+					if (TorraTix.Wrapper.TurretFilter.Instance.FL1IsMounted)
+					{
+						// Reaches this line only when mounted, so this is true when the shutter is
+						// open or not in auto mode.
+						flag = ((TorraTix.Wrapper.TurretFilter.Instance.FL1IsMounted && TorraTix.Wrapper.TurretFilter.Instance.FL1IsOpen) || !(TorraTix.Wrapper.TurretFilter.Instance.FL1IsMounted && TorraTix.Wrapper.TurretFilter.Instance.FL1IsAuto));
+					}
+					else
+					{
+						flag = true;
+					}
+					// A closed auto shutter cuts the line at the shutter's left edge. Otherwise
+					// the line runs on to x 600.
+					if (!flag)
+					{
+						lightPathLine3.posList.Add(new Point(left, num6));
+					}
+					else
+					{
+						lightPathLine3.posList.Add(new Point(600, num6));
+					}
+					lightPathLines.Add(lightPathLine3);
+				}
+				TorraTix.Wrapper.LightPathLine lightPathLine4 = new TorraTix.Wrapper.LightPathLine();
+				if (this.rbtSystemColor.Checked)
+				{
+					lightPathLine4.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
+				}
+				else
+				{
+					lightPathLine4.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
+				}
+				lightPathLine4.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				num6 = this.pctColorFL1.Top;
+				lightPathLine4.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				lightPathLines.Add(lightPathLine4);
+				TorraTix.Wrapper.LightPathLine lightPathLine5 = new TorraTix.Wrapper.LightPathLine();
+				if (this.rbtSystemColor.Checked)
+				{
+					lightPathLine5.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+				}
+				else
+				{
+					lightPathLine5.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+				}
+				lightPathLine5.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				// Each segment starts where the previous one ended, so num6 has to be updated
+				// between the two points of a segment.
+				num6 = this.pctColorFL2.Top + this.pctColorFL2.Height / 4 * 3;
+				lightPathLine5.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				lightPathLines.Add(lightPathLine5);
+				TorraTix.Wrapper.LightPathLine lightPathLine6 = new TorraTix.Wrapper.LightPathLine();
+				if (this.rbtSystemColor.Checked)
+				{
+					lightPathLine6.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
+				}
+				else
+				{
+					lightPathLine6.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
+				}
+				lightPathLine6.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				num6 = this.pctColorFL2.Top;
+				lightPathLine6.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				lightPathLines.Add(lightPathLine6);
+				TorraTix.Wrapper.LightPathLine lightPathLine7 = new TorraTix.Wrapper.LightPathLine();
+				if (this.rbtSystemColor.Checked)
+				{
+					lightPathLine7.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
+				}
+				else
+				{
+					lightPathLine7.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
+				}
+				// Single point that only starts the line. The port points added after the if/else
+				// continue from here.
+				lightPathLine7.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, this.pctColorFL2.Top));
+				lightPathLines.Add(lightPathLine7);
+			}
+			else if ((TorraTix.Wrapper.LightPath.Instance.MicFL1Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight) == TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight || (TorraTix.Wrapper.LightPath.Instance.MicFL1Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp) == TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp)
+			{
+				lightPathLine.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				// For example, a height of 40 gives 40 / 3 * 2 + 3 = 29 px below the unit top.
+				num6 = this.pctColorFL1.Top + this.pctColorFL1.Height / 3 * 2 + 3;
+				lightPathLine.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				lightPathLines.Add(lightPathLine);
+				TorraTix.Wrapper.LightPathLine lightPathLine8 = new TorraTix.Wrapper.LightPathLine();
+				if (this.rbtSystemColor.Checked)
+				{
+					lightPathLine8.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
+				}
+				else
+				{
+					lightPathLine8.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
+				}
+				lightPathLine8.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				num6 = this.pctColorFL1.Top;
+				lightPathLine8.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				lightPathLines.Add(lightPathLine8);
+				// With no FL2 unit, the last line starts at the FL1 top and the port segment
+				// continues from there.
+				if (TorraTix.Wrapper.LightPath.Instance.MicFL2Setting == TorraTix.Wrapper.LightPath.enMicFLSetting.None)
+				{
+					TorraTix.Wrapper.LightPathLine lightPathLine9 = new TorraTix.Wrapper.LightPathLine();
+					if (this.rbtSystemColor.Checked)
+					{
+						lightPathLine9.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+					}
+					else
+					{
+						lightPathLine9.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+					}
+					lightPathLine9.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, this.pctColorFL1.Top));
+					lightPathLines.Add(lightPathLine9);
+				}
+				else if ((TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Barrier) != 0)
+				{
+					TorraTix.Wrapper.LightPathLine lightPathLine10 = new TorraTix.Wrapper.LightPathLine();
+					if (this.rbtSystemColor.Checked)
+					{
+						lightPathLine10.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+					}
+					else
+					{
+						lightPathLine10.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+					}
+					lightPathLine10.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+					lightPathLine10.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, this.pctColorFL2.Top));
+					lightPathLines.Add(lightPathLine10);
+					TorraTix.Wrapper.LightPathLine lightPathLine11 = new TorraTix.Wrapper.LightPathLine();
+					if (this.rbtSystemColor.Checked)
+					{
+						lightPathLine11.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.Barrier_to_Up);
+					}
+					else
+					{
+						lightPathLine11.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Barrier_to_Up);
+					}
+					lightPathLine11.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, this.pctColorFL2.Top));
+					lightPathLines.Add(lightPathLine11);
+				}
+				else
+				{
+					TorraTix.Wrapper.LightPathLine lightPathLine12 = new TorraTix.Wrapper.LightPathLine();
+					if (this.rbtSystemColor.Checked)
+					{
+						lightPathLine12.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+					}
+					else
+					{
+						lightPathLine12.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+					}
+					lightPathLine12.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, this.pctColorFL1.Top));
+					// Same 2/3 + 3 offset as FL1, which places the FL2 dichroic level in the FL2
+					// unit.
+					num6 = this.pctColorFL2.Top + this.pctColorFL2.Height / 3 * 2 + 3;
+					lightPathLine12.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+					lightPathLines.Add(lightPathLine12);
+					if ((TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Camera) != 0)
+					{
+						TorraTix.Wrapper.LightPathLine lightPathLine13 = new TorraTix.Wrapper.LightPathLine();
+						if (this.rbtSystemColor.Checked)
+						{
+							lightPathLine13.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Dichroic_to_Right);
+						}
+						else
+						{
+							lightPathLine13.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Right);
+						}
+						lightPathLine13.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+						lightPathLine13.posList.Add(new Point(this.pctColorFL2.Right, num6));
+						lightPathLines.Add(lightPathLine13);
+						TorraTix.Wrapper.LightPathLine lightPathLine14 = new TorraTix.Wrapper.LightPathLine();
+						if (this.rbtSystemColor.Checked)
+						{
+							lightPathLine14.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.Exciter_to_Right);
+						}
+						else
+						{
+							lightPathLine14.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Exciter_to_Right);
+						}
+						lightPathLine14.posList.Add(new Point(this.pctColorFL2.Right, num6));
+						bool flag2 = false;
+						int left2 = this.skinCtrlFL2Shutter.Left;
+						if (TorraTix.Wrapper.TurretFilter.Instance.FL2IsMounted)
+						{
+							// Same rule as FL1: only a mounted, auto and closed shutter stops the
+							// line at the shutter.
+							flag2 = ((TorraTix.Wrapper.TurretFilter.Instance.FL2IsMounted && TorraTix.Wrapper.TurretFilter.Instance.FL2IsOpen) || !(TorraTix.Wrapper.TurretFilter.Instance.FL2IsMounted && TorraTix.Wrapper.TurretFilter.Instance.FL2IsAuto));
+						}
+						else
+						{
+							flag2 = true;
+						}
+						if (!flag2)
+						{
+							lightPathLine14.posList.Add(new Point(left2, num6));
+						}
+						else
+						{
+							lightPathLine14.posList.Add(new Point(600, num6));
+						}
+						lightPathLines.Add(lightPathLine14);
+					}
+					TorraTix.Wrapper.LightPathLine lightPathLine15 = new TorraTix.Wrapper.LightPathLine();
+					if (this.rbtSystemColor.Checked)
+					{
+						lightPathLine15.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
+					}
+					else
+					{
+						lightPathLine15.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
+					}
+					lightPathLine15.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+					num6 = this.pctColorFL2.Top;
+					lightPathLine15.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+					lightPathLines.Add(lightPathLine15);
+					TorraTix.Wrapper.LightPathLine lightPathLine16 = new TorraTix.Wrapper.LightPathLine();
+					if (this.rbtSystemColor.Checked)
+					{
+						lightPathLine16.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
+					}
+					else
+					{
+						lightPathLine16.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
+					}
+					lightPathLine16.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, this.pctColorFL2.Top));
+					lightPathLines.Add(lightPathLine16);
+				}
+			}
+			else
+			{
+				// With no fluorescence source, one straight segment runs from panel y 214 up to
+				// the port turn at 64 + num5.
+				lightPathLine.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 214 + this.pnlMicroscope.Top));
+				lightPathLine.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 64 + num5 + this.pnlMicroscope.Top));
+				lightPathLines.Add(lightPathLine);
+			}
+			// Every branch above adds at least one line, so the index is never -1. The port points
+			// are appended to the last line added, so that line's end point has to be on the
+			// vertical axis.
+			int lightPathLineIndex = lightPathLines.Count - 1;
+			switch (TorraTix.Wrapper.LightPath.Instance.LightPathType)
+			{
+			case TorraTix.Common.Const.LightPath.Bino:
+				// The first point repeats the turn at 64 + num5, so the line still reaches it when
+				// the last line ended higher or lower, for example at the FL2 top.
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 64 + num5 + this.pnlMicroscope.Top));
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(54 + this.pnlMicroscope.Left, 64 + num5 + this.pnlMicroscope.Top));
+				// Diagonal to the eyepiece, 20 px up and 39 px left of the horizontal run at panel
+				// x 54.
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(15 + this.pnlMicroscope.Left, 44 + num5 + this.pnlMicroscope.Top));
+				break;
+			case TorraTix.Common.Const.LightPath.Front:
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 64 + num5 + this.pnlMicroscope.Top));
+				// Straight up to panel y 4 + num5.
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 4 + num5 + this.pnlMicroscope.Top));
+				break;
+			case TorraTix.Common.Const.LightPath.Rear:
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 64 + num5 + this.pnlMicroscope.Top));
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 46 + num5 + this.pnlMicroscope.Top));
+				// Jogs right at y 46 + num5 to panel x 223, then up to y 4 + num5.
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(223 + this.pnlMicroscope.Left, 46 + num5 + this.pnlMicroscope.Top));
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(223 + this.pnlMicroscope.Left, 4 + num5 + this.pnlMicroscope.Top));
+				break;
+			}
+			// Lines are drawn in the order added, so later segments are painted over earlier ones
+			// where they overlap.
+			foreach (TorraTix.Wrapper.LightPathLine item in lightPathLines)
+			{
+				this.DrawLightLine(g, item.Color, item.posList, 0, 0);
+			}
+			return num3;
+		}
+
+		/// <summary>
+		/// Draws the transmitted-lamp segment in pnlMicroscope coordinates and passes the panel
+		/// offset to DrawLightLine. Returns 1 when the light reaches the sample and 0 otherwise.
+		/// When the lamp is unchecked it returns 0 before transWaveLength is written, and the
+		/// caller's values stay as they were.
+		/// </summary>
+		private int DrawLampToSampleLightPath(Graphics g, ref int[] transWaveLength)
+		{
+			if (!this.skinDIALamp.Checked)
+			{
+				return 0;
+			}
+			// Horizontal centre of the lamp light panel, made relative to pnlMicroscope.
+			int x = this.pnlDIALampLight.Right - this.pnlDIALampLight.Width / 2 - this.pnlMicroscope.Left;
+			int y = this.pnlDIALampLight.Top + this.pnlDIALampLight.Height / 2 - this.pnlMicroscope.Top;
+			int num = 0;
+			TorraTix.Wrapper.LightPathLine lightPathLine = new TorraTix.Wrapper.LightPathLine();
+			int[] array = new int[2];
+			if (this.rbtSystemColor.Checked)
+			{
+				lightPathLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.DIALamp_to_Sample);
+			}
+			else
+			{
+				lightPathLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.DIALamp_to_Sample);
+			}
+			lightPathLine.posList.Add(new Point(x, y));
+			bool isMounted = TorraTix.Wrapper.DIAShutter.Instance.IsMounted;
+			// An unmounted shutter counts as open, so the line reaches the sample.
+			if (!isMounted || (isMounted && TorraTix.Wrapper.DIAShutter.Instance.IsOpen))
+			{
+				// Runs across to panel x 141, then down to the sample at panel y 226.
+				lightPathLine.posList.Add(new Point(141, y));
+				lightPathLine.posList.Add(new Point(141, 226));
+				num = 1;
+			}
+			else
+			{
+				// A closed shutter ends the line at the shutter's left edge, converted to panel
+				// coordinates.
+				int x2 = this.skinCtrlDIAShutter.Left - this.pnlMicroscope.Left;
+				lightPathLine.posList.Add(new Point(x2, y));
+			}
+			this.DrawLightLine(g, lightPathLine.Color, lightPathLine.posList, this.pnlMicroscope.Left, this.pnlMicroscope.Top);
+			// Written whenever the lamp is checked, whether or not the shutter is open.
+			transWaveLength[0] = 330;
+			transWaveLength[1] = 855;
+			return num;
+		}
+	}
+}
