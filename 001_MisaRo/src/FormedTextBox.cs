@@ -25,7 +25,15 @@ namespace MisaRo
             None = 0,
             TextSellect = 1,
             SelStart = 2,
-            SelEnd = 3
+            SelEnd = 3,
+            // 画面で使われている別名
+            NONE = None,
+            NoAction = None,
+            IS_NOEDIT = None,
+            SelectAll = TextSellect,
+            Center = TextSellect,
+            MathType = TextSellect,
+            Tab = TextSellect
         }
 
         /// <summary>
@@ -34,7 +42,10 @@ namespace MisaRo
         public enum PadAlignConstants
         {
             Left = 0,
-            Right = 1
+            Right = 1,
+            // 画面で使われている別名
+            AlignLeft = Left,
+            RIGHT = Right
         }
 
         private System.ComponentModel.Container components;
@@ -187,8 +198,9 @@ namespace MisaRo
             }
             else if (m.Msg == WM_SETFOCUS)
             {
-                // フォーカス取得前のInputMethodを戻す
-                InputLanguage.CurrentInputLanguage = poInputLLast;
+                // フォーカス取得前のInputMethodを戻す(初回のフォーカス取得時はまだ記憶していない)
+                if (poInputLLast != null)
+                    InputLanguage.CurrentInputLanguage = poInputLLast;
                 // Disable is the initial value, so before the first focus loss the control's own
                 // ImeMode is left as set by the designer.
                 if (poImeModeLast != System.Windows.Forms.ImeMode.Disable)

@@ -447,9 +447,9 @@ namespace MisaRo
             if (e.Button == MouseButtons.Left && this.TrackBarMode == Mode.Normal)
             {
                 Point loNewSliderLocation = this.pnlBar.Location;
-                loNewSliderLocation.X = this.pctSliderNow.Location.X;
-                loNewSliderLocation.Y += (e.Y - (this.pctSliderNow.Height / 2));
-                this.pctSliderNow.Location = loNewSliderLocation;
+                loNewSliderLocation.Y = this.pctSliderNow.Location.Y;
+                loNewSliderLocation.X += (e.X - (this.pctSliderNow.Width / 2));
+                this.SetSliderPosition(this.pctSliderNow, loNewSliderLocation);
             }
         }
 

@@ -12,7 +12,7 @@ namespace MisaRo
         /// <summary>
         /// ステージコントロールのモードを表す列挙体
         /// </summary>
-        public enum Mode { Normal, RangeSetting }
+        public enum Mode { Normal, RangeSetting, MOVE = Normal, RANGE = RangeSetting }
         #endregion // 列挙
 
         #region 内部変数

@@ -37,6 +37,9 @@ namespace MisaRo
         {
             Left = 0,
             Right = 1,
+            // 画面で使われている別名
+            TickTopLeft = Left,
+            Horizontal = Right,
         }
 
         /// <summary>
@@ -48,6 +51,12 @@ namespace MisaRo
             Normal = 0,
             /// <summary>範囲設定モード</summary>
             RangeSetting = 1,
+            // 画面で使われている別名
+            NormalMode = Normal,
+            NSet = Normal,
+            LimitMode = RangeSetting,
+            Rangeing = RangeSetting,
+            DoubleRangeSelect = RangeSetting,
         }
 
         private delegate void DelegateChangeControlStatus();

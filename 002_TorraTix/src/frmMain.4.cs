@@ -512,19 +512,19 @@ namespace TorraTix
 				}
 				else if (e.PropertyName == frmMain.PropertyNames.ERGO_HELP)
 				{
-					if (!this.poFrmErgoSwitch.Visible)
+					if (!poFrmErgoSwitch.Visible)
 					{
 						// The toggle mode is fetched only when the other switch form is not
 						// showing as well.
-						if (!this.poFrmNiSwitch.Visible)
+						if (!poFrmNiSwitch.Visible)
 						{
 							ToggleMgr.Instance.NiControl_GetToggleMode();
 						}
-						EventProcess.Instance.ShowSubForm(this.poFrmErgoSwitch);
+						EventProcess.Instance.ShowSubForm(poFrmErgoSwitch);
 					}
 					else
 					{
-						this.poFrmErgoSwitch.BringToFront();
+						poFrmErgoSwitch.BringToFront();
 					}
 				}
 				else if (e.PropertyName == frmMain.PropertyNames.EPI_SHUTTER_ALL)

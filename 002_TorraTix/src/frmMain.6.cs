@@ -1,7 +1,4 @@
-using MisaRo.Modules;
-using MisaRo.Modules.Reflector;
 using TorraTix.Common;
-using TorraTix.UCs;
 using TorraTix.Wrapper;
 using System.Collections.Generic;
 using System.Drawing;
@@ -28,14 +25,13 @@ namespace TorraTix
 			// x 137.
 			int num4 = -4;
 			// Vertical shift of the port end points for the main setting: 0, 33 for OneStep or 66
-			// for TwoStepMode. For example, in TwoStepMode the Bino turn sits at panel y 64 + 66 =
-			// 130.
+			// for None. For example, with None the Bino turn sits at panel y 64 + 66 = 130.
 			int num5 = 0;
 			if (TorraTix.Wrapper.LightPath.Instance.MicMainSetting == TorraTix.Wrapper.LightPath.enMicMainSetting.OneStep)
 			{
 				num5 = 33;
 			}
-			else if (TorraTix.Wrapper.LightPath.Instance.MicMainSetting == TorraTix.Wrapper.LightPath.enMicMainSetting.TwoStepMode)
+			else if (TorraTix.Wrapper.LightPath.Instance.MicMainSetting == TorraTix.Wrapper.LightPath.enMicMainSetting.None)
 			{
 				num5 = 66;
 			}

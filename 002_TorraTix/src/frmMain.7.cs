@@ -394,8 +394,8 @@ namespace TorraTix
             
 
             // The EPI shutter control is hidden only when an EPI shutter is mounted and the main
-            // path is DIA or Simultaneous.
-            if (EPIShutter.Instance.IsMounted && ((micMainSetting == LightPath.enMicMainSetting.DIA) || (micMainSetting == LightPath.enMicMainSetting.Simultaneous)))
+            // path has no FL step.
+            if (EPIShutter.Instance.IsMounted && (micMainSetting == LightPath.enMicMainSetting.None))
             {
                 shtCompEPI.Visible = false;
             }
@@ -404,7 +404,7 @@ namespace TorraTix
                 shtCompEPI.Visible = true;
             }
 
-            if (TurretFilter.Instance.FL1IsMounted && (micMainSetting == LightPath.enMicMainSetting.DIA))
+            if (TurretFilter.Instance.FL1IsMounted && (micMainSetting == LightPath.enMicMainSetting.None))
             {
                 shtCompFL1.Visible = false;
             }

@@ -187,6 +187,15 @@ namespace TorraTix
             NiSwitch,
             ErgoSwitch
         };
+        /// <summary>
+        /// Z drive messages for SetbgWorker, under the names the Z focus window uses; the ids are
+        /// Const.Message.
+        /// </summary>
+        public enum ZDRVMSGType
+        {
+            SetZPosition = Const.Message.ZStagePosition,
+            SetZEscape = Const.Message.ZStageEscape
+        };
 
         /// <summary>
         /// ウィンドウのMessageを得るためのメソッド

@@ -7,7 +7,6 @@ using TorraTix.Wrapper;
 using MisaRo;
 using System.Threading;
 using System.Linq;
-using TorraTix.View;
 using Size = System.Drawing.Size;
 
 namespace TorraTix
@@ -69,7 +68,7 @@ namespace TorraTix
         private int JudgeFunc = 0;
 
         private Keys _downKeyData = Keys.None;
-        private Wrapper.KeyFuncMgr.JobIdItem _keyDownJobId = null;
+        private Wrapper.KeyFuncMgr.JobIdItem _keyDownJobId = Wrapper.KeyFuncMgr.JobIdItem.NULL;
         private bool _keyHoldDown = false;
         /// <summary>
         /// Position used for the sub-button area, 188 pixels below the top of its container.

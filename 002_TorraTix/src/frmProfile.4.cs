@@ -1,6 +1,5 @@
 using MisaRo;
 using TorraTix.Common;
-using TorraTix.DataIO;
 using TorraTix.Wrapper;
 using System;
 using System.ComponentModel;

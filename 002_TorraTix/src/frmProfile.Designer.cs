@@ -1,4 +1,3 @@
-using MisaRo.Utility;
 using System.Drawing;
 using MisaRo;
 

@@ -150,6 +150,37 @@ namespace TorraTix.Common
 		public const short MSG_MODE_POS = 0x1000;
 		#endregion
 
+		/// <summary>バックグラウンド処理のメッセージID</summary>
+		public static class Message
+		{
+			/// <summary>X軸ステージポジション</summary>
+			public const int XStagePosition = MSG_X_STAGE_POS;
+			/// <summary>X軸ステージエスケープ</summary>
+			public const int XStageEscape = MSG_X_STAGE_ESCAPE;
+			/// <summary>Y軸ステージポジション</summary>
+			public const int YStagePosition = MSG_Y_STAGE_POS;
+			/// <summary>XY軸ステージポジション</summary>
+			public const int XYStagePosition = MSG_XY_STAGE_POS;
+			/// <summary>Z軸ステージポジション</summary>
+			public const int ZStagePosition = MSG_Z_STAGE_POS;
+			/// <summary>Z軸ステージエスケープ</summary>
+			public const int ZStageEscape = MSG_Z_STAGE_ESCAPE;
+			/// <summary>レボルバポジション</summary>
+			public const int OBJ_POS = MSG_NOSEPIECE_POS;
+			/// <summary>レボルバ正転</summary>
+			public const int OBJ_TO_LOWER = MSG_NOSEPIECE_POS_CW;
+			/// <summary>レボルバ逆転</summary>
+			public const int OBJ_TO_UPPER = MSG_NOSEPIECE_POS_CCW;
+			/// <summary>モードインターロック実行</summary>
+			public const int INTERLOCK = MSG_MODE_POS;
+		}
+
+		/// <summary>カスタム領域に置く対物レンズ名</summary>
+		public static readonly List<string> NeedCustom = new List<string>
+		{
+			"Plan Fluor 60x Water",
+		};
+
 		/// <summary>背景色</summary>
 		public static Color BACKGROUND_COLOR = Color.FromArgb(1, 0, 33);
 
@@ -573,6 +604,79 @@ namespace TorraTix.Common
 			"OFF",
 			"ON ",
 		};
+		#endregion
+
+		#region ---<< キー機能の対象カテゴリ >>---
+		/// <summary>
+		/// カテゴリID（KeyFuncMgr.TargetDeviceList の位置）
+		/// </summary>
+		public enum ObserveTargetCategoIdItem
+		{
+			NULL,
+			FOCUS_CATEGO_ID,
+			STAGE_CATEGO_ID,
+			PATH_CATEGO_ID,
+			DIA_LAMP_CATEGO_ID,
+			OBJECTIVE_CATEGO_ID,
+			CONDENSER_CATEGO_ID,
+			FILTER_TORRET,
+			FL_SHUTTER_CATEGO_ID,
+			FILTER_TORRET2,
+			FL2_SHTTER_CATEGO_ID,
+			EX_WHEEL_CATEGO_ID,
+			BA_WHEEL_CATEGO_ID,
+			DIA_SHUTTER_CATEGO_ID,
+			EPI_SHUTTER_CATEGO_ID,
+			EPI_SHUTTER_ALL_CATEGO_ID,
+			INTSL_SHUTTER_CATEGO_ID,
+			INTSL_CATEGO_ID,
+			AS_CATEGO_ID,
+			FS_CATEGO_ID,
+			ND_CATEGO_ID,
+			RECALL_CATEGO_ID,
+			ZOOM_CATEGO_ID,
+		}
+
+		/// <summary>
+		/// Ni-U用カテゴリID（KeyFuncMgr.TargetDeviceListForNiU の位置）
+		/// </summary>
+		public enum ObserveTargetCategoIdItemForNiU
+		{
+			NULL,
+			PATH_CATEGO_ID,
+			DIA_LAMP_CATEGO_ID,
+			OBJECTIVE_CATEGO_ID,
+			FILTER_TORRET,
+			FL_SHUTTER_CATEGO_ID,
+			DIA_SHUTTER_CATEGO_ID,
+			EPI_SHUTTER_CATEGO_ID,
+			EPI_SHUTTER_ALL_CATEGO_ID,
+			INTSL_SHUTTER_CATEGO_ID,
+			INTSL_CATEGO_ID,
+			RECALL_CATEGO_ID,
+		}
+
+		/// <summary>
+		/// Ci-E用カテゴリID（KeyFuncMgr.TargetDeviceListForCiE の位置）
+		/// </summary>
+		public enum ObserveTargetCategoIdItemForCiE
+		{
+			NULL,
+			PATH_CATEGO_ID,
+			DIA_LAMP_CATEGO_ID,
+			OBJECTIVE_CATEGO_ID,
+			CONDENSER_CATEGO_ID,
+		}
+
+		/// <summary>
+		/// Ci-L plus用カテゴリID（KeyFuncMgr.TargetDeviceListForCiLplus の位置）
+		/// </summary>
+		public enum ObserveTargetCategoIdItemForCiLplus
+		{
+			NULL,
+			PATH_CATEGO_ID,
+			DIA_LAMP_CATEGO_ID,
+		}
 		#endregion
 
 		#region ---<< 基本顕微鏡装置 AE2C1 >>---

@@ -29,6 +29,23 @@ namespace TorraTix.Common
         /// </summary>
         public const int MIC_RESULT_NG = (-1);    //エラー
 
+        /// <summary>
+        /// GetMicVersionの対象（iAccIndex）
+        /// </summary>
+        public enum TargetSelect
+        {
+            OP = 3,     //オペレーションパネル
+            ND = 4,     //NDユニット
+        }
+
+        /// <summary>
+        /// GetMicVersionの対象内のデバイス（iCPUCount）
+        /// </summary>
+        public enum OpDeviceSelect
+        {
+            LED = 0x21, //LED
+        }
+
         //Accessory (for OpenMicroscope only)
         public const ulong MIC_ACCESSORY_MASK_ZSTAGE          = (1UL << 0);
         /// <summary>

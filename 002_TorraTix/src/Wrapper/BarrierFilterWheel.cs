@@ -28,7 +28,7 @@ namespace TorraTix.Wrapper
         {
             get
             {
-                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)AccessoryIndex.BarrierFilter]);
+                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.BarrierFilter]);
             }
         }
 

@@ -31,7 +31,7 @@ namespace TorraTix.Wrapper
         {
             get
             {
-                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)AccessoryIndex.Condenser]);
+                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.Condenser]);
             }
         }
         // 現在ポジション

@@ -33,9 +33,9 @@ namespace TorraTix.Wrapper
         {
             get
             {
-                // The mount status is looked up by accessory name, using the DIASHT entry of the
-                // AccessoryID enum as the index.
-                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.AccessoryID.DIASHT]);
+                // The mount status is looked up by accessory name, using the DIAShutter entry of the
+                // AccessoryItem enum as the index.
+                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.DIAShutter]);
             }
         }
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using TorraTix.Common.Const;
+using static TorraTix.Common.Const;
 using TorraTix.Common;
 
 namespace TorraTix.Wrapper
@@ -1093,6 +1093,20 @@ namespace TorraTix.Wrapper
 			F11,
 			F12,
 			NUM_OF_MAX_KEYCODE,
+			/// <summary>
+			/// Not a key: the IsKeyHeld value that RunFunc takes for a held key.
+			/// </summary>
+			PRESS = 1,
+		}
+
+		/// <summary>
+		/// Behavior codes of BehaviorListFromJobID, as CheckFunc returns them.
+		/// </summary>
+		public enum JudgeFuncItem
+		{
+			MOVE_CONT = 1,
+			RNG_CONT = 2,
+			ONCE = 3,
 		}
 
 		/// <summary>

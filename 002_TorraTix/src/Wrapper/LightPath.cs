@@ -508,7 +508,7 @@ namespace TorraTix.Wrapper
         public bool IsMounted {
             get
             {
-                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName.BinoOff);
+                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.LightPath]);
             }
         }
         public string GetLightPathName()

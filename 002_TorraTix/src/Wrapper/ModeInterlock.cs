@@ -52,6 +52,21 @@ namespace TorraTix.Wrapper
         public const int MAX_NUM_OF_MODE = 8;
         // Number of items that can be interlocked in each mode of the mode interlock function.
         public const int MAX_NUM_OF_INTERLOCK_ITEM = 19;
+        /// <summary>
+        /// Mode indexes of the recall jobs, as GetEnable(int) takes them (0-based; RunInterlock
+        /// takes the mode number, one higher).
+        /// </summary>
+        public static class ModeIDRecall
+        {
+            public const int Recall1 = 0;
+            public const int Recall2 = 1;
+            public const int Recall3 = 2;
+            public const int Recall4 = 3;
+            public const int Recall5 = 4;
+            public const int Recall6 = 5;
+            public const int Recall7 = 6;
+            public const int Recall8 = 7;
+        }
 
         /// <summary>
         /// Gets the instance of ModeInterlock class.

@@ -1083,7 +1083,7 @@ namespace TorraTix.Wrapper
 
             // An FL2 that is fitted in any configuration implies FL1 is handled here too. Only
             // when FL2 is not fitted does the FL1-only branch run.
-            if (LightPath.Instance.MicFL2Setting != LightPath.enMicFLSetting.NotMounted)
+            if (LightPath.Instance.MicFL2Setting != LightPath.enMicFLSetting.None)
             {
                 // 落射 FL1
                 if (TurretFilter.Instance.FL1IsMounted)
@@ -1324,7 +1324,7 @@ namespace TorraTix.Wrapper
                     }
                 }
             }
-            else if (LightPath.Instance.MicFL1Setting != LightPath.enMicFLSetting.NotMounted)
+            else if (LightPath.Instance.MicFL1Setting != LightPath.enMicFLSetting.None)
             {
                 if (TurretFilter.Instance.FL1IsMounted)
                 {

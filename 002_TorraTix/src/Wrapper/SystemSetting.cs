@@ -69,6 +69,46 @@ namespace TorraTix.Wrapper
             "L3",//31
             "EyePiece",//32
             };
+
+        /// <summary>
+        /// AccessoryName の位置
+        /// </summary>
+        public enum AccessoryItem
+        {
+            ZStage,
+            ZObjective,
+            XYStage,
+            PiezoZ,
+            Nosepiece,
+            Condenser,
+            Turret1,
+            Turret1Shutter,
+            Turret2,
+            Turret2Shutter,
+            ExciterFilter,
+            BarrierFilter,
+            Tirf,
+            LightPath,
+            Analyzer,
+            PFS,
+            EPIShutter,
+            DIAShutter,
+            AUXShutter,
+            DSC1,
+            DSC2,
+            DIALamp,
+            Intensilight,
+            APS,
+            FieldStop,
+            OpticalZoom,
+            NDFilter,
+            Ergo,
+            Joy,
+            Remote,
+            Main,
+            L3,
+            EyePiece,
+        }
         /// <summary>
         /// From index 11 the bits skip 0x800, so BarrierWheel is 0x1000 and not 1 &lt;&lt; 11. Keep
         /// these values in step with the literals in OpenMicroScope and UpdateAccesoryMask.

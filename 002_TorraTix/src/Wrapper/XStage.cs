@@ -348,7 +348,7 @@ namespace TorraTix.Wrapper
             {
                 // Mount status is read from system settings, not from the device, and uses the
                 // shared XYStage entry. X and Y therefore always report the same status.
-                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.EnumAccessoryID.XYStage]);
+                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.XYStage]);
             }
 
         }

@@ -340,7 +340,7 @@ namespace TorraTix.Wrapper
             {
                 // This uses the shared XYStage mount entry from system settings, so it always
                 // matches XStage.IsMounted.
-                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.EnumAccessoryID.XYStage]);
+                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.XYStage]);
 
             }
         }

@@ -1,0 +1,12 @@
+namespace TorraTix.Wrapper
+{
+    /// <summary>
+    /// Toggle types in the order of Const.ToggleTypes (ToggleMgr.ToggleTypeSelectedIndex).
+    /// </summary>
+    enum EXToggleType
+    {
+        ToggleUnused,
+        Pattern1,
+        Pattern2,
+    }
+}
