@@ -21,7 +21,7 @@ typedef void *(*fn_s)(const char *);
 typedef void *(*fn_invoke)(void *, void *, void **, void **);
 
 static struct {
-    fn_v get_root_domain;
+    fn_v get_root_domain, domain_get;
     fn_p thread_attach, thread_detach, assembly_get_image;
     fn_s assembly_name_new;
     fn_p assembly_loaded;
@@ -33,12 +33,14 @@ static struct {
 static pthread_once_t resolve_once = PTHREAD_ONCE_INIT;
 static void *post_method;            /* XplatUI.PostMessage(IntPtr, Msg, IntPtr, IntPtr) */
 static void *volatile window;        /* handle from SetWindowHandle */
+static void *volatile window_domain; /* the application domain of the thread that gave the handle */
 static __thread int on_mover;        /* set on the thread that runs continuous moves */
 
 static void resolve(void)
 {
 #define SYM(field, name) mono.field = (__typeof__(mono.field))dlsym(RTLD_DEFAULT, name)
     SYM(get_root_domain, "mono_get_root_domain");
+    SYM(domain_get, "mono_domain_get");
     SYM(thread_attach, "mono_thread_attach");
     SYM(thread_detach, "mono_thread_detach");
     SYM(assembly_name_new, "mono_assembly_name_new");
@@ -52,11 +54,14 @@ static void resolve(void)
 
 void set_window(void *hwnd)
 {
+    pthread_once(&resolve_once, resolve);
+    window_domain = mono.domain_get ? mono.domain_get() : NULL;
     window = hwnd;
 }
 
-/* Attaches the calling thread to the runtime (a no-op for threads that already run managed code)
-   and finds PostMessage once System.Windows.Forms is loaded. */
+/* Attaches the calling thread to the window's domain (a no-op for threads that already run managed
+   code there; attaching to another domain would move the thread into it) and finds PostMessage
+   once System.Windows.Forms is loaded. */
 static void *prepare(void **thread)
 {
     pthread_once(&resolve_once, resolve);
@@ -64,7 +69,7 @@ static void *prepare(void **thread)
         !mono.assembly_get_image || !mono.class_from_name || !mono.class_get_method_from_name ||
         !mono.runtime_invoke)
         return NULL;
-    void *domain = mono.get_root_domain();
+    void *domain = window_domain ? window_domain : mono.get_root_domain();
     if (!domain)
         return NULL;
     *thread = mono.thread_attach(domain);
