@@ -19,6 +19,7 @@ typedef void *(*fn_ppi)(void *, const char *, int);
 typedef void *(*fn_pss)(void *, const char *, const char *);
 typedef void *(*fn_s)(const char *);
 typedef void *(*fn_invoke)(void *, void *, void **, void **);
+typedef void (*fn_exit)(void *, void **);
 
 static struct {
     fn_v get_root_domain, domain_get;
@@ -28,6 +29,8 @@ static struct {
     fn_pss class_from_name;
     fn_ppi class_get_method_from_name;
     fn_invoke runtime_invoke;
+    fn_p enter_unsafe;
+    fn_exit exit_unsafe;
 } mono;
 
 static pthread_once_t resolve_once = PTHREAD_ONCE_INIT;
@@ -49,13 +52,18 @@ static void resolve(void)
     SYM(class_from_name, "mono_class_from_name");
     SYM(class_get_method_from_name, "mono_class_get_method_from_name");
     SYM(runtime_invoke, "mono_runtime_invoke");
+    SYM(enter_unsafe, "mono_threads_enter_gc_unsafe_region");
+    SYM(exit_unsafe, "mono_threads_exit_gc_unsafe_region");
 #undef SYM
 }
 
 void set_window(void *hwnd)
 {
     pthread_once(&resolve_once, resolve);
-    window_domain = mono.domain_get ? mono.domain_get() : NULL;
+    void *domain = mono.domain_get ? mono.domain_get() : NULL;
+    if (domain != window_domain)
+        post_method = NULL;     /* PostMessage is looked up again in the new domain */
+    window_domain = domain;
     window = hwnd;
 }
 
@@ -72,7 +80,10 @@ static void *prepare(void **thread)
     void *domain = window_domain ? window_domain : mono.get_root_domain();
     if (!domain)
         return NULL;
-    *thread = mono.thread_attach(domain);
+    /* A thread of the runtime that is already in the window's domain is inside a P/Invoke here,
+       where the runtime must not be entered for attaching: only the other threads attach. */
+    if (!mono.domain_get || mono.domain_get() != domain)
+        *thread = mono.thread_attach(domain);
     if (!post_method) {
         void *assembly = mono.assembly_loaded(mono.assembly_name_new("System.Windows.Forms"));
         void *klass = assembly ? mono.class_from_name(mono.assembly_get_image(assembly),
@@ -87,6 +98,13 @@ void post(int msg, uint64_t mask)
     void *hwnd = window;
     if (!hwnd)
         return;
+    /* A managed thread calls in through P/Invoke, where the runtime counts it as outside managed
+       code: it steps back in before it calls the runtime, and out again after. */
+    pthread_once(&resolve_once, resolve);
+    void *stack, *cookie = NULL;
+    int managed = mono.domain_get && mono.enter_unsafe && mono.exit_unsafe && mono.domain_get();
+    if (managed)
+        cookie = mono.enter_unsafe(&stack);
     void *thread = NULL, *method = prepare(&thread);
     if (method) {
         int32_t id = msg;
@@ -95,7 +113,9 @@ void post(int msg, uint64_t mask)
         void *exc = NULL;
         mono.runtime_invoke(method, NULL, args, &exc);
     }
-    if (on_mover && thread && mono.thread_detach)
+    if (managed)
+        mono.exit_unsafe(cookie, &stack);
+    else if (on_mover && thread && mono.thread_detach)
         mono.thread_detach(thread);
 }
 

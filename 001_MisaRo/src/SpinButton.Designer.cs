@@ -120,7 +120,7 @@ namespace MisaRo
 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 
-      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 
       this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 

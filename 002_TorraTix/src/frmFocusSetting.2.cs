@@ -101,10 +101,6 @@ namespace TorraTix {
 
             chkRange_CheckedChanged(chkRange, EventArgs.Empty); //対象chkRange 以外でもよい CheckBox でも値を設定するため
 
-            // The designer already attaches this handler, so each slider mouse event calls it
-            // twice and sends the Z command twice.
-            sliderZ.MouseUpDown += sliderFocus_MouseUpDown;
-
             //各ボタンのイベント
             skinUpCoarse.MouseDown += OnSkinControl_MouseDown;
             skinUpCoarse.MouseUp += OnSkinControl_MouseUp;

@@ -17,8 +17,8 @@ namespace TorraTix.SubWindow
         private int piTimeout;
 
         /// <summary>
-        /// Set by FormClose. It may be set before the window exists; the wait registered on Shown
-        /// then ends at once.
+        /// Set by FormClose. It may be set before the window exists; the timer started on Shown
+        /// then closes the dialog at its first tick.
         /// </summary>
         private ManualResetEvent poCloseEvent = new ManualResetEvent(false);
 
@@ -47,10 +47,19 @@ namespace TorraTix.SubWindow
         /// </summary>
         private void frmMsgDlg_Shown(object sender, EventArgs e)
         {
-            // The wait runs on a pool thread; the close is marshalled back to this dialog's thread.
-            ThreadPool.RegisterWaitForSingleObject(this.poCloseEvent,
-                (state, timedOut) => this.BeginInvoke(new MethodInvoker(this.Close)),
-                null, this.piTimeout, true);
+            // A timer on this dialog's own thread looks for the close request and the time.
+            DateTime closeTime = DateTime.Now.AddMilliseconds(this.piTimeout);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, a) =>
+            {
+                if (this.poCloseEvent.WaitOne(0) || DateTime.Now >= closeTime)
+                {
+                    timer.Stop();
+                    this.Close();
+                }
+            };
+            timer.Start();
         }
     }
 }

@@ -76,6 +76,10 @@ namespace TorraTix
 
         private void frmNewSplash_Shown(object sender, EventArgs e)
         {
+            // The marquee's timer runs on the thread that set the style, which is the creating
+            // thread; set it again here so that the splash thread animates its own bar.
+            this.prgState.Style = ProgressBarStyle.Blocks;
+            this.prgState.Style = ProgressBarStyle.Marquee;
             this.poShown.Set();
         }
 

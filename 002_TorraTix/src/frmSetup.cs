@@ -889,21 +889,7 @@ namespace TorraTix
 
             if (IsOffered(poFrmNosepieceInterlock))
             {
-                SystemSetting.MicroscopeType type = SystemSetting.Instance.GetMicroscopeType();
-                if (type == SystemSetting.MicroscopeType.Ci_E || type == SystemSetting.MicroscopeType.Ci_Lplus)
-                {
-                    // The page writes the Ni-E interlock only; it reads the Ci condenser IN/OUT
-                    // back from CiCondenserInterlock.
-                    poFrmNosepieceInterlock.EndEdit();
-                    for (int pos = 0; pos < Objective.Instance.RangePhysUpper; pos++)
-                    {
-                        data.CiCondenserInterlock.Add(NosepieceInterlock.Instance.GetCiRevoInterlockAddress(pos));
-                    }
-                }
-                else
-                {
-                    poFrmNosepieceInterlock.GetControlData(ref data);
-                }
+                poFrmNosepieceInterlock.GetControlData(ref data);
             }
             if (IsOffered(poFrmCaptureInterlock))
             {

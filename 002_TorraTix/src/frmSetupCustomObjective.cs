@@ -82,7 +82,7 @@ namespace TorraTix
 
 		private void CheckKeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar >= '0' || e.KeyChar <= '9' || e.KeyChar == '.')
+			if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '.' || e.KeyChar == '\b')
 			{
 				// A second decimal point is rejected.
 				if (((ExTextBox)sender).Text.Contains("."))

@@ -255,6 +255,16 @@ namespace TorraTix
             // 編集終了を呼ぶ
             EndEdit();
 
+            // Ci models keep the condenser IN/OUT per position only, which SetControlData reads
+            // back from CiCondenserInterlock.
+            if (SystemSetting.Instance.GetMicroscopeType() == SystemSetting.MicroscopeType.Ci_E ||
+                SystemSetting.Instance.GetMicroscopeType() == SystemSetting.MicroscopeType.Ci_Lplus) {
+                for (int nosepiecePos = 0, pos = Objective.Instance.RangePhysUpper; nosepiecePos < pos; nosepiecePos++) {
+                    data.CiCondenserInterlock.Add(NosepieceInterlock.Instance.GetCiRevoInterlockAddress(nosepiecePos));
+                }
+                return;
+            }
+
             //-------------------------------
             // +Objctive
             //-------------------------------

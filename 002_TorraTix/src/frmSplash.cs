@@ -15,7 +15,7 @@ namespace TorraTix
     public class frmSplash : Form
     {
         private IContainer components = null;
-        private ProgressBar prgState;
+        protected ProgressBar prgState;
         private static frmSplash _splashForm = null;
         private static Form _mainForm = null;
         private static Thread _thread = null;

@@ -44,6 +44,12 @@ namespace TorraTix.Tests
                     ModeInterlock.Instance.ReceiveStatus();
                     NosepieceInterlock.Instance.ReceiveStatus();
                     KeyFuncMgr.Instance.Init();
+                    // Mono posts every WinForms SynchronizationContext call (the window's background
+                    // worker completions) to the thread that made the first control of the run, which
+                    // may be a test's thread: point it at this window's thread, as in the program.
+                    var poster = new Control();
+                    poster.CreateControl();
+                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, poster);
                     Main = new frmMain();
                     Main.Initializing();
                     Main.Show();

@@ -569,7 +569,8 @@ namespace TorraTix.Wrapper
         /// <param name="pattern">pattern name</param>
         public void SetLightPathSetting(string pattern)
         {
-            // An unknown name does nothing. Only the Ci table is consulted. The overload below
+            // An unknown name does nothing. Only the Ni table is consulted; a Ci pattern (1 to 3)
+            // names a row there that gives the same settings. The overload below
             // already stores the name when the codes match a row.
             if (lightPathPatternDict.ContainsKey(pattern))
             {

@@ -55,7 +55,7 @@ namespace TorraTix.Wrapper
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "GetRemoteSwitchEnable Result:" + ret);
                 }
 
-                return enable != 0;
+                return enable == 0;
             }
         }
 
@@ -65,7 +65,7 @@ namespace TorraTix.Wrapper
         /// <returns>結果（0:OK）</returns>
         public int SetRemoteSwitchEnable(bool value)
         {
-            var ret = SolreZoControl.SetRemoteSwitchEnable(value ? 1 : 0);
+            var ret = SolreZoControl.SetRemoteSwitchEnable(value ? 0 : 1);
             if (ret == (int)ResultCodes.Success)
             {
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "SetRemoteSwitchEnable Enable:" + value);

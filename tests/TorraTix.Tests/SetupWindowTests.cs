@@ -1,0 +1,287 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using TorraTix.Wrapper;
+using Xunit;
+using static TorraTix.Tests.MainWindowFixture;
+
+namespace TorraTix.Tests
+{
+    /// <summary>
+    /// The setup window opened from the main window's Setup button on the Ni-E, its pages edited
+    /// as a user would, and its Send, Receive, Save and Load buttons.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class SetupWindowTests
+    {
+        private readonly MainWindowFixture fx;
+
+        public SetupWindowTests(MainWindowFixture fx)
+        {
+            this.fx = fx;
+        }
+
+        #region Helpers
+
+        /// <summary>
+        /// Runs an action on the window's thread while the message boxes it shows are answered
+        /// (Yes or OK) and the file dialogs are given <paramref name="file"/>. Returns the texts of
+        /// the message boxes.
+        /// </summary>
+        private List<string> Run(Action action, string file = null)
+        {
+            var shown = new List<string>();
+            bool done = false;
+            var closer = new Thread(() =>
+            {
+                while (!Volatile.Read(ref done))
+                {
+                    Thread.Sleep(100);
+                    fx.Main.BeginInvoke((Action)(() =>
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        {
+                            if (form.GetType().Name == "MessageBoxForm" && form.DialogResult == DialogResult.None)
+                            {
+                                string text = Field<string>(form, "msgbox_text");
+                                lock (shown) { shown.Add(text); }
+                                bool yesNo = form.Controls.Cast<Control>().Any(c => c.Text.Contains("Yes"));
+                                form.DialogResult = yesNo ? DialogResult.Yes : DialogResult.OK;
+                            }
+                            else if (form.GetType().Name == "DialogForm" && form.Visible)
+                            {
+                                object dialog = Field<object>(frmSetup.SetupInstance, form.Text.StartsWith("Save") ? "dlgSave" : "dlgLoad");
+                                Type type = dialog.GetType().BaseType;
+                                ((ComboBox)type.GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = file;
+                                ((Button)type.GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                            }
+                        }
+                    }));
+                }
+            });
+            closer.IsBackground = true;
+            closer.Start();
+            try
+            {
+                fx.Ui(action);
+            }
+            finally
+            {
+                Volatile.Write(ref done, true);
+                closer.Join();
+            }
+            return shown;
+        }
+
+        /// <summary>Opens Setup with the main window's button; the pages are read on opening.</summary>
+        private frmSetup Open()
+        {
+            Run(() =>
+            {
+                Button setup = Field<Button>(fx.Main, "btnSetup");
+                Handler(fx.Main, "btnSetup_Click", setup, EventArgs.Empty);
+            });
+            return frmSetup.SetupInstance;
+        }
+
+        /// <summary>Picks a page in the page list, as a click would (window thread).</summary>
+        private static Form Page(frmSetup setup, string name)
+        {
+            ListBox pages = Field<ListBox>(setup, "lstPage");
+            pages.SelectedIndex = pages.Items.IndexOf(name);
+            return Field<Form>(setup, "poCurrentPage");
+        }
+
+        private static void Button(frmSetup setup, string name)
+        {
+            Handler(setup, name + "_Click", Field<Button>(setup, name), EventArgs.Empty);
+        }
+
+        #endregion
+
+        [Fact]
+        public void SaveAndLoadMoveThePagesThroughASetupFile()
+        {
+            frmSetup setup = Open();
+            string file = Path.Combine(Path.GetTempPath(), "setup_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                Run(() => Button(setup, "btnSave"), file);
+                Assert.True(File.Exists(file));
+
+                // Loading puts the saved values back into the pages; nothing is sent.
+                int saved = fx.Ui(() => Field<ComboBox>(Page(setup, "Ergo"), "cboErgoXKnobSpeed").SelectedIndex);
+                fx.Ui(() => Field<ComboBox>(Page(setup, "Ergo"), "cboErgoXKnobSpeed").SelectedIndex = (saved + 1) % 3);
+                List<string> shown = Run(() => Button(setup, "btnLoad"), file);
+                Assert.Empty(shown);
+                Assert.Equal(saved, fx.Ui(() => Field<ComboBox>(Page(setup, "Ergo"), "cboErgoXKnobSpeed").SelectedIndex));
+
+                // A file made on another system is refused.
+                File.WriteAllText(file, File.ReadAllText(file).Replace("<SystemName>", "<SystemName>X"));
+                fx.Ui(() => Field<ComboBox>(Page(setup, "Ergo"), "cboErgoXKnobSpeed").SelectedIndex = (saved + 1) % 3);
+                shown = Run(() => Button(setup, "btnLoad"), file);
+                Assert.Equal(new[] { "The setup file does not match the connected microscope." }, shown);
+                Assert.Equal((saved + 1) % 3, fx.Ui(() => Field<ComboBox>(Page(setup, "Ergo"), "cboErgoXKnobSpeed").SelectedIndex));
+            }
+            finally
+            {
+                File.Delete(file);
+                Run(() => Button(setup, "btnReceive"));
+                fx.Ui(() => Button(setup, "btnExit"));
+            }
+        }
+
+        [Fact]
+        public void CustomItemsInUseAreNotChangedAndUnnamedOnesAreNotSent()
+        {
+            frmSetup setup = Open();
+            try
+            {
+                // A custom EX filter named and set to address 3 of the EX wheel.
+                fx.Ui(() =>
+                {
+                    Field<DataGridView>(Page(setup, "Custom EX Filter"), "dgvExData")[0, 0].Value = "My EX";
+                    Form ex = Page(setup, "EX Filter");
+                    Field<TabControl>(ex, "tabExSet").SelectedIndex = 2;
+                    ListBox list = Field<ListBox>(ex, "lstSetEx");
+                    list.SelectedIndex = list.Items.IndexOf("My EX");
+                });
+                Assert.Contains("address 3 in EX Filter", fx.Ui(() => setup.CheckFilter("Exciter", 300)));
+                Assert.Equal("", fx.Ui(() => setup.CheckFilter("Exciter", 301)));
+
+                // Its name can't be edited; another row can.
+                bool begun = true;
+                List<string> shown = Run(() =>
+                {
+                    DataGridView grid = Field<DataGridView>(Page(setup, "Custom EX Filter"), "dgvExData");
+                    grid.CurrentCell = grid[0, 0];
+                    begun = grid.BeginEdit(true);
+                });
+                Assert.False(begun);
+                Assert.Single(shown);
+                Assert.StartsWith("The Optional EX Filter Data cannot be changed/deleted", shown[0]);
+
+                // Unnamed again, while still set to the address, it stops Send.
+                shown = Run(() =>
+                {
+                    DataGridView grid = Field<DataGridView>(Page(setup, "Custom EX Filter"), "dgvExData");
+                    grid.CancelEdit();
+                    grid[0, 0].Value = null;
+                    Button(setup, "btnSend");
+                });
+                Assert.Single(shown);
+                Assert.StartsWith("The Optional Data without a name is set to an address in EX Filter.", shown[0]);
+                Assert.Equal("EX Filter", fx.Ui(() => Field<ListBox>(setup, "lstPage").SelectedItem));
+            }
+            finally
+            {
+                Run(() => Button(setup, "btnReceive"));
+                fx.Ui(() => Button(setup, "btnExit"));
+            }
+        }
+
+        [Fact]
+        public void SameToggleAddressesAreMovedOnReceiveAndReported()
+        {
+            frmSetup setup = Open();
+            int[] a = ToggleMgr.Instance.GetAdr1();
+            int[] b = ToggleMgr.Instance.GetAdr2();
+            try
+            {
+                ToggleMgr.Instance.SetAdr1(new[] { 2, 1 });
+                ToggleMgr.Instance.SetAdr2(new[] { 2, 1 });
+                ToggleMgr.Instance.RegistAdr();
+                List<string> shown = Run(() => Button(setup, "btnReceive"));
+
+                Assert.Equal(2, shown.Count);
+                Assert.Equal("Both Addresses which were set to the toggle pattern 1 are the same.\r\n"
+                             + "Change the toggle1 pattern as follows: Address 2 and Address 3\r\n\r\n"
+                             + "Both Addresses which were set to the toggle pattern 2 are the same.\r\n"
+                             + "Change the toggle2 pattern as follows: Address 1 and Address 2\r\n", shown[1]);
+                ToggleMgr.Instance.RecieveAdr();
+                Assert.Equal(new[] { 3, 2 }, ToggleMgr.Instance.GetAdr2());
+                Assert.Equal("Address 3", fx.Ui(() => Field<ComboBox>(Page(setup, "Toggle"), "cboToggle1B").Text));
+            }
+            finally
+            {
+                ToggleMgr.Instance.SetAdr1(a);
+                ToggleMgr.Instance.SetAdr2(b);
+                ToggleMgr.Instance.RegistAdr();
+                fx.Ui(() => Button(setup, "btnExit"));
+            }
+        }
+
+        [Fact]
+        public void RangeChecksRefuseWrongValuesUnlessReceiveOrExitIsNext()
+        {
+            frmSetup setup = Open();
+            var objective = fx.Ui(() => (frmSetupCustomObjective)Page(setup, "Custom Objective"));
+            var microscope = fx.Ui(() => (frmSetupMicroscope)Page(setup, "Microscope"));
+            // The value is checked when the focus goes elsewhere, here to Send.
+            Func<Form, string, string, string, bool> cancels = (page, box, handler, value) =>
+            {
+                var e = new CancelEventArgs();
+                fx.Ui(() =>
+                {
+                    Field<Control>(page, box).Text = value;
+                    setup.ActiveControl = Field<Button>(setup, "btnSend");
+                    Handler(page, handler, Field<Control>(page, box), e);
+                });
+                return e.Cancel;
+            };
+
+            List<string> shown = Run(() =>
+            {
+                Assert.True(cancels(objective, "txtOptObjWD", "txtOptObjWD_Validating", "40.5"));
+                Assert.False(cancels(objective, "txtOptObjWD", "txtOptObjWD_Validating", "40"));
+                Assert.True(cancels(objective, "txtOptObjNA", "txtOptObjNA_Validating", "x"));
+            });
+            Assert.Equal(2, shown.Count);
+            Assert.All(shown, s => Assert.StartsWith("The input value is incorrect, please input again.", s));
+
+            shown = Run(() =>
+            {
+                Assert.True(cancels(microscope, "txtEchoModeTime", "txtEchoModeTime_Validating", "61"));
+                Assert.False(cancels(microscope, "txtEchoModeTime", "txtEchoModeTime_Validating", "60"));
+            });
+            Assert.Equal(new[] { "Out of range.\nThe range is from 1 to 60." }, shown);
+
+            // Going to Receive leaves the check to the window, which drops the value.
+            fx.Ui(() =>
+            {
+                Field<Control>(objective, "txtOptObjWD").Text = "99";
+                setup.ActiveControl = Field<Button>(setup, "btnReceive");
+                var e = new CancelEventArgs();
+                Handler(objective, "txtOptObjWD_Validating", Field<Control>(objective, "txtOptObjWD"), e);
+                Assert.False(e.Cancel);
+                Assert.Same(Field<Control>(objective, "txtOptObjWD"), objective.ValidatingControl);
+            });
+
+            // The WD and NA boxes take digits and one point.
+            Func<string, char, bool> refused = (text, key) =>
+            {
+                var e = new KeyPressEventArgs(key);
+                fx.Ui(() =>
+                {
+                    Field<Control>(objective, "txtOptObjNA").Text = text;
+                    Handler(objective, "CheckKeyPress", Field<Control>(objective, "txtOptObjNA"), e);
+                });
+                return e.Handled;
+            };
+            Assert.False(refused("0", '5'));
+            Assert.False(refused("0", '.'));
+            Assert.True(refused("0.5", '.'));
+            Assert.True(refused("0", 'a'));
+            Assert.True(refused("0", '-'));
+
+            Run(() => Button(setup, "btnReceive"));
+            fx.Ui(() => Button(setup, "btnExit"));
+            Assert.Null(objective.ValidatingControl);
+        }
+    }
+}
