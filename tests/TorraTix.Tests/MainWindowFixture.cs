@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TorraTix.Wrapper;
 using Xunit;
+using Xunit.Abstractions;
+
+[assembly: TestCollectionOrderer("TorraTix.Tests.MainWindowLast", "TorraTix.Tests")]
 
 namespace TorraTix.Tests
 {
@@ -103,6 +108,16 @@ namespace TorraTix.Tests
             Thread.Sleep(milliseconds);
             Ui(() => Application.DoEvents());
         }
+
+        /// <summary>Lets the window handle what is queued until the condition holds, for at most some seconds.</summary>
+        public bool Until(Func<bool> condition)
+        {
+            for (int i = 0; i < 30 && !Ui(condition); i++)
+            {
+                Settle(100);
+            }
+            return Ui(condition);
+        }
     }
 
     /// <summary>
@@ -111,5 +126,18 @@ namespace TorraTix.Tests
     [CollectionDefinition("MainWindow")]
     public class MainWindowCollection : ICollectionFixture<MainWindowFixture>
     {
+    }
+
+    /// <summary>
+    /// Runs the main window's collection after all others. Its window keeps its thread and message
+    /// loop to the end of the run, and libgdiplus (drawing text with Pango) must not draw on two
+    /// threads at once, as the windows of the other collections, each on its own thread, would.
+    /// </summary>
+    public class MainWindowLast : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
+        {
+            return collections.OrderBy(c => c.DisplayName == "MainWindow").ThenBy(c => c.DisplayName);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,42 +14,62 @@ using Xunit;
 namespace TorraTix.Tests
 {
     /// <summary>
-    /// Runs the program's own Main (Program.cs) in an application domain of its own on the files of
-    /// one folder, as the start command runs it, and plays the user: the answerer takes the
-    /// light-path setting and the message boxes, and the main window, once shown, is left through
-    /// Exit. A domain of its own keeps Application.Exit and the program's statics away from the
-    /// other windows of the test run.
+    /// Runs the program's own Main (Program.cs) as the start command runs it, on the files of one
+    /// folder, in a process of its own and there in an application domain of the program's own, and
+    /// plays the user: the answerer takes the light-path setting and the message boxes, and the main
+    /// window, once shown, is left through Exit. The process keeps Application.Exit, the program's
+    /// statics and its settings away from the other windows of the test run.
     /// </summary>
     public class ProgramRun : MarshalByRefObject
     {
         public static readonly string Folder = Path.GetDirectoryName(typeof(frmMain).Assembly.Location);
 
-        /// <summary>What the user saw, in order; <paramref name="firstStart"/> forgets the saved light path first.</summary>
-        public static string[] Start(bool firstStart, string folder = null, Func<ProgramRun, string> after = null)
+        /// <summary>
+        /// What the user saw, in order. The program keeps its user settings under
+        /// <paramref name="home"/> when given, so a home not used before is a first start.
+        /// <paramref name="args"/>: "second" holds the program's mutex first, "lists" reads the switch lists after.
+        /// </summary>
+        public static string[] Start(string home = null, string folder = null, string args = "")
         {
-            folder = folder ?? Folder;
-            var domain = AppDomain.CreateDomain("TorraTix", null, new AppDomainSetup { ApplicationBase = folder, ConfigurationFile = Path.Combine(folder, "MivoVan-upTool.exe.config") });
-            try
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder ?? Folder, "TorraTix.Tests.exe") + "\" " + args) { UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            if (home != null)
             {
-                var run = (ProgramRun)domain.CreateInstanceFromAndUnwrap(Path.Combine(folder, "TorraTix.Tests.dll"), typeof(ProgramRun).FullName);
-                var seen = run.Play(firstStart).ToList();
-                if (after != null) seen.Add(after(run));
-                return seen.ToArray();
+                start.EnvironmentVariables["XDG_DATA_HOME"] = home;
+                start.EnvironmentVariables["XDG_CONFIG_HOME"] = home;
             }
-            finally
+            using (var process = Process.Start(start))
             {
-                AppDomain.Unload(domain);
-                // The main window of that domain had the device's messages; they go nowhere now.
-                SolreZoControl.SetWindowHandle(IntPtr.Zero);
+                var seen = new List<string>();
+                for (string line; (line = process.StandardOutput.ReadLine()) != null;)
+                {
+                    if (line.StartsWith("> ")) seen.Add(line.Substring(2).Replace("\\n", "\n").Replace("\\r", "\r"));
+                }
+                process.WaitForExit();
+                return seen.ToArray();
             }
         }
 
-        public string[] Play(bool firstStart)
+        /// <summary>The process <see cref="Start"/> runs.</summary>
+        public static void Main(string[] args)
         {
-            if (firstStart)
+            var domain = AppDomain.CreateDomain("MivoVan-upTool.exe", null, new AppDomainSetup { ApplicationBase = Folder, ConfigurationFile = Path.Combine(Folder, "MivoVan-upTool.exe.config") });
+            var run = (ProgramRun)domain.CreateInstanceFromAndUnwrap(Path.Combine(Folder, "TorraTix.Tests.exe"), typeof(ProgramRun).FullName);
+            var seen = new List<string>();
+            using (args.Contains("second") ? new Mutex(false, "TorraTix") : null)
             {
-                Properties.Settings.Default.LigthPathPattern = string.Empty;
+                seen.AddRange(run.Play());
             }
+            if (args.Contains("lists")) seen.Add(run.SwitchLists());
+            foreach (string s in seen)
+            {
+                Console.WriteLine("> " + s.Replace("\r", "\\r").Replace("\n", "\\n"));
+            }
+            Environment.Exit(0);
+        }
+
+        public string[] Play()
+        {
             using (var answerer = new Answerer("OK"))
             {
                 answerer.Other = f =>
@@ -95,22 +116,27 @@ namespace TorraTix.Tests
         [Fact]
         public void StartsToTheMainWindowAndClosesThroughExit()
         {
-            string[] first = ProgramRun.Start(firstStart: true);
-            Assert.Equal(new[] { "frmNewSplash", "frmLightPathSetting", "frmMain TorraTix Ni-E Ni Switch", Exit, "ended" }, first.Where(s => s != "frmMsgDlg"));
+            string home = Path.Combine(Path.GetTempPath(), "TorraTix" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                string[] first = ProgramRun.Start(home);
+                Assert.Equal(new[] { "frmNewSplash", "frmLightPathSetting", "frmMain TorraTix Ni-E Ni Switch", Exit, "ended" }, first.Where(s => s != "frmMsgDlg"));
 
-            string[] next = ProgramRun.Start(firstStart: false, after: run => run.SwitchLists());
-            Assert.Equal(new[] { "frmNewSplash", "frmMain TorraTix Ni-E Ni Switch", Exit, "ended" }, next.Take(next.Length - 1).Where(s => s != "frmMsgDlg"));
-            Assert.Equal("True True 0,1,2,4,5,6,7,8,9,10,11,12,13,14,15,16,17,18,19,20,21,22 11,12,13 1 -1 0,1,2,3,5,6,7,8,10,12,13,18,19,20,21,23 11,12 1 -1", next.Last());
+                string[] next = ProgramRun.Start(home, args: "lists");
+                Assert.Equal(new[] { "frmNewSplash", "frmMain TorraTix Ni-E Ni Switch", Exit, "ended" }, next.Take(next.Length - 1).Where(s => s != "frmMsgDlg"));
+                Assert.Equal("True True 0,1,2,4,5,6,7,8,9,10,11,12,13,14,15,16,17,18,19,20,21,22 11,12,13 1 -1 0,1,2,3,5,6,7,8,10,12,13,18,19,20,21,23 11,12 1 -1", next.Last());
+            }
+            finally
+            {
+                Directory.Delete(home, true);
+            }
         }
 
         /// <summary>Job 1: while a copy holds the product's mutex, a second start only says so.</summary>
         [Fact]
         public void SecondCopyOnlySaysItIsRunning()
         {
-            using (new Mutex(false, "TorraTix"))
-            {
-                Assert.Equal(new[] { "TorraTix is already running.", "ended" }, ProgramRun.Start(firstStart: false));
-            }
+            Assert.Equal(new[] { "TorraTix is already running.", "ended" }, ProgramRun.Start(args: "second"));
         }
 
         /// <summary>Job 2: a missing driver file ends the start with the splash's message, before the device is opened.</summary>
@@ -124,7 +150,7 @@ namespace TorraTix.Tests
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)), true);
             }
             File.Delete(Path.Combine(folder, "Ni_Mic_Driver.dll"));
-            Assert.Equal(new[] { "frmNewSplash", "File not found", "ended" }, ProgramRun.Start(firstStart: false, folder: folder));
+            Assert.Equal(new[] { "frmNewSplash", "File not found", "ended" }, ProgramRun.Start(folder: folder));
         }
     }
 
