@@ -132,8 +132,8 @@ static const struct axis_def {
     uint64_t pos_mask, speed_mask, range_mask, limit_mask;
 } axis_def[NAXIS] = {
     {      0.0, 10000.0, 0.025, 1000.0, { 1000, 100, 25 }, 0x1, 0x1000000000000001, 0x1000, 0x1000 },
-    { -50000.0, 50000.0, 0.1,      0.0, { 5000, 1000, 100 }, 0x2, 0x1000000000000002, 0x400, 0x400 },
-    { -35000.0, 35000.0, 0.1,      0.0, { 5000, 1000, 100 }, 0x4, 0x1000000000000004, 0x800, 0x400 },
+    { -34000.0, 34000.0, 0.1,      0.0, { 5000, 1000, 100 }, 0x2, 0x1000000000000002, 0x400, 0x400 },
+    { -27000.0, 27000.0, 0.1,      0.0, { 5000, 1000, 100 }, 0x4, 0x1000000000000004, 0x800, 0x400 },
 };
 
 struct axis {
@@ -373,11 +373,12 @@ API int32_t InitializeFlashData(void)
 API int32_t FactoryReset(void) { return InitializeFlashData(); }
 
 /* Firmware versions by target (1/2 body, 6 Ergo, 7 Intensilight, 8 joystick) and device code
-   (1 CPU, 17/18 FPGA, 49 SDK; anything else, e.g. the LED, answers V2.10). A target whose unit
-   is not mounted answers an empty text. */
+   (1 CPU, 17/18 FPGA, 49 SDK; anything else, e.g. the LED, answers V2.10). The Version window
+   puts a V before the FPGA and SDK texts and takes the spaces out of the SDK's. A target whose
+   unit is not mounted answers an empty text. */
 API int32_t GetMicVersion(int32_t target, int32_t device, int32_t size, u16 *text)
 {
-    const char *version = device == 1 ? "V1.20" : device == 17 || device == 18 ? "V1.03" : device == 49 ? "V2.00" : "V2.10";
+    const char *version = device == 1 ? "V1.20" : device == 17 || device == 18 ? "1.03" : device == 49 ? "2. 0 0" : "V2.10";
     if ((target == 6 && !mounted(28)) || (target == 7 && !mounted(23)) || (target == 8 && !mounted(29)))
         version = "";
     w16(text, size, version);

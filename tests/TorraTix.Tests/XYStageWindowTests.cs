@@ -117,7 +117,8 @@ namespace TorraTix.Tests
                 Assert.Equal("Out of range.\nThe range is from " + x.RangePhysLower + " to " + x.RangePhysUpper + ".", message);
                 Assert.True(ChildWindow.Leave(fx, form, "txtXMin", "20000", out message));
                 Assert.Equal("Range X Max = Range X Min.", message);
-                Assert.True(ChildWindow.Leave(fx, form, "txtYMin", "" + (fx.Ui(() => map.YRangeMax) + 10), out message));
+                Assert.False(ChildWindow.Leave(fx, form, "txtYMax", "10000", out message));
+                Assert.True(ChildWindow.Leave(fx, form, "txtYMin", "10010", out message));
                 Assert.Equal("Range Y Max < Range Y Min.", message);
                 Assert.True(ChildWindow.Leave(fx, form, "txtYMax", "12a", out message));
                 Assert.Null(message);
