@@ -137,6 +137,115 @@ namespace TorraTix.Tests
         }
 
         [Fact]
+        public void SendWritesEveryPageAndReceiveReadsTheMicroscopeBack()
+        {
+            frmSetup setup = Open();
+            Assert.Equal(19, fx.Ui(() => Field<ListBox>(setup, "lstPage").Items.Count));
+            int ergoZ = NiControls.Instance.ErgoZKnobSpeed;
+            string file = Path.Combine(Path.GetTempPath(), "setup_" + Guid.NewGuid().ToString("N") + ".xml");
+            Run(() => Button(setup, "btnSave"), file);
+            try
+            {
+                // One change on each page, made on its controls.
+                fx.Ui(() => Field<ComboBox>(Page(setup, "Microscope"), "cboDisplay").SelectedIndex = 2);
+                string objective = fx.Ui(() =>
+                {
+                    Form page = Page(setup, "Objective");
+                    Field<TabControl>(page, "tabNosepiece").SelectedIndex = 2;
+                    ListView lenses = Field<ListView>(page, "lvwObjInfo");
+                    int row = (lenses.SelectedIndices[0] + 1) % lenses.Items.Count;
+                    lenses.SelectedIndices.Clear();
+                    lenses.Items[row].Selected = true;
+                    return Field<Control>(page, "txtNosepieceName").Text;
+                });
+                string cube = fx.Ui(() =>
+                {
+                    Form page = Page(setup, "Filter Cube");
+                    Field<TabControl>(page, "tabFilterCube1").SelectedIndex = 1;
+                    ListView cubes = Field<ListView>(page, "lvwFL1Info");
+                    cubes.SelectedIndices.Clear();
+                    cubes.Items[4].Selected = true;
+                    return cubes.Items[4].Text;
+                });
+                Func<string, string, string, int, string> pick = (name, tab, list, position) => fx.Ui(() =>
+                {
+                    Form page = Page(setup, name);
+                    Field<TabControl>(page, tab).SelectedIndex = position;
+                    ListBox filters = Field<ListBox>(page, list);
+                    filters.SelectedIndex = (filters.SelectedIndex + 1) % filters.Items.Count;
+                    return (string)filters.SelectedItem;
+                });
+                string ex = pick("EX Filter", "tabExSet", "lstSetEx", 1);
+                string ba = pick("BA Filter", "tabBAFilter", "lstBAFilter", 2);
+                fx.Ui(() => Field<DataGridView>(Page(setup, "Custom Condenser"), "dgvConData")[0, 9].Value = "Cond X");
+                Func<string, string, int> next = (name, box) => fx.Ui(() =>
+                {
+                    ComboBox combo = Field<ComboBox>(Page(setup, name), box);
+                    return combo.SelectedIndex = (combo.SelectedIndex + 1) % combo.Items.Count;
+                });
+                fx.Ui(() => Field<TabControl>(Page(setup, "Nosepiece Interlock"), "tabNosepiece").SelectedIndex = 1);
+                int apertureAddress = next("Nosepiece Interlock", "cboApertureStop") + 1;
+                int captureAddress = next("Capture Interlock", "cmbFL1") + 1;
+                int dscMaker = next("DSC", "cboDSC1");
+                fx.Ui(() =>
+                {
+                    Form page = Page(setup, "Key Function");
+                    var f9 = Field<MisaRo.KeyFuncCtrl>(page, "keyFncF9");
+                    f9.Category.SelectedIndex = 1;
+                    Handler(page, "keyFnc_CategorySelectedIndexChanged", f9, EventArgs.Empty);
+                    f9.Function.SelectedIndex = 1;
+                    Handler(page, "keyFnc_FunctionSelectedIndexChanged", f9, EventArgs.Empty);
+                });
+                fx.Ui(() => Field<ComboBox>(Page(setup, "Ergo"), "cboErgoZKnobSpeed").SelectedIndex = 2);
+                List<string> shown = Run(() => Button(setup, "btnSend"));
+
+                // What the microscope holds now (jobs 79-91).
+                Assert.Equal(new[] { "Setting Complete" }, shown);
+                Assert.Equal(2, NiControls.Instance.MainDisplay);
+                Objective.Instance.GetStatus();
+                Assert.Equal(objective, Objective.Instance.GetNosepieceList()[2].Name);
+                TurretFilter.Instance.ReceiveFL1Status();
+                Assert.Equal(cube, TurretFilter.Instance.GetFL1List()[1].Name);
+                ExciterFilterWheel.Instance.GetStatus();
+                Assert.Equal(ex, ExciterFilterWheel.Instance.GetList()[1].Name);
+                BarrierFilterWheel.Instance.GetStatus();
+                Assert.Equal(ba, BarrierFilterWheel.Instance.GetList()[2].Name);
+                SystemSetting.Instance.ReadCustom();
+                Assert.Equal("Cond X", DBCondenser.Instance.GetSystemList().Last().Name);
+                NosepieceInterlock.Instance.ReceiveStatus();
+                Assert.Equal(apertureAddress, NosepieceInterlock.Instance.GettmpRevoInterlockAddress(1, NosepieceInterlock.NosepieceInterLockItem.ApertureStop));
+                CaptureInterlock.Instance.ReceiveStatus();
+                Assert.Equal(captureAddress, CaptureInterlock.Instance.GetAdr(CaptureInterlock.InterlockItem.FilterTurret1));
+                Assert.Equal(dscMaker, DSC.Instance.DSC1Maker);
+                Assert.Equal(2, NiControls.Instance.ErgoZKnobSpeed);
+                // F9 now lowers Z by one step in the main window.
+                ZStage.Instance.Position = 1000;
+                fx.Settle();
+                fx.Ui(() =>
+                {
+                    Handler(fx.Main, "frmMain_KeyDown", null, new KeyEventArgs(Keys.F9));
+                    Handler(fx.Main, "frmMain_KeyUp", null, new KeyEventArgs(Keys.F9));
+                });
+                fx.Settle();
+                Assert.Equal(1000 - ZStage.Instance.Step, ZStage.Instance.Position, 3);
+
+                // What the microscope holds is shown again on Receive; System Status shows the system (93).
+                NiControls.Instance.MainDisplay = 0;
+                NiControls.Instance.ErgoZKnobSpeed = ergoZ;
+                Run(() => Button(setup, "btnReceive"));
+                Assert.Equal(0, fx.Ui(() => Field<ComboBox>(Page(setup, "Microscope"), "cboDisplay").SelectedIndex));
+                Assert.Equal(ergoZ, fx.Ui(() => Field<ComboBox>(Page(setup, "Ergo"), "cboErgoZKnobSpeed").SelectedIndex));
+                Assert.Equal(SystemSetting.Instance.ProgramName, fx.Ui(() => Field<Control>(Page(setup, "System Status"), "txtSysName").Text));
+            }
+            finally
+            {
+                // What the test sent is put back.
+                Run(() => { Button(setup, "btnLoad"); Button(setup, "btnSend"); Button(setup, "btnExit"); }, file);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void CustomItemsInUseAreNotChangedAndUnnamedOnesAreNotSent()
         {
             frmSetup setup = Open();
