@@ -421,7 +421,9 @@ namespace TorraTix.Tests
                 modes.Regist(1);
                 modes.Regist(2);
                 ApertureStop.Instance.Position = 2;
-                Assert.True(fx.Until(() => MainWindowFixture.Field<Button>(fx.Main, "btnMode2").Enabled && MainWindowFixture.Field<Button>(fx.Main, "btnMode3").Enabled));
+                Func<bool> offered = () => C<Button>("btnMode2").Enabled && C<Button>("btnMode3").Enabled;
+                ChildWindow.WaitFor(fx, offered);
+                Assert.True(offered());
                 Assert.Equal(modes.GetName(2), fx.Ui(() => C<Button>("btnMode3").Text));
 
                 Fire("btnMode3_Click", null, EventArgs.Empty);

@@ -108,16 +108,6 @@ namespace TorraTix.Tests
             Thread.Sleep(milliseconds);
             Ui(() => Application.DoEvents());
         }
-
-        /// <summary>Lets the window handle what is queued until the condition holds, for at most some seconds.</summary>
-        public bool Until(Func<bool> condition)
-        {
-            for (int i = 0; i < 30 && !Ui(condition); i++)
-            {
-                Settle(100);
-            }
-            return Ui(condition);
-        }
     }
 
     /// <summary>
