@@ -27,6 +27,9 @@ namespace TorraTix
         public frmNewSplash()
         {
             this.InitializeComponent();
+            // Mono animates the marquee with a timer of the thread that sets the style; stop the
+            // creating thread's one here, on that thread, so that only the splash thread's runs.
+            this.prgState.Style = ProgressBarStyle.Blocks;
         }
 
         /// <summary>
@@ -76,9 +79,7 @@ namespace TorraTix
 
         private void frmNewSplash_Shown(object sender, EventArgs e)
         {
-            // The marquee's timer runs on the thread that set the style, which is the creating
-            // thread; set it again here so that the splash thread animates its own bar.
-            this.prgState.Style = ProgressBarStyle.Blocks;
+            // The splash thread animates its own bar.
             this.prgState.Style = ProgressBarStyle.Marquee;
             this.poShown.Set();
         }
