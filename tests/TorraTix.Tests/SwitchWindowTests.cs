@@ -39,34 +39,11 @@ namespace TorraTix.Tests
         /// </summary>
         public static List<string> Answer(Control ui, DialogResult answer, Action job)
         {
-            var texts = new List<string>();
-            bool running = true;
-            var closer = new Thread(() =>
-            {
-                while (Volatile.Read(ref running))
-                {
-                    Thread.Sleep(100);
-                    ui.BeginInvoke((Action)(() =>
-                    {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToList())
-                        {
-                            texts.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
-                            box.DialogResult = answer;
-                        }
-                    }));
-                }
-            });
-            closer.Start();
-            try
+            using (var answerer = new Answerer(answer.ToString()))
             {
                 ui.Invoke(job);
+                lock (answerer.Seen) return answerer.Seen.ToList();
             }
-            finally
-            {
-                Volatile.Write(ref running, false);
-                closer.Join();
-            }
-            return texts;
         }
 
         static string[] hostArguments;

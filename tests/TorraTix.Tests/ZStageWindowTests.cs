@@ -29,30 +29,15 @@ namespace TorraTix.Tests
 
         /// <summary>
         /// Runs an action on the window's thread; if it shows a message box, answers it with
-        /// <paramref name="answer"/> (again until it has closed). Returns the box's text, or null
-        /// when none was shown.
+        /// <paramref name="answer"/>. Returns the box's text, or null when none was shown.
         /// </summary>
         public static string Answer(MainWindowFixture fx, Action action, DialogResult answer = DialogResult.OK)
         {
-            Form[] before = fx.Ui(() => Application.OpenForms.Cast<Form>().ToArray());
-            IAsyncResult done = fx.Main.BeginInvoke(action);
-            string text = null;
-            for (int i = 0; i < 200 && !done.IsCompleted; i++)
+            using (var answerer = new Answerer(answer.ToString()))
             {
-                Thread.Sleep(50);
-                text = fx.Ui(() =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible && !before.Contains(f));
-                    if (box == null)
-                    {
-                        return text;
-                    }
-                    box.GetType().GetMethod(answer + "Click", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase).Invoke(box, new object[] { null, EventArgs.Empty });
-                    return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                });
+                fx.Ui(action);
+                lock (answerer.Seen) return answerer.Seen.LastOrDefault();
             }
-            fx.Main.EndInvoke(done);
-            return text;
         }
 
         /// <summary>Opens a stage window with its skin button on the main window, closing it first if it is open.</summary>
