@@ -102,7 +102,7 @@ namespace TorraTix
             this.pictMain.MouseDown += new MouseEventHandler(this.frmCiSwitch_MouseDown);
 
             // Both grids must be filled and a row selected before ChangeFace. ChangeFace reads
-            // SelectedCells[0] of the visible grid and would fail on an empty grid.
+            // the selected row's ID of the visible grid and would fail on an empty grid.
             InitControls();
 
             this.ChangeFace();
@@ -256,7 +256,7 @@ namespace TorraTix
                 this.pctMicroscopeImage.Image = Properties.Resources.Ci_Left;
                 // The selected row's SWID plus the left offset gives the key, for example 1 + 300
                 // = 301.
-                SelectKeyIndex = (int)dgvLeftSetting.SelectedCells[0].Value + SWIDOFFSET_LEFT;
+                SelectKeyIndex = (int)dgvLeftSetting.SelectedRows[0].Cells[0].Value + SWIDOFFSET_LEFT;
             }
             else if (this.rbtRight.Checked)
             {
@@ -266,7 +266,7 @@ namespace TorraTix
                 this.poCurrentKey = null;
                 this.SetRightSkin();
                 this.pctMicroscopeImage.Image = Properties.Resources.Ci_Right;
-                SelectKeyIndex = (int)dgvRightSetting.SelectedCells[0].Value + SWIDOFFSET_RIGHT;
+                SelectKeyIndex = (int)dgvRightSetting.SelectedRows[0].Cells[0].Value + SWIDOFFSET_RIGHT;
             }
 
             // The SWID labels are moved last, after the side's image has been set.
@@ -586,16 +586,16 @@ namespace TorraTix
         /// <param name="e"></param>
         private void dgvRightSetting_SelectionChanged(object sender, EventArgs e)
         {
-            string log_message = String.Format("RowIndex:" + this.dgvRightSetting.CurrentCell.RowIndex.ToString()
-                + ", ColumnIndex" + this.dgvRightSetting.CurrentCell.ColumnIndex.ToString());
+            string log_message = String.Format("RowIndex:" + this.dgvRightSetting.CurrentCellAddress.Y.ToString()
+                + ", ColumnIndex" + this.dgvRightSetting.CurrentCellAddress.X.ToString());
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, log_message);
             //初期化時
-            if (this.dgvRightSetting.SelectedCells[0].Value == null)
+            if (this.dgvRightSetting.SelectedRows.Count == 0 || this.dgvRightSetting.SelectedRows[0].Cells[0].Value == null)
             {
                 return;
             }
             // The selected row's SWID plus 200 gives the highlighted key.
-            SelectKeyIndex = (int)dgvRightSetting.SelectedCells[0].Value + SWIDOFFSET_RIGHT;
+            SelectKeyIndex = (int)dgvRightSetting.SelectedRows[0].Cells[0].Value + SWIDOFFSET_RIGHT;
         }
 
         /// <summary>
@@ -605,15 +605,15 @@ namespace TorraTix
         /// <param name="e"></param>
         private void dgvLeftSetting_SelectionChanged(object sender, EventArgs e)
         {
-            string log_message = String.Format("RowIndex:" + this.dgvLeftSetting.CurrentCell.RowIndex.ToString()
-                + ", ColumnIndex" + this.dgvLeftSetting.CurrentCell.ColumnIndex.ToString());
+            string log_message = String.Format("RowIndex:" + this.dgvLeftSetting.CurrentCellAddress.Y.ToString()
+                + ", ColumnIndex" + this.dgvLeftSetting.CurrentCellAddress.X.ToString());
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, log_message);
             //初期化時
-            if (this.dgvLeftSetting.SelectedCells[0].Value == null)
+            if (this.dgvLeftSetting.SelectedRows.Count == 0 || this.dgvLeftSetting.SelectedRows[0].Cells[0].Value == null)
             {
                 return;
             }
-            SelectKeyIndex = (int)dgvLeftSetting.SelectedCells[0].Value + SWIDOFFSET_LEFT;
+            SelectKeyIndex = (int)dgvLeftSetting.SelectedRows[0].Cells[0].Value + SWIDOFFSET_LEFT;
         }
 
         /// <summary>

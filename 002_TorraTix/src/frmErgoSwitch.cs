@@ -473,9 +473,16 @@ namespace TorraTix
         {
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, ((Button)sender).Text);
 
+            // Each row's Enable is saved here and restored after SetMemoryDataToControl overwrites
+            // it with the device's value.
+            object[] enables = this.dgvErgoSetting.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value).ToArray();
             ErgoSwitch.Instance.GetErgoSwitchDefaultSettingsFromFirm();
             this.SuspendLayout();
             this.SetMemoryDataToControl();
+            for (int i = 0; i < enables.Length; i++)
+            {
+                this.dgvErgoSetting.Rows[i].Cells[4].Value = enables[i];
+            }
             this.ResumeLayout();
             this.ClearEditedFlag();
             this.DrawPictMainOnDown();

@@ -404,7 +404,8 @@ namespace TorraTix
         private void DataGridView_SelectionChanged(object sender, EventArgs e)
         {
             // 選択行がなかところでフォーカスアウトがあると例外が起きるのでガード入れる
-            if (this.dgvFrontSetting.SelectedCells[0].Value == null || this.dgvRightSetting.SelectedCells[0].Value == null || this.dgvLeftSetting.SelectedCells[0].Value == null)
+            if (this.dgvFrontSetting.SelectedRows.Count == 0 || this.dgvRightSetting.SelectedRows.Count == 0 || this.dgvLeftSetting.SelectedRows.Count == 0
+                || this.dgvFrontSetting.SelectedRows[0].Cells[0].Value == null || this.dgvRightSetting.SelectedRows[0].Cells[0].Value == null || this.dgvLeftSetting.SelectedRows[0].Cells[0].Value == null)
             {
                 return;
             }
@@ -717,7 +718,7 @@ namespace TorraTix
         /// </summary>
         private void UpdateLeftSelectedKeyIndex()
         {
-            int swID = (int)this.dgvLeftSetting.SelectedCells[0].Value;
+            int swID = (int)this.dgvLeftSetting.SelectedRows[0].Cells[0].Value;
             // 読み取り専用のスイッチ番号の場合には、対になるスイッチに合わせて-1する
             if (NiSwitch.NILEFT_READONLY.Contains(swID))
             {
@@ -731,7 +732,7 @@ namespace TorraTix
         /// </summary>
         private void UpdateRightSelectedKeyIndex()
         {
-            int swID = (int)this.dgvRightSetting.SelectedCells[0].Value;
+            int swID = (int)this.dgvRightSetting.SelectedRows[0].Cells[0].Value;
             // 読み取り専用のスイッチ番号の場合には、対になるスイッチに合わせて-1する
             if (NiSwitch.NIRIGHT_READONLY.Contains(swID))
             {
@@ -747,7 +748,7 @@ namespace TorraTix
         {
             // The front face has no read-only pairing adjustment, so the selected ID maps straight
             // to its key. For example, switch 5 becomes key 105.
-            int swID = (int)this.dgvFrontSetting.SelectedCells[0].Value + SWIDOFFSET_FRONT;
+            int swID = (int)this.dgvFrontSetting.SelectedRows[0].Cells[0].Value + SWIDOFFSET_FRONT;
             SelectKeyIndex = swID;
         }
 

@@ -365,20 +365,20 @@ namespace TorraTix
         {
             // ログ出力
             string log = string.Format(
-                              "RowIndex:" + this.dgvRemoteSetting.CurrentCell.RowIndex.ToString()
-                             + ", ColumnIndex:" + this.dgvRemoteSetting.CurrentCell.ColumnIndex.ToString());
+                              "RowIndex:" + this.dgvRemoteSetting.CurrentCellAddress.Y.ToString()
+                             + ", ColumnIndex:" + this.dgvRemoteSetting.CurrentCellAddress.X.ToString());
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, log);
 
-            // Row 0 column 0 is the first selected cell. It can still be empty while rows are
-            // being added, and then the selection is ignored.
-            if (this.dgvRemoteSetting.SelectedCells[0].Value == null)
+            // No row is selected while the old row is deselected, and the ID cell (column 0) can
+            // still be empty while rows are being added; then the selection is ignored.
+            if (this.dgvRemoteSetting.SelectedRows.Count == 0 || this.dgvRemoteSetting.SelectedRows[0].Cells[0].Value == null)
             {
                 return;
             }
 
             // Column 0 holds the switch ID from RemoteSwitch.REMOTE_SWID, so this cast assumes
             // those IDs are boxed ints. Any other element type makes the unboxing throw here.
-            int keyIndex = (int)this.dgvRemoteSetting.SelectedCells[0].Value;
+            int keyIndex = (int)this.dgvRemoteSetting.SelectedRows[0].Cells[0].Value;
             // The pad has one physical CW/CCW pair that serves both the objective and the filter
             // turret. Rows 7/8 and 9/10 are two meanings of the same key, and status records which
             // meaning is current.

@@ -230,6 +230,20 @@ namespace TorraTix.Tests
         }
 
         [Fact]
+        public void ClickedRowPicksItsKeyAndWindowIsDisposedWithTheProgram()
+        {
+            var window = Open(out DataGridView right);
+
+            // a click on another row's Function cell picks the key of that row's ID (6 on the right)
+            fx.Ui(() => right.CurrentCell = right.Rows[5].Cells[2]);
+            Assert.Equal(206, fx.Ui(() => window.CurrentKey.Index));
+
+            // at exit the window is disposed, which clears its grids
+            Close(window);
+            fx.Ui(() => window.Dispose());
+        }
+
+        [Fact]
         public void ObjectiveFunctionsLockWithToggleAndSendFailureIsShown()
         {
             var window = Open(out DataGridView right);
@@ -298,9 +312,9 @@ namespace TorraTix.Tests
             ErgoSwitch.Instance.UpdateSwitchData();
             Assert.Equal(new[] { 22, 0, 21, 0 }, ErgoSwitch.Instance.SwitchList.Take(2).SelectMany(s => new[] { s.JobID, s.Enabled }));
 
-            // the factory's functions with the enables kept, then back to what the window showed
-            fx.Ui(() => SwitchWindow.Press(window, "btnDefault"));
-            Assert.Equal(new[] { (int)KeyFuncMgr.JobIdItem.Z_UP, 1 }, fx.Ui(() => new[] { SwitchWindow.Int(grid.Rows[0], 2), Convert.ToInt32(grid.Rows[0].Cells[4].Value) }));
+            // the factory's functions with the enables kept, an unsent one too, then back to what the window showed
+            fx.Ui(() => { grid.Rows[0].Cells[4].Value = false; SwitchWindow.Press(window, "btnDefault"); });
+            Assert.Equal(new[] { (int)KeyFuncMgr.JobIdItem.Z_UP, 0 }, fx.Ui(() => new[] { SwitchWindow.Int(grid.Rows[0], 2), Convert.ToInt32(grid.Rows[0].Cells[4].Value) }));
             fx.Ui(() => SwitchWindow.Press(window, "btnUndo"));
             Assert.Equal(shown, fx.Ui(() => SwitchWindow.Int(grid.Rows[0], 2)));
 
@@ -329,7 +343,8 @@ namespace TorraTix.Tests
                     row.Cells[4].Value = true;
                 }
 
-                // the objective's CW and CCW share one enable; Capture has its own
+                // the objective's CW and CCW share one enable; Capture has its own, its row picked by a click
+                right.CurrentCell = right.Rows[2].Cells[4];
                 right.Rows[1].Cells[4].Value = false;
                 right.Rows[2].Cells[4].Value = false;
                 Assert.False((bool)right.Rows[0].Cells[4].Value);
@@ -354,7 +369,9 @@ namespace TorraTix.Tests
             SwitchWindow.OnModel(2, () => new frmRemoteSwitch(), window =>
             {
                 var enable = SwitchWindow.Get<CheckBox>(window, "ebtnEnable");
-                Assert.True(SwitchWindow.Get<DataGridView>(window, "dgvRemoteSetting").Rows.Cast<DataGridViewRow>().All(r => r.Cells.Cast<DataGridViewCell>().All(c => c.ReadOnly)));
+                var grid = SwitchWindow.Get<DataGridView>(window, "dgvRemoteSetting");
+                Assert.True(grid.Rows.Cast<DataGridViewRow>().All(r => r.Cells.Cast<DataGridViewCell>().All(c => c.ReadOnly)));
+                grid.CurrentCell = grid.Rows[8].Cells[1];   // a row picked by a click
 
                 enable.Checked = false;
                 Assert.Equal(new[] { "Setting Complete" }, SwitchWindow.Answer(window, DialogResult.OK, () => SwitchWindow.Press(window, "btnSend")));
