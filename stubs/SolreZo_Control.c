@@ -37,7 +37,8 @@ static const struct model {
     { "Ni-E", BIT(0) | BIT(2) | BIT(4) | BIT(5) | BIT(6) | BIT(7) | BIT(8) | BIT(9) | BIT(10) | BIT(12) |
               BIT(14) | BIT(17) | BIT(18) | BIT(19) | BIT(20) | BIT(21) | BIT(22) | BIT(23) | BIT(24) |
               BIT(25) | BIT(26) | BIT(27) | BIT(28) | BIT(29) | BIT(31), 1 },
-    { "Ni-U / Ni-L", BIT(4) | BIT(6) | BIT(7) | BIT(17) | BIT(18) | BIT(22) | BIT(23) | BIT(30) | BIT(31), 0 },
+    { "Ni-U / Ni-L", BIT(4) | BIT(6) | BIT(7) | BIT(12) | BIT(17) | BIT(18) | BIT(22) | BIT(23) | BIT(30) |
+                     BIT(31), 0 },
     { "Ci-E", BIT(4) | BIT(5) | BIT(22) | BIT(30) | BIT(31), 1 },
     { "Ci-L plus", BIT(4) | BIT(22) | BIT(31), 0 },
 };
@@ -229,6 +230,9 @@ static void device_defaults(struct device *d)
     memcpy(d->ergo_job, default_ergo, sizeof default_ergo);
     for (int i = 0; i < NERGO; i++)
         d->ergo_en[i] = 1;
+    /* A device with EPI and DIA shutters has them on the shutter ports of those names. */
+    if ((models[d - devices].mask & (BIT(17) | BIT(18))) == (BIT(17) | BIT(18)))
+        d->shutter_port[0] = 1, d->shutter_port[1] = 2;
 }
 
 __attribute__((constructor)) static void library_load(void)
@@ -385,9 +389,21 @@ API int32_t GetMicVersion(int32_t target, int32_t device, int32_t size, u16 *tex
     return MIC_RESULT_OK;
 }
 
+/* The four codes (FL1 port, its light source, FL2 port, its light source, as in
+   LightPath.enLightPathCode) must name units of the accessory mask: a motorised turret on a
+   port, the BA wheel on FL2, an Intensilight as a source. Lamps, laser, back port and the Ci
+   turret have no mount bit. */
 API int32_t CheckLightPathPattern(uint64_t mask, int32_t count, void *params)
 {
-    (void)mask, (void)count, (void)params;
+    enum { NONE, TURRET, BARRIER, LAMP, INTENSILIGHT, LASER, BACKPORT, TURRET_CI };
+    const int32_t *code = params;
+    if (count != 4 || !code)
+        return MIC_RESULT_NG;
+    for (int i = 0; i < count; i++) {
+        int bit = code[i] == TURRET ? (i < 2 ? 6 : 8) : code[i] == BARRIER ? 12 : code[i] == INTENSILIGHT ? 23 : -1;
+        if (code[i] < NONE || code[i] > TURRET_CI || (bit >= 0 && !((mask >> bit) & 1)))
+            return MIC_RESULT_NG;
+    }
     return MIC_RESULT_OK;
 }
 

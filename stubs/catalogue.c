@@ -288,7 +288,8 @@ API int32_t SetCustomFilterCube(int32_t slot, SMIC_FILTER *in)
 }
 
 /* ---- Named catalogues: excitation filters, dichroic mirrors, barrier filters, condenser
-   modules. Each is its system entries followed by 10 custom names. ---- */
+   modules. Each is its system entries followed by 10 custom names. Barrier code 99 is the
+   "OPEN" position that BA wheel address 1 holds. ---- */
 
 struct named { int32_t code; const char *name; };
 static const struct named ex_rows[] = {
@@ -300,7 +301,7 @@ static const struct named dm_rows[] = {
 };
 static const struct named ba_rows[] = {
     { 0, PLACEHOLDER }, { 1, "BA 435-485" }, { 2, "BA 515-555" }, { 3, "BA 605/55" },
-    { 4, "BA 630/60" }, { 5, "BA 700/75" }, { 6, "BA 420" },
+    { 4, "BA 630/60" }, { 5, "BA 700/75" }, { 6, "BA 420" }, { 99, "OPEN" },
 };
 static const struct named cond_rows[] = {
     { 0, PLACEHOLDER }, { 1, "A" }, { 2, "Ph1" }, { 3, "Ph2" }, { 4, "Ph3" },

@@ -43,8 +43,8 @@ namespace TorraTix.Tests
 
         /// <summary>
         /// Job 10: a double-click on another microscope asks, opens it and lays the window out for
-        /// it; a Ci model gets the fixed Pattern 1, a Ni model asks for the light path. No keeps the
-        /// device and puts the list back.
+        /// it (the Ni-U's BA wheel in the place of the second turret it lacks); a Ci model gets the
+        /// fixed Pattern 1, a Ni model asks for the light path. No keeps the device and puts the list back.
         /// </summary>
         [Fact]
         public void SwitchesToAnotherListedMicroscope()
@@ -64,6 +64,12 @@ namespace TorraTix.Tests
             Assert.Equal(0, fx.Ui(() => list.SelectedIndex));
             try
             {
+                using (var answerer = new Answerer("Yes", "OK"))
+                {
+                    pick(1);
+                    Assert.Equal(new[] { "Change Ni-U / Ni-L ?", "frmLightPathSetting" }, answerer.Seen);
+                }
+                Assert.True(fx.Ui(() => MainWindowFixture.Field<Panel>(fx.Main, "pnlBarrier").Visible && !MainWindowFixture.Field<Panel>(fx.Main, "pnlFL2").Visible));
                 using (var answerer = new Answerer("Yes"))
                 {
                     pick(2);

@@ -177,6 +177,12 @@ namespace TorraTix.Tests
                 });
                 string ex = pick("EX Filter", "tabExSet", "lstSetEx", 1);
                 string ba = pick("BA Filter", "tabBAFilter", "lstBAFilter", 2);
+                Assert.Equal(new[] { "OPEN" }, fx.Ui(() =>
+                {
+                    Form page = Page(setup, "BA Filter");
+                    Field<TabControl>(page, "tabBAFilter").SelectedIndex = 0;
+                    return Field<ListBox>(page, "lstBAFilter").Items.Cast<string>().ToArray();
+                }));
                 fx.Ui(() => Field<DataGridView>(Page(setup, "Custom Condenser"), "dgvConData")[0, 9].Value = "Cond X");
                 Func<string, string, int> next = (name, box) => fx.Ui(() =>
                 {
@@ -187,6 +193,7 @@ namespace TorraTix.Tests
                 int apertureAddress = next("Nosepiece Interlock", "cboApertureStop") + 1;
                 int captureAddress = next("Capture Interlock", "cmbFL1") + 1;
                 int dscMaker = next("DSC", "cboDSC1");
+                fx.Ui(() => Field<ComboBox>(Page(setup, "DSC"), "cboDIAShutterPort").SelectedItem = "AUX");
                 fx.Ui(() =>
                 {
                     Form page = Page(setup, "Key Function");
@@ -217,6 +224,7 @@ namespace TorraTix.Tests
                 CaptureInterlock.Instance.ReceiveStatus();
                 Assert.Equal(captureAddress, CaptureInterlock.Instance.GetAdr(CaptureInterlock.InterlockItem.FilterTurret1));
                 Assert.Equal(dscMaker, DSC.Instance.DSC1Maker);
+                Assert.Equal(3, DSC.Instance.Shutter2Port);
                 Assert.Equal(2, NiControls.Instance.ErgoZKnobSpeed);
                 // F9 now lowers Z by one step in the main window.
                 ZStage.Instance.Position = 1000;

@@ -252,6 +252,39 @@ namespace TorraTix.Tests
             LightPath.Instance.SetLightPathSetting(LightPath.PATH_PATTER1);
         }
 
+        /// <summary>Job 6: the microscope refuses a pattern with a unit it lacks, here a second turret on the Ni-U.</summary>
+        [Fact]
+        public void LightPathSettingRefusesAPatternTheMicroscopeLacks()
+        {
+            SystemSetting.Instance.DeviceIndex = 2;
+            Assert.True(SystemSetting.Instance.OpenMicroScope(2));
+            try
+            {
+                OnUiThread(() =>
+                {
+                    using (var dlg = new frmLightPathSetting())
+                    using (var answerer = new Answerer("OK"))
+                    {
+                        dlg.Show();
+                        var chosen = new[] { ("cboFL1", "FilterTurret"), ("cboFL1Lamp", "Laser"), ("cboFL2", "FilterTurret"), ("cboFL2Lamp", "Intensilight") };
+                        foreach (var (combo, item) in chosen)
+                        {
+                            var box = MainWindowFixture.Field<ComboBox>(dlg, combo);
+                            box.SelectedIndex = box.Items.IndexOf(item);
+                        }
+                        MainWindowFixture.Handler(dlg, "btnOK_Click", MainWindowFixture.Field<Button>(dlg, "btnOK"), EventArgs.Empty);
+                        Assert.Equal(DialogResult.None, dlg.DialogResult);
+                        Assert.Equal(new[] { "This light path setting does not match the microscope.\nPlease select again." }, answerer.Seen);
+                    }
+                });
+            }
+            finally
+            {
+                SystemSetting.Instance.DeviceIndex = 1;
+                SystemSetting.Instance.OpenMicroScope(1);
+            }
+        }
+
         /// <summary>Job 8: the power notice closes when told to, also before it is shown, or else after its time.</summary>
         [Fact]
         public void PowerNoticeClosesWhenToldOrAfterItsTime()
