@@ -193,7 +193,7 @@ static void device_defaults(struct device *d)
 {
     static const int32_t nose[NNOSE] = { 1, 2, 3, 4, 5, 6 }, fl1[NTURRET] = { 1, 2, 3, 4, 5, 99 },
         fl2[NTURRET] = { 1, 2, 3, 0, 0, 0 }, ex[NWHEEL] = { 1, 2, 3, 4, 5, 6, 0, 0 },
-        ba[NWHEEL] = { 1, 2, 3, 4, 5, 6, 0, 0 }, cond[NCOND] = { 1, 2, 3, 4, 5, 6, 7 };
+        ba[NWHEEL] = { 99, 1, 2, 3, 4, 5, 0, 0 }, cond[NCOND] = { 1, 2, 3, 4, 5, 6, 7 };
     memset(d, 0, sizeof *d);
     for (int s = 0; s < NSLOT; s++)
         d->v[s] = slot_def[s].def;
