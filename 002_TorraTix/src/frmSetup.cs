@@ -236,7 +236,7 @@ namespace TorraTix
             {
                 message += RELEASE_MESSAGE;
             }
-            return message;
+            return KeepOffName(poFrmCustomCube, message);
         }
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace TorraTix
             {
                 return "";
             }
-            return poFrmObjective.CheckSetData(Code);
+            return KeepOffName(poFrmCustomObjective, poFrmObjective.CheckSetData(Code));
         }
 
         #endregion
@@ -338,6 +338,14 @@ namespace TorraTix
                                       MessageBoxButtons.YesNo,
                                       MessageBoxIcon.Information) == DialogResult.No)
             {
+                // The values stay, so the box whose check was skipped for Receive gets the focus
+                // back and is checked when the focus leaves it.
+                Control box = poFrmMicroscope.ValidatingControl ?? poFrmCustomObjective.ValidatingControl;
+                ClearValidatingControl();
+                if (box != null)
+                {
+                    box.Focus();
+                }
                 return;
             }
             ReceiveDatas();
@@ -478,6 +486,34 @@ namespace TorraTix
         }
 
         /// <summary>
+        /// The custom objective and cube pages ask from the Enter of their name box and, when the
+        /// item is in use, show the message and move the focus to their tabs. Under Mono a click
+        /// into the box goes on after that: it enters the box again (the message once more) and
+        /// keeps the mouse captured for the box, so that every later click comes back to it. When
+        /// the focus has left, the box is therefore disabled until the click has ended.
+        /// </summary>
+        private static string KeepOffName(Form page, string message)
+        {
+            Control name = page.ActiveControl;
+            if (message != "")
+            {
+                EventHandler left = null;
+                left = delegate
+                {
+                    name.Leave -= left;
+                    name.Enabled = false;
+                    name.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        name.Capture = false;
+                        name.Enabled = true;
+                    }));
+                };
+                name.Leave += left;
+            }
+            return message;
+        }
+
+        /// <summary>
         /// Hides the window and gives the main window back the focus. A check a page left for
         /// Exit is dropped; the page is read again when the window is shown.
         /// </summary>
@@ -493,8 +529,8 @@ namespace TorraTix
 
         /// <summary>
         /// The pages skip their range checks when the focus goes to Receive or Exit and name the
-        /// box in ValidatingControl. Both buttons replace or drop the values, so the note is
-        /// cleared.
+        /// box in ValidatingControl. Exit drops the values and Receive replaces them or, on No,
+        /// gives the box the focus back, so the note is cleared.
         /// </summary>
         private void ClearValidatingControl()
         {

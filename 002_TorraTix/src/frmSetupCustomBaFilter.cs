@@ -101,7 +101,7 @@ namespace TorraTix
             {
                 // Same empty-cell fallback as GetCustomBAFilter. No log entry is written here.
                 String oValue = poDBBarrierList[0].Name;
-                if (target[e.ColumnIndex, e.RowIndex].Value != null)
+                if (Convert.ToString(target[e.ColumnIndex, e.RowIndex].Value) != "")
                 {
                     oValue = target[e.ColumnIndex, e.RowIndex].Value.ToString();
                 }

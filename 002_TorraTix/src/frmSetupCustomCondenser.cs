@@ -82,7 +82,7 @@ namespace TorraTix
             if (target != null && e.ColumnIndex != -1 && e.RowIndex != -1)
             {
                 string value;
-                if (target[e.ColumnIndex, e.RowIndex].Value != null)
+                if (Convert.ToString(target[e.ColumnIndex, e.RowIndex].Value) != "")
                 {
                     value = target[e.ColumnIndex, e.RowIndex].Value.ToString();
                 }

@@ -103,7 +103,7 @@ namespace TorraTix
             {
                 // An emptied cell falls back to the first item's name, as in GetCustomExFilter.
                 String oValue = poDBExciterList[0].Name;
-                if (target[e.ColumnIndex, e.RowIndex].Value != null)
+                if (Convert.ToString(target[e.ColumnIndex, e.RowIndex].Value) != "")
                 {
                     oValue = target[e.ColumnIndex, e.RowIndex].Value.ToString();
                 }

@@ -295,6 +295,92 @@ namespace TorraTix.Tests
         }
 
         [Fact]
+        public void AClickIntoTheNameOfAnObjectiveInUseShowsTheMessageOnceAndFreesTheMouse()
+        {
+            frmSetup setup = Open();
+            try
+            {
+                // Custom objective 1 named and set to address 3 of the nosepiece (jobs 80, 81).
+                Control name = fx.Ui(() =>
+                {
+                    Form custom = Page(setup, "Custom Objective");
+                    Field<Control>(custom, "txtOptObjName").Text = "MyObj1";
+                    Field<ListBox>(custom, "lstObjSeries").SelectedIndex = 4;
+                    Form page = Page(setup, "Objective");
+                    Field<TabControl>(page, "tabNosepiece").SelectedIndex = 2;
+                    Field<ListBox>(page, "lstSeries").SelectedIndex = 4;
+                    return Field<Control>(Page(setup, "Custom Objective"), "txtOptObjName");
+                });
+
+                List<string> shown = Run(() => MisaRoTestUtil.Send(name, 0x201, 1));  // WM_LBUTTONDOWN
+                Assert.Single(shown);
+                Assert.StartsWith("The Optional Objective Data cannot be changed/deleted because it is set to  the address 3", shown[0]);
+                Assert.False(fx.Ui(() => name.Capture));
+            }
+            finally
+            {
+                Run(() => Button(setup, "btnReceive"));
+                fx.Ui(() => Button(setup, "btnExit"));
+            }
+        }
+
+        [Fact]
+        public void ReceiveAnsweredNoLeavesTheSkippedValueToBeChecked()
+        {
+            frmSetup setup = Open();
+            var objective = fx.Ui(() => (frmSetupCustomObjective)Page(setup, "Custom Objective"));
+            try
+            {
+                // WD 45 typed and Receive clicked, then answered No: going to Send checks the value.
+                using (var answerer = new Answerer("No", "OK"))
+                {
+                    fx.Ui(() =>
+                    {
+                        objective.ActiveControl = Field<Control>(objective, "txtOptObjWD");
+                        objective.ActiveControl.Text = "45";
+                        setup.ActiveControl = Field<Button>(setup, "btnReceive");
+                        Button(setup, "btnReceive");
+                        setup.ActiveControl = Field<Button>(setup, "btnSend");
+                    });
+                    Assert.Equal(2, answerer.Seen.Count);
+                    Assert.StartsWith("The input value is incorrect, please input again.", answerer.Seen[1]);
+                }
+            }
+            finally
+            {
+                Run(() => Button(setup, "btnReceive"));
+                fx.Ui(() => Button(setup, "btnExit"));
+            }
+        }
+
+        [Fact]
+        public void ACustomNameClearedFallsBackToTheFirstEntrysName()
+        {
+            frmSetup setup = Open();
+            try
+            {
+                // A cell cleared by the user holds "" under Mono.
+                fx.Ui(() =>
+                {
+                    Field<DataGridView>(Page(setup, "Custom EX Filter"), "dgvExData")[0, 9].Value = "";
+                    Field<DataGridView>(Page(setup, "Custom BA Filter"), "dgvBAData")[0, 9].Value = "";
+                    Field<DataGridView>(Page(setup, "Custom Condenser"), "dgvConData")[0, 9].Value = "";
+                });
+                Assert.Equal(new[] { "Setting Complete" }, Run(() => Button(setup, "btnSend")));
+
+                SystemSetting.Instance.ReadCustom();
+                foreach (List<Item> list in new[] { DBExciterFilter.Instance.GetSystemList(), DBBarrierFilter.Instance.GetSystemList(), DBCondenser.Instance.GetSystemList() })
+                {
+                    Assert.Equal(list[0].Name, list.Last().Name);
+                }
+            }
+            finally
+            {
+                fx.Ui(() => Button(setup, "btnExit"));
+            }
+        }
+
+        [Fact]
         public void SameToggleAddressesAreMovedOnReceiveAndReported()
         {
             frmSetup setup = Open();
