@@ -124,9 +124,11 @@ namespace TorraTix
                             {
                                 Properties.Settings.Default.ConnectedAccesoryMask = TorraTix.Wrapper.SystemSetting.Instance.ConnnectedAccesoryMask;
                                 // ライトパス設定を開く
+                                // Owned by the splash, which stays on top, so that the window manager
+                                // keeps the dialog and its message boxes above it.
                                 using (var dlg = new frmLightPathSetting())
                                 {
-                                    dlg.ShowDialog();
+                                    dlg.ShowDialog(splash);
                                 }
                             }
                             else

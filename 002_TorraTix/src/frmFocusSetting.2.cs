@@ -350,17 +350,11 @@ namespace TorraTix {
 
                 ChengeButtonColor();
 
-                // IsAbsolute 1 means absolute display, so ZOffset is added to the stage position;
-                // the reverse subtraction is in sliderFocus_MouseUpDown.
-                if ((Wrapper.ZStage.Instance).IsAbsolute == 1) {
-
-                    //現在表示位置データに　Zoffset 分を加算して現在位置とする
-                    sliderZ.Value = (Wrapper.ZStage.Instance).Position + (Wrapper.ZStage.Instance).ZOffset;
-                }
-                else {
-                    //Z 軸の現在位置を取得(トラックバー表示用)
-                    sliderZ.Value = (Wrapper.ZStage.Instance).Position;
-                }
+                // Position already has ZOffset added when IsAbsolute is 1 (absolute display); the
+                // reverse subtraction is in sliderFocus_MouseUpDown.
+                //Z 軸の現在位置を取得(トラックバー表示用)
+                sliderZ.Value = (Wrapper.ZStage.Instance).Position;
+                txtFocus.Text = string.Format("{0:0.000}um", sliderZ.Value);
             }
         }
 

@@ -24,8 +24,8 @@ namespace TorraTix
 			// Moves the vertical sample-to-port axis 4 px left of panel x 141, so it runs at panel
 			// x 137.
 			int num4 = -4;
-			// Vertical shift of the port end points for the main setting: 0, 33 for OneStep or 66
-			// for None. For example, with None the Bino turn sits at panel y 64 + 66 = 130.
+			// Vertical shift of the port end points, as pnlLightPath moves: 0 for TwoSteps, 33 for
+			// OneStep or 66 for None. For example, with None the Bino turn sits at panel y 64 + 66 = 130.
 			int num5 = 0;
 			if (TorraTix.Wrapper.LightPath.Instance.MicMainSetting == TorraTix.Wrapper.LightPath.enMicMainSetting.OneStep)
 			{

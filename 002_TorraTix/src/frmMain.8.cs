@@ -23,6 +23,7 @@ namespace TorraTix
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Checked:" + chkZoomLink.Checked.ToString());
             // The link state is applied to the optical zoom immediately on every change.
             TorraTix.Wrapper.OpticalZoom.Instance.IsLink = chkZoomLink.Checked;
+            ShowLinkChecked(chkZoomLink);
         }
 
         /// <summary>
@@ -34,6 +35,7 @@ namespace TorraTix
         {
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Checked:" + chkCaptureInterlock.Checked.ToString());
             CaptureInterlock.Instance.IsLink = chkCaptureInterlock.Checked;
+            ShowLinkChecked(chkCaptureInterlock);
         }
 
         /// <summary>

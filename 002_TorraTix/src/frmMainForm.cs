@@ -788,9 +788,10 @@ namespace TorraTix
 						else
 						{
 							Settings.Default.ConnectedAccesoryMask = SystemSetting.Instance.ConnnectedAccesoryMask;
+							// Owned by the splash so that it shows above it, as at start.
 							using (frmLightPathSetting frmLigthPathSetting = new frmLightPathSetting())
 							{
-								frmLigthPathSetting.ShowDialog();
+								frmLigthPathSetting.ShowDialog(splash);
 							}
 						}
 						// Saved position lists may be null in fresh settings. Later code can rely
@@ -837,11 +838,10 @@ namespace TorraTix
 
 						splash.SplashClose();
 
-						// Showing the form minimized and then restoring it brings it back to the
-						// front after the splash closes.
-						base.WindowState = System.Windows.Forms.FormWindowState.Minimized;
+						// The form comes back as it was hidden and is activated, so it is in front
+						// once the splash has closed.
 						base.Show();
-						base.WindowState = System.Windows.Forms.FormWindowState.Normal;
+						base.Activate();
 					}
 					else
 					{
@@ -903,6 +903,7 @@ namespace TorraTix
 			LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Checked:" + this.chkPathLink.Checked.ToString());
 
 			LightPath.Instance.IsLink = this.chkPathLink.Checked;
+			ShowLinkChecked(this.chkPathLink);
 		}
 
 		private void chkObjLink_CheckedChanged(object sender, EventArgs e)
@@ -910,6 +911,16 @@ namespace TorraTix
 			LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Checked:" + this.chkObjLink.Checked.ToString());
 
 			Objective.Instance.IsLink = this.chkObjLink.Checked;
+			ShowLinkChecked(this.chkObjLink);
+		}
+
+		/// <summary>
+		/// Mono does not draw FlatAppearance.CheckedBackColor, so a Link box takes it as its back
+		/// colour while checked and has the window's background colour otherwise.
+		/// </summary>
+		private static void ShowLinkChecked(CheckBox link)
+		{
+			link.BackColor = link.Checked ? link.FlatAppearance.CheckedBackColor : Const.BACKGROUND_COLOR;
 		}
 	}
 }

@@ -15,7 +15,8 @@ namespace TorraTix.Tests
     /// <summary>
     /// Answers, from a thread of its own, the windows a handler opens while the test waits on it, as
     /// a user at the screen would: each message box with the first of the given buttons it has and
-    /// the light-path setting, when shown as the program shows it (modal), with OK. What was shown is kept in <see cref="Seen"/>, in order.
+    /// the light-path setting, when shown as the program shows it (modal), with OK; that one is kept with the
+    /// window it was shown over. What was shown is kept in <see cref="Seen"/>, in order.
     /// </summary>
     internal sealed class Answerer : IDisposable
     {
@@ -53,6 +54,7 @@ namespace TorraTix.Tests
                     }
                     else if (f is frmLightPathSetting && f.Modal)
                     {
+                        name += f.Owner != null ? " over " + f.Owner.GetType().Name : "";
                         f.BeginInvoke(new MethodInvoker(() => MainWindowFixture.Handler(f, "btnOK_Click", MainWindowFixture.Field<Button>(f, "btnOK"), EventArgs.Empty)));
                     }
                     else

@@ -99,6 +99,37 @@ namespace TorraTix.Tests
             }
         }
 
+        /// <summary>Opening shows the present Z, moved while the window was hidden; in absolute display after a zero reset, once.</summary>
+        [Fact]
+        public void OpensOnThePresentZ()
+        {
+            Open();
+            fx.Ui(() => ChildWindow.Of<Form>("poFrmFocusSetting").Hide());
+            z.Position = 1234.5;
+            var form = ChildWindow.OpenByButton<frmFocusSetting>(fx, "poFrmFocusSetting", "btnFocus_Click");
+            Assert.Equal("1234.500um", fx.Ui(() => F<TextBox>(form, "txtFocus").Text));
+
+            double origin = z.ZOffset;
+            try
+            {
+                z.SetZReset();
+                ChildWindow.WaitFor(fx, () => Math.Abs(z.ZOffset - origin - 1234.5) < 0.001);
+                z.IsAbsolute = 1;
+                fx.Ui(() => form.Hide());
+                form = ChildWindow.OpenByButton<frmFocusSetting>(fx, "poFrmFocusSetting", "btnFocus_Click");
+                Assert.Equal(origin + 1234.5, fx.Ui(() => F<VerticalTrackBar>(form, "sliderZ").Value), 3);
+            }
+            finally
+            {
+                z.IsAbsolute = 0;
+                z.Position = origin - z.ZOffset;
+                z.SetZReset();
+                ChildWindow.WaitFor(fx, () => Math.Abs(z.ZOffset - origin) < 0.001);
+                z.Position = 1000;
+                fx.Settle();
+            }
+        }
+
         [Fact]
         public void RangeViewOnlyMovesTheMarkers()
         {

@@ -43,8 +43,8 @@ namespace TorraTix.Tests
 
         /// <summary>
         /// Job 10: a double-click on another microscope asks, opens it and lays the window out for
-        /// it; a Ci model gets the fixed Pattern 1, a Ni model asks for the light path. No keeps the
-        /// device and puts the list back.
+        /// it; a Ci model gets the fixed Pattern 1, a Ni model asks for the light path (over the splash).
+        /// No keeps the device and puts the list back.
         /// </summary>
         [Fact]
         public void SwitchesToAnotherListedMicroscope()
@@ -80,7 +80,7 @@ namespace TorraTix.Tests
                 using (var answerer = new Answerer("Yes", "OK"))
                 {
                     pick(0);
-                    Assert.Equal(new[] { "Change Ni-E ?", "frmLightPathSetting" }, answerer.Seen);
+                    Assert.Equal(new[] { "Change Ni-E ?", "frmLightPathSetting over frmNewSplash" }, answerer.Seen);
                 }
             }
             Assert.Equal("Ni-E", fx.Ui(() => name.Text));

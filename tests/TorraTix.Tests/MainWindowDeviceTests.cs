@@ -200,6 +200,10 @@ namespace TorraTix.Tests
                     Assert.Equal(next[0], axis.Item2());
                     Assert.Equal(next[1], fx.Ui(() => C<SkinButton3Status>(axis.Item1).ButtonStatus));
                 }
+                // the window disabled and enabled again (a dialog of its own) keeps the state's picture
+                var button = C<SkinButton3Status>(axis.Item1);
+                fx.Ui(() => { fx.Main.Enabled = false; fx.Main.Enabled = true; });
+                Assert.Same(button.NormalImage2, fx.Ui(() => button.Image));
             }
         }
 
@@ -385,6 +389,8 @@ namespace TorraTix.Tests
                 foreach (string chk in new[] { "chkObjLink", "chkPathLink", "chkZoomLink", "chkCaptureInterlock" })
                 {
                     fx.Ui(() => C<CheckBox>(chk).Checked = on);
+                    // Mono draws the back colour but not FlatAppearance.CheckedBackColor
+                    Assert.Equal(on, fx.Ui(() => C<CheckBox>(chk).BackColor == C<CheckBox>(chk).FlatAppearance.CheckedBackColor));
                 }
                 Assert.Equal(on, Objective.Instance.IsLink);
                 Assert.Equal(on, LightPath.Instance.IsLink);

@@ -120,7 +120,7 @@ namespace TorraTix.Tests
             try
             {
                 string[] first = ProgramRun.Start(home);
-                Assert.Equal(new[] { "frmNewSplash", "frmLightPathSetting", "frmMain TorraTix Ni-E Ni Switch", Exit, "ended" }, first.Where(s => s != "frmMsgDlg"));
+                Assert.Equal(new[] { "frmNewSplash", "frmLightPathSetting over frmNewSplash", "frmMain TorraTix Ni-E Ni Switch", Exit, "ended" }, first.Where(s => s != "frmMsgDlg"));
 
                 string[] next = ProgramRun.Start(home, args: "lists");
                 Assert.Equal(new[] { "frmNewSplash", "frmMain TorraTix Ni-E Ni Switch", Exit, "ended" }, next.Take(next.Length - 1).Where(s => s != "frmMsgDlg"));

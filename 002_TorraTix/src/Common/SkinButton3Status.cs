@@ -109,6 +109,8 @@ namespace TorraTix.Common
         }
         private void UpdateButtonImage()
         {
+            // NormalImage is the picture SkinControl puts back on enable, so it follows the status.
+            NormalImage = normalImageList[buttonStatus];
             Image = normalImageList[buttonStatus];
             // Setting BackgroundImage goes through the SkinControl override, which makes the
             // bitmap transparent in place.
