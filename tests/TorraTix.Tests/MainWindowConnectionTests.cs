@@ -44,7 +44,8 @@ namespace TorraTix.Tests
         /// <summary>
         /// Job 10: a double-click on another microscope asks, opens it and lays the window out for
         /// it (the Ni-U's BA wheel in the place of the second turret it lacks); a Ci model gets the
-        /// fixed Pattern 1, a Ni model asks for the light path. No keeps the device and puts the list back.
+        /// fixed Pattern 1, a Ni model asks for the light path (over the splash). No keeps the device
+        /// and puts the list back.
         /// </summary>
         [Fact]
         public void SwitchesToAnotherListedMicroscope()
@@ -67,7 +68,7 @@ namespace TorraTix.Tests
                 using (var answerer = new Answerer("Yes", "OK"))
                 {
                     pick(1);
-                    Assert.Equal(new[] { "Change Ni-U / Ni-L ?", "frmLightPathSetting" }, answerer.Seen);
+                    Assert.Equal(new[] { "Change Ni-U / Ni-L ?", "frmLightPathSetting over frmNewSplash" }, answerer.Seen);
                 }
                 Assert.True(fx.Ui(() => MainWindowFixture.Field<Panel>(fx.Main, "pnlBarrier").Visible && !MainWindowFixture.Field<Panel>(fx.Main, "pnlFL2").Visible));
                 using (var answerer = new Answerer("Yes"))
@@ -86,7 +87,7 @@ namespace TorraTix.Tests
                 using (var answerer = new Answerer("Yes", "OK"))
                 {
                     pick(0);
-                    Assert.Equal(new[] { "Change Ni-E ?", "frmLightPathSetting" }, answerer.Seen);
+                    Assert.Equal(new[] { "Change Ni-E ?", "frmLightPathSetting over frmNewSplash" }, answerer.Seen);
                 }
             }
             Assert.Equal("Ni-E", fx.Ui(() => name.Text));
