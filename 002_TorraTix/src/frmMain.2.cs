@@ -214,6 +214,10 @@ namespace TorraTix
             Wrapper.XStage.Instance.Speed = 1;
             Wrapper.YStage.Instance.Speed = 1;
             Wrapper.ZStage.Instance.Speed = 1;
+            // Speed 1 shows state 1; a device already at speed 1 reports no change to set it.
+            skinXSpeed.ButtonStatus = 1;
+            skinYSpeed.ButtonStatus = 1;
+            skinZSpeed.ButtonStatus = 1;
         }
 
         // DIAランプ関連コントロールの表示を更新

@@ -182,8 +182,8 @@ namespace TorraTix.Tests
         [Fact]
         public void SpeedButtons_EachPressSendsTheNextSpeed()
         {
-            // from speed 1 (state 1) a press sends 0, the next 2, the next 1; the device's answer
-            // sets the state shown (speed 0, 1, 2 shows state 2, 1, 0)
+            // from speed 1 (state 1, as the window starts) a press sends 0, the next 2, the next 1;
+            // the device's answer sets the state shown (speed 0, 1, 2 shows state 2, 1, 0)
             var axes = new[]
             {
                 Tuple.Create("skinZSpeed", (Func<int>)(() => ZStage.Instance.Speed), (Action<int>)(v => ZStage.Instance.Speed = v)),
@@ -193,7 +193,7 @@ namespace TorraTix.Tests
             foreach (var axis in axes)
             {
                 axis.Item3(1);
-                fx.Ui(() => C<SkinButton3Status>(axis.Item1).ButtonStatus = 1);
+                fx.Settle();
                 foreach (int[] next in new[] { new[] { 0, 2 }, new[] { 2, 0 }, new[] { 1, 1 } })
                 {
                     Press(axis.Item1);
