@@ -121,12 +121,7 @@ namespace TorraTix.Tests
             }
             finally
             {
-                z.IsAbsolute = 0;
-                z.Position = origin - z.ZOffset;
-                z.SetZReset();
-                ChildWindow.WaitFor(fx, () => Math.Abs(z.ZOffset - origin) < 0.001);
-                z.Position = 1000;
-                fx.Settle();
+                ChildWindow.ResetZeroTo(fx, origin);
             }
         }
 

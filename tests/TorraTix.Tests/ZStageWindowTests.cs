@@ -87,6 +87,18 @@ namespace TorraTix.Tests
                 fx.Settle(50);
             }
         }
+
+        /// <summary>Puts the zero reset back at <paramref name="origin"/> in relative display and Z at 1000.</summary>
+        public static void ResetZeroTo(MainWindowFixture fx, double origin)
+        {
+            ZStage z = ZStage.Instance;
+            z.IsAbsolute = 0;
+            z.Position = origin - z.ZOffset;
+            z.SetZReset();
+            WaitFor(fx, () => Math.Abs(z.ZOffset - origin) < 0.001);
+            z.Position = 1000;
+            fx.Settle();
+        }
     }
 
     [Collection("MainWindow")]
@@ -170,12 +182,7 @@ namespace TorraTix.Tests
             }
             finally
             {
-                z.IsAbsolute = 0;
-                z.Position = origin - z.ZOffset;
-                z.SetZReset();
-                ChildWindow.WaitFor(fx, () => Math.Abs(z.ZOffset - origin) < 0.001);
-                z.Position = 1000;
-                fx.Settle();
+                ChildWindow.ResetZeroTo(fx, origin);
             }
         }
 
