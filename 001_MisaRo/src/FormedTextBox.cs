@@ -149,11 +149,10 @@ namespace MisaRo
             // 文字列
             if (m.Msg == WM_CHAR || m.Msg == WM_IME_CHAR)
             {
-                // WParam carries one UTF-16 code unit here; ConvertFromUtf32 throws if that unit
-                // is a lone surrogate half, so characters outside the BMP arriving as surrogate
-                // pairs are not handled by this check.
+                // WParam carries one UTF-16 code unit here, so characters outside the BMP arriving
+                // as surrogate pairs are checked one half at a time.
                 int wParam = m.WParam.ToInt32();
-                string sChar = char.ConvertFromUtf32(wParam);
+                string sChar = ((char)wParam).ToString();
                 // Values of 12 and below are control codes such as backspace (8), so they pass
                 // even when the text is at the byte limit. The projected length counts the whole
                 // current text plus the new char, minus the bytes of the selection it replaces.
@@ -217,7 +216,7 @@ namespace MisaRo
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
-            if (ReadOnly)
+            if (ReadOnly || poFocusColor.IsEmpty)
             {
                 return;
             }
@@ -232,7 +231,7 @@ namespace MisaRo
         protected override void OnLostFocus(EventArgs e)
         {
             base.OnLostFocus(e);
-            if (ReadOnly)
+            if (ReadOnly || poFocusColor.IsEmpty)
             {
                 return;
             }
