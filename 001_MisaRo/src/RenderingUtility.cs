@@ -342,11 +342,11 @@ namespace MisaRo
                 case BorderRegionMode.Solid:
                     if (poRaisedOuter != null)
                     {
-                        g.DrawLine(poRaisedOuter, right, 0, right - 4, 0);
+                        if (!stretchTop) g.DrawLine(poRaisedOuter, right, 0, right - 4, 0);
                     }
                     if (poRaisedInner != null)
                     {
-                        g.DrawLine(poRaisedInner, right - 1, 1, right - 4, 1);
+                        if (!stretchTop) g.DrawLine(poRaisedInner, right - 1, 1, right - 4, 1);
                     }
                     if (poLoweredOuter != null)
                     {
