@@ -324,19 +324,18 @@ namespace MisaRo
 
       {
 
+        // 上下ボタンが制限値に到達した時の色を矢印色の補色に設定
+
+        Color loOldLimitColor = poLimitColor;
+        poLimitColor = Color.FromArgb(value.ToArgb() ^ piReverseValue);
+
         // 上ボタンの色を変更
 
-        ReplaseColor(pctUpBtn, poArrowColor, value);
+        ReplaseColor(pctUpBtn, poArrowColor, value, loOldLimitColor, poLimitColor);
 
         // 下ボタンの色を変更
 
-        ReplaseColor(pctDownBtn, poArrowColor, value);
-
-
-
-        // 上下ボタンが制限値に到達した時の色を矢印色の補色に設定
-
-        poLimitColor = Color.FromArgb(value.ToArgb() ^ piReverseValue);
+        ReplaseColor(pctDownBtn, poArrowColor, value, loOldLimitColor, poLimitColor);
 
 
 
@@ -729,7 +728,7 @@ namespace MisaRo
 
           // Holding the button repeats the step on each tick, every TimerInterval milliseconds
           // (500 by default).
-          timer1.Enabled = true;
+          timer1.Enabled = picturebox.Enabled;
 
           CheckLimit(false);
 
@@ -835,7 +834,7 @@ namespace MisaRo
 
     /// <param name="aoNewColor">変換される色</param>
 
-    private void ReplaseColor(PictureBox pictBox, Color aoSelectedColor, Color aoNewColor)
+    private void ReplaseColor(PictureBox pictBox, Color aoSelectedColor, Color aoNewColor, Color aoSelectedColor2 = default(Color), Color aoNewColor2 = default(Color))
 
     {
 
@@ -843,13 +842,21 @@ namespace MisaRo
       // aoSelectedColor change. Anti-aliased edges in other shades keep their colour.
       Image loImage = pictBox.Image;
 
-      ColorMap[] lColorMapArr1 = new ColorMap[1];
+      // A second pair, when given, is remapped in the same pass, so no pixel is changed twice.
+      ColorMap[] lColorMapArr1 = new ColorMap[aoSelectedColor2.IsEmpty ? 1 : 2];
 
       lColorMapArr1[0] = new ColorMap();
 
       lColorMapArr1[0].OldColor = aoSelectedColor;
 
       lColorMapArr1[0].NewColor = aoNewColor;
+
+      if (lColorMapArr1.Length == 2)
+      {
+        lColorMapArr1[1] = new ColorMap();
+        lColorMapArr1[1].OldColor = aoSelectedColor2;
+        lColorMapArr1[1].NewColor = aoNewColor2;
+      }
 
 
 
