@@ -404,6 +404,7 @@ namespace MisaRo
             this.ReplaseColor(this.pctSliderNow, ImageListKey.Slider, this.poOverTrackBarColor, this.poTrackBarColor);
             this.ReplaseColor(this.pctSliderMax, ImageListKey.SliderLimit, this.poOverTrackBarColor, this.poTrackBarColor);
             this.ReplaseColor(this.pctSliderMin, ImageListKey.SliderLimit, this.poOverTrackBarColor, this.poTrackBarColor);
+            this.poOverTrackBarColor = this.poTrackBarColor;
 
             // This is the baseline for the Resize handler's size difference. It must be set before
             // the handler is attached.

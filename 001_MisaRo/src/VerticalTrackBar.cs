@@ -589,6 +589,7 @@ namespace MisaRo
             ReplaseColor(pctSliderNow, ImageListKey.Slider, poOverTrackBarColor, poTrackBarColor);
             ReplaseColor(pctSliderMax, ImageListKey.SliderLimit, poOverTrackBarColor, poTrackBarColor);
             ReplaseColor(pctSliderMin, ImageListKey.SliderLimit, poOverTrackBarColor, poTrackBarColor);
+            poOverTrackBarColor = poTrackBarColor;
 
             // The starting size is the base for the first resize difference.
             poThisSize = this.Size;
@@ -1182,7 +1183,7 @@ namespace MisaRo
                         {
                             lbRetFlag = false;
                         }
-                        else if (ldMinY >= pctSliderMax.Location.Y + pctSliderMax.Height)
+                        else if (ldMaxY <= pctSliderMin.Location.Y + pctSliderMin.Height)
                             lbRetFlag = false;
                     }
                     // 下側スライダ
@@ -1193,7 +1194,7 @@ namespace MisaRo
                         {
                             lbRetFlag = false;
                         }
-                        else if (pctSliderMin.Location.Y >= ldMaxY)
+                        else if (pctSliderMax.Location.Y <= ldMinY)
                             lbRetFlag = false;
                     }
                 }
