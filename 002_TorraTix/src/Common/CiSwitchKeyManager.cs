@@ -99,10 +99,15 @@ namespace TorraTix.Common
             }
             catch (SystemException ex)
             {
-                // The stream is closed only on failure, and "throw ex" resets the stack trace.
+                // The stream is closed on failure as well as in finally, and "throw ex" resets the stack trace.
                 if (fs != null)
                     fs.Dispose();
                 throw ex;
+            }
+            finally
+            {
+                if (fs != null)
+                    fs.Dispose();
             }
 
         }
