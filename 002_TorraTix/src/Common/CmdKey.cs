@@ -55,9 +55,9 @@ namespace TorraTix.Common
         //---------------------------------------------------------------
         public string RGB
         {
-            // Color.Name for a colour with no known name is eight hex digits. Substring(2) drops
-            // the two alpha digits, so 0xFF00FF00 gives "0x00FF00".
-            get { return "0x" + Color.FromArgb(rgb).Name.Substring(2); }
+            // Only the low 24 bits are written, as six hex digits without the alpha byte,
+            // so 0xFF00FF00 gives "0x00ff00".
+            get { return "0x" + (rgb & 0xFFFFFF).ToString("x6"); }
             // The value is parsed by ColorTranslator.FromHtml, so it must be in a form that method
             // accepts. ToArgb keeps the alpha byte in rgb.
             set { rgb = ColorTranslator.FromHtml(value).ToArgb(); }
