@@ -317,6 +317,7 @@ namespace TorraTix.Common
             get { return imgDIA_ShutterLamp; }
         }
         /// <summary>DIA：NDのイメージ</summary>
+        [XmlIgnore]
         public Bitmap ImgDIA_NDLamp
         {
             get { return imgDIA_NDLamp; }
@@ -396,6 +397,7 @@ namespace TorraTix.Common
             get { return imgEPI_LampColor; }
         }
 
+        [XmlIgnore]
         public Bitmap ImgNiFrontNormal  ///<Ni前準備状態のフロント面画像
         {
             get { return imgNiFrontNormal; }
@@ -475,8 +477,7 @@ namespace TorraTix.Common
             FileStream fs = null;
             try
             {
-                // The stream is closed only when an exception is thrown; on success it stays open
-                // until finalized, so the skin file can remain locked after a successful load.
+                // The stream is closed when the load ends, whether it succeeds or fails.
                 fs = new FileStream(xmlPath, FileMode.Open, FileAccess.Read);
                 // The deserialized instance is used only as a source of relative paths; its own
                 // Bitmap fields are never populated, since they have no public setters the
@@ -541,6 +542,11 @@ namespace TorraTix.Common
                 }
                 // Rethrowing with "throw e" resets the stack trace to this line.
                 throw e;
+            }
+            finally
+            {
+                if (fs != null)
+                    fs.Dispose();
             }
         }
     }
