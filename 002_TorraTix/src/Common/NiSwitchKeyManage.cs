@@ -96,8 +96,7 @@ namespace TorraTix.Common
             //使用中スキンフォルダへのフルパス作成
             path = Path.Combine(path, rootFolder);
 
-            // The stream is disposed only in the catch block; on success it stays open until it is
-            // collected.
+            // The stream is disposed when the load ends, whether it succeeds or fails.
             FileStream fs = null;
             try
             {
@@ -139,6 +138,11 @@ namespace TorraTix.Common
                     fs.Dispose();
                 // Rethrowing with "throw ex" resets the stack trace to this line.
                 throw ex;
+            }
+            finally
+            {
+                if (fs != null)
+                    fs.Dispose();
             }
 
         }
