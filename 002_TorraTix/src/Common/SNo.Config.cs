@@ -42,7 +42,8 @@ namespace TorraTix.Common
 			{
 				// A value such as "#010021" or a known colour name is parsed; a missing key passes
 				// null to the parser.
-				color = ColorTranslator.FromHtml(ConfigurationManager.AppSettings[key]);
+				Color parsed = ColorTranslator.FromHtml(ConfigurationManager.AppSettings[key]);
+				if (!parsed.IsEmpty) color = parsed;
 			}
 			catch (System.Exception e)
 			{
