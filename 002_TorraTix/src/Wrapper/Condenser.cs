@@ -134,8 +134,7 @@ namespace TorraTix.Wrapper
             {
                 var isHanenoke = true;
                 // Position 2 reads as false and every other position, including a failed read, as
-                // true, while the setter moves to 2 for true. Reading back after writing therefore
-                // does not return the value written.
+                // true, matching the setter, which moves to 1 for true.
                 if (Position == 2)
                 {
                     isHanenoke = false;
@@ -149,11 +148,11 @@ namespace TorraTix.Wrapper
             {
                 if (value)
                 {
-                    Position = 2;
+                    Position = 1;
                 }
                 else
                 {
-                    Position = 1;
+                    Position = 2;
                 }
             }
         }
