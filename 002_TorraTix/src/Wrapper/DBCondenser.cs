@@ -74,7 +74,7 @@ namespace TorraTix.Wrapper
             for(int i = max, j = 10; i > max - 10; i--, j--)
             {
                 // Pinned only during the call; the length passed is always 16.
-                fixed (char* pointer = aiInfo[i].Name.ToCharArray())
+                fixed (char* pointer = aiInfo[i].Name.PadRight(16, '\0').ToCharArray())
                 {
                     var ret = SolreZoControl.SetCustomCondenser(j, 16, pointer);
                     if (ret == (int)ResultCodes.Success)

@@ -123,7 +123,7 @@ namespace TorraTix.Wrapper
             {
                 // Pins a copy of the name's characters so the pointer stays valid for the native
                 // call; names longer than 16 characters rely on the limit passed below.
-                fixed (char* p = aiInfo[i].Name.ToCharArray())
+                fixed (char* p = aiInfo[i].Name.PadRight(16, '\0').ToCharArray())
                 {
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "SetCustomDMirror Index:" + aiInfo[i].Index.ToString() + " Code:" + aiInfo[i].Code.ToString() + " Name:" + aiInfo[i].Name);
 
