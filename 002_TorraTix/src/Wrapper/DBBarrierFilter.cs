@@ -177,6 +177,7 @@ namespace TorraTix.Wrapper
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetCustomBAFilter strData:" + stringBuilder + " Result:" + ret);
                     // A failed read keeps the name from the database.
                     poDBList[poDBList.Count - 10 + item_num - 1].Name = stringBuilder.ToString();
+                    poNameList[poNameList.Count - 10 + item_num - 1] = stringBuilder.ToString();
                 }
                 else
                 {

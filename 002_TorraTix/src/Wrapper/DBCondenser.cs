@@ -160,6 +160,7 @@ namespace TorraTix.Wrapper
                     // Slot 1 maps to index Count - 10; e.g. with 25 entries the slots fill indices
                     // 15..24.
                     poDBList[poDBList.Count - 10 + item_num - 1].Name = stringBuilder.ToString();
+                    poNameList[poNameList.Count - 10 + item_num - 1] = stringBuilder.ToString();
                 }
                 else
                 {

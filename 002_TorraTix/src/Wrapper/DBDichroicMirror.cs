@@ -177,6 +177,7 @@ namespace TorraTix.Wrapper
                 {
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetCustomDMirror strData:" + sbResult.ToString() + " Result:" + ret.ToString());
                     poDBList[poDBList.Count - 10 + i - 1].Name = sbResult.ToString();
+                    poNameList[poNameList.Count - 10 + i - 1] = sbResult.ToString();
                 }
                 else
                 {

@@ -66,7 +66,7 @@ namespace TorraTix.Wrapper
             {
                 // Pins a character copy of the name for the native call, which reads at most 16
                 // characters.
-                fixed (char* p = aiInfo[i].Name.ToCharArray())
+                fixed (char* p = aiInfo[i].Name.PadRight(16, '\0').ToCharArray())
                 {
                     TorraTix.Common.LogOutput.Instance.LogOut(TorraTix.Common.LogOutput.LogCategory.DebugSentence, "SetCustomEXFilter Index:" + intIndex.ToString() + " Code:" + aiInfo[i].Code.ToString() + " Name:" + aiInfo[i].Name);
                     int intResult = TorraTix.Common.SolreZoControl.SetCustomEXFilter(intIndex, 16, p);
@@ -163,6 +163,7 @@ namespace TorraTix.Wrapper
                 {
                     TorraTix.Common.LogOutput.Instance.LogOut(TorraTix.Common.LogOutput.LogCategory.DebugSentence, "GetCustomEXFilter strData:" + sbResult.ToString() + " Result:" + ret.ToString());
                     poDBList[poDBList.Count - 10 + i - 1].Name = sbResult.ToString();
+                    poNameList[poNameList.Count - 10 + i - 1] = sbResult.ToString();
                 }
                 else
                 {
