@@ -845,6 +845,7 @@ namespace TorraTix.Wrapper
                     obj.MagIndex = sObjInfo.iMagnificationCode;
                     obj.MethodIndex = sObjInfo.iMethodCode;
                     obj.WD = sObjInfo.dWD;
+                    obj.WDMin = sObjInfo.dminWD;
                     obj.TypeIndex = sObjInfo.iTypeCode;
                     obj.SeriesIndex = sObjInfo.iSeriesCode;
                     obj.WDSeriesIndex = sObjInfo.iWDCode;
