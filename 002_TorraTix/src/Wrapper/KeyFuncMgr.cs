@@ -1477,7 +1477,7 @@ namespace TorraTix.Wrapper
 
 			{(uint)JobIdItem.ND_UP,2},
 			{(uint)JobIdItem.ND_Down,2},
-			{(uint)JobIdItem.ND_PRESET,2},
+			{(uint)JobIdItem.ND_PRESET,1},
 
 			{(uint)JobIdItem.RECALL_1,3},
 			{(uint)JobIdItem.RECALL_2,3},
