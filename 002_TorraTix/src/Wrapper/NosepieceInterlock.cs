@@ -353,7 +353,7 @@ namespace TorraTix.Wrapper
             }
 
             //編集用リストにもセット
-            potmpRevoEnableList = (List<int>[])poRevoEnableList.Clone();
+            potmpRevoEnableList = poRevoEnableList.Select(l => new List<int>(l)).ToArray();
         }
 
         /// <summary>
@@ -368,6 +368,7 @@ namespace TorraTix.Wrapper
 
                 // The item count passed here differs from MAX_NUM_OF_ITEM, while five ints are
                 // copied out below.
+                Marshal.Copy(new int[MAX_NUM_OF_ITEM], 0, iPtr, MAX_NUM_OF_ITEM);
                 int iRet = SolreZoControl.GetNosepieceInterlockItemAdd(i + 1, 4, iPtr);
                 if (iRet != 0)
                 {
@@ -390,7 +391,7 @@ namespace TorraTix.Wrapper
             }
 
             //編集用リストにもセット
-            potmpRevoAdrList = (List<int>[])poRevoAdrList.Clone();
+            potmpRevoAdrList = poRevoAdrList.Select(l => new List<int>(l)).ToArray();
         }
 
         /// <summary>
