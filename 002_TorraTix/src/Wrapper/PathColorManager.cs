@@ -1174,8 +1174,7 @@ namespace TorraTix.Wrapper
                     }
                     else
                     {
-                        outputWaveLengthBa.Add(wl[0]);
-                        outputWaveLengthBa.Add(wl[1]);
+                        outputWaveLengthBa.AddRange(outputWaveLengthDm);
                         systemColor.FL1Barrier_to_Up = systemColor.FL1Dichroic_to_Up;
                     }
                     // What FL1's barrier passes becomes the input for the barrier wheel or FL2.
@@ -1369,7 +1368,7 @@ namespace TorraTix.Wrapper
                     }
                     else
                     {
-                        outputWaveLengthBa = new List<int>(wl);
+                        outputWaveLengthBa = new List<int>(outputWaveLengthDm);
                         systemColor.FL1Barrier_to_Up = systemColor.FL1Dichroic_to_Up;
                     }
 
