@@ -44,6 +44,7 @@ namespace TorraTix.Wrapper
                 pbIsToggleMode = value == (int)EXToggleType.ToggleUnused ? false : true;
                 piToggleTypeSelectedIndex = value;
                 NotifyPropertyChanged(new PropertyChangedEventArgs(PropertyNames.ToggleTypeSelectedIndex));
+                NotifyPropertyChanged(new PropertyChangedEventArgs(PropertyNames.IsToggleEnable));
             }
         }
 
