@@ -288,13 +288,14 @@ namespace TorraTix.Wrapper
         /// <returns></returns>
         public bool SetRangeLogUpper(double value)
         {
-            // Works like the RangeLogUpper setter but reports success, and it does not update
-            // pdLogUpper. A later SetRangeLogLower therefore resends the older upper bound.
+            // Works like the RangeLogUpper setter but reports success, and it updates
+            // pdLogUpper once the device accepts the value.
             int iResult = SolreZoControl.SetZDriveRangeLog(pdLogLower, value);
             if (iResult == 0)
             {
                 // Logging
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "SetZDriveRangeLog " + "Upper:" + value.ToString());
+                pdLogUpper = value;
             }
             else
             {
@@ -395,13 +396,14 @@ namespace TorraTix.Wrapper
         /// <returns></returns>
         public bool SetRangeLogLower(double value)
         {
-            // Does not update pdLogLower, so the RangeLogUpper setter keeps sending the previous
-            // lower bound until a range read refreshes it.
+            // Updates pdLogLower once the device accepts the value, so later upper-bound sets
+            // send this lower bound.
             int iResult = SolreZoControl.SetZDriveRangeLog(value, pdLogUpper);
             if (iResult == 0)
             {
                 // Logging
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "SetZDriveRangeLog " + "value:" + value.ToString());
+                pdLogLower = value;
             }
             else
             {
