@@ -322,10 +322,10 @@ namespace TorraTix
 				break;
 			case 88:
 				// The Hanenoke state is only sent when that condenser is mounted. The value sent
-				// is the inverse of the button's Checked state.
+				// is the button's Checked state.
 				if (Condenser.Instance.HanenenokeIsMounted)
 				{
-                    Condenser.Instance.IsHanenoke = !skinHanenoke.Checked;
+                    Condenser.Instance.IsHanenoke = skinHanenoke.Checked;
 				}
 				break;
 			default:
