@@ -540,6 +540,7 @@ namespace TorraTix
             }
             else if (iBitMask == MSGID_MIC_DEDICATED_MASK_SHUTTER)
             {
+                NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.SHUTTER));
             }
             else if (iBitMask == MSGID_MIC_DEDICATED_MASK_ZRESET)
             {
