@@ -56,6 +56,7 @@ namespace TorraTix
                             image.MakeTransparent(Color.Fuchsia);
                             this.poImgNormal.Dispose();
                             this.poImgNormal = image;
+                            this.poImgRightNormal = image;
                         }
                     }
                     this.PictMain.Image = new Bitmap(this.poImgNormal);

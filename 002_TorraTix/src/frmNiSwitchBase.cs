@@ -123,6 +123,7 @@ namespace TorraTix
                             image.MakeTransparent(Color.Fuchsia);
                             this.poImgNormal.Dispose();
                             this.poImgNormal = image;
+                            this.poImgFrontNormal = image;
                         }
                     }
                     this.PictMain.Image = new Bitmap(this.poImgNormal);
