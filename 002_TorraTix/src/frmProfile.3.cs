@@ -597,9 +597,9 @@ namespace TorraTix
                     this.ActiveControl == this.btnClose)
                     return;
 
-                // Parse errors, such as text still holding the "mm" suffix, reach the bare catch
-                // and cancel with no message.
-                double val = double.Parse(txtAS.Text);
+                // The "mm" suffix is removed before parsing; other parse errors reach the bare
+                // catch and cancel with no message.
+                double val = double.Parse(txtAS.Text.Replace("mm", "").Trim());
 
                 if (spnAS.Minimum <= val &&
                     val <= spnAS.Maximum)
@@ -641,7 +641,7 @@ namespace TorraTix
                     this.ActiveControl == this.btnClose)
                     return;
 
-                double val = double.Parse(txtFS.Text);
+                double val = double.Parse(txtFS.Text.Replace("mm", "").Trim());
 
                 if (spnFS.Minimum <= val &&
                     val <= spnFS.Maximum)
@@ -676,7 +676,7 @@ namespace TorraTix
                     this.ActiveControl == this.btnClose)
                     return;
 
-                double val = double.Parse(txtND.Text);
+                double val = double.Parse(txtND.Text.Replace("%", "").Trim());
 
                 if (spnND.Minimum <= val &&
                     val <= spnND.Maximum)
@@ -711,7 +711,7 @@ namespace TorraTix
                     this.ActiveControl == this.btnClose)
                     return;
 
-                double val = double.Parse(txtZoom.Text);
+                double val = double.Parse(txtZoom.Text.Replace("x", "").Trim());
 
                 if (spnZoom.Minimum <= val &&
                     val <= spnZoom.Maximum)
