@@ -27,6 +27,10 @@ namespace TorraTix
 
             // The tab is restored from the main form before anything is loaded. The loop below
             // leaves the last tab (index 7) selected, not this one.
+            if (m_objParent == null)
+            {
+                m_objParent = (frmMain)Owner;
+            }
             tabProfile.SelectedIndex = ((frmMain)m_objParent).nTabSelected;
 
             lblExciter.Text = ((frmMain)m_objParent).tag_Ex_Title;
@@ -45,6 +49,7 @@ namespace TorraTix
             {
                 CGlobal.LoadCtrlValue(tabProfile.TabPages[i]);
             }
+            CGlobal.LoadCtrlValue(tabProfile.TabPages[tabProfile.SelectedIndex]);
             
             // Every page shares one set of item controls, so each tab's name is read by selecting
             // the tab first. Selecting it fires SelectedIndexChanged, which loads that page's
@@ -135,13 +140,10 @@ namespace TorraTix
 
             iCnt = tabProfile.TabCount;
 
-            // Every page is saved before the captions are rebuilt. Each reselection in the next
+            // The page on screen is saved before the captions are rebuilt. Each reselection in the next
             // loop fires Deselecting and SelectedIndexChanged, which save and reload the pages
             // again.
-            for (i = 0; i < iCnt; i++)
-            {
-                CGlobal.SaveCtrlValue(tabProfile.TabPages[i]);
-            }
+            CGlobal.SaveCtrlValue(tabProfile.TabPages[tabProfile.SelectedIndex]);
             
             // This renames each tab from its stored profile name, in the same way as the form's
             // Load handler. It finishes with the last tab selected.
