@@ -312,8 +312,8 @@ namespace TorraTix
         {
             XmlWriterSettings setting = new XmlWriterSettings();
             setting.CloseOutput = true;
-            // The file is created before the try. If writing fails, the exception is only logged,
-            // the caller is not told, and a truncated file can remain at the path.
+            // The file is created before the try. If writing fails, the exception is logged and
+            // passed on to the caller, and a truncated file can remain at the path.
             using (XmlWriter writer = XmlWriter.Create(path, setting))
             {
                 try
@@ -367,6 +367,7 @@ namespace TorraTix
                 catch (Exception ex)
                 {
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, ex.Message);
+                    throw;
                 }
             }
         }
@@ -402,6 +403,7 @@ namespace TorraTix
             catch (Exception ex)
             {
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, ex.Message);
+                throw;
             }
         }
 
