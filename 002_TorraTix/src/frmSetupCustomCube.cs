@@ -280,9 +280,9 @@ namespace TorraTix
         }
         private void GetSettingDataFromControl(int index)
         {
-            // When the list holds fewer than 10 + index entries, the error is logged and the cube
+            // When the list holds fewer than 10 entries, the error is logged and the cube
             // is left unchanged.
-            if (this.poDBFilterList.Count < 10 + index)
+            if (this.poDBFilterList.Count < 10)
             {
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "ERR ListCount:" + this.poDBFilterList.Count.ToString() + " index:" + index.ToString());
                 return;
