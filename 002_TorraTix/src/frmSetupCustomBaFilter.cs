@@ -64,7 +64,7 @@ namespace TorraTix
         public void GetCustomBAFilter(ref List<Item> dbBarrier)
         {
             // Ends the edit first so typed text is in the cell values read below.
-            if (dgvBAData.CurrentCell.IsInEditMode == true)
+            if (dgvBAData.CurrentCell != null && dgvBAData.CurrentCell.IsInEditMode == true)
             {
                 this.dgvBAData.EndEdit();
             }

@@ -66,7 +66,7 @@ namespace TorraTix
         public void GetCustomExFilter(ref List<Item> dbExciter)
         {
             // Ends the edit first so text still being typed is in the cell values read below.
-            if (dgvExData.CurrentCell.IsInEditMode == true)
+            if (dgvExData.CurrentCell != null && dgvExData.CurrentCell.IsInEditMode == true)
             {
                 this.dgvExData.EndEdit();
             }
