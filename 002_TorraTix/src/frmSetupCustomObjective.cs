@@ -99,22 +99,34 @@ namespace TorraTix
 
 		private void lstObjSeries_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.txtOptObjSeries.Text = this.lstObjSeries.SelectedItem.ToString();
+			if (this.lstObjSeries.SelectedItem != null)
+			{
+				this.txtOptObjSeries.Text = this.lstObjSeries.SelectedItem.ToString();
+			}
 		}
 
 		private void lstObjType_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.txtOptObjType.Text = this.lstObjType.SelectedItem.ToString();
+			if (this.lstObjType.SelectedItem != null)
+			{
+				this.txtOptObjType.Text = this.lstObjType.SelectedItem.ToString();
+			}
 		}
 
 		private void lstObjMethod_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.txtOptObjMethod.Text = this.lstObjMethod.SelectedItem.ToString();
+			if (this.lstObjMethod.SelectedItem != null)
+			{
+				this.txtOptObjMethod.Text = this.lstObjMethod.SelectedItem.ToString();
+			}
 		}
 
 		private void lstObjMag_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.txtOptObjMag.Text = this.lstObjMag.SelectedItem.ToString();
+			if (this.lstObjMag.SelectedItem != null)
+			{
+				this.txtOptObjMag.Text = this.lstObjMag.SelectedItem.ToString();
+			}
 		}
 
 		private void tabOptionalObj_Selecting(object sender, TabControlCancelEventArgs e)
