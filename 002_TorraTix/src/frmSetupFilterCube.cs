@@ -330,10 +330,13 @@ namespace TorraTix
 
         private void UpdateFilterCubeList(int TabIndex)
         {
-            if (_poFilterCubeList == null)
+            if (_poFilterCubeList == null || _poDBFilterList == null)
                 return;
 
             if (_poFilterCubeList.Count <= TabIndex)
+                return;
+
+            if (lvwFL1Info.SelectedItems.Count == 0)
                 return;
 
             _poFilterCubeList[TabIndex].Name = txtFL1Name.Text;
