@@ -91,7 +91,7 @@ namespace TorraTix
                 this.cboPowerPattern.Items.Clear();
                 this.cboPowerPattern.Items.AddRange(Common.Const.DisplayPatternList.ToArray());
                 int index = Wrapper.NiControls.Instance.MainPowerPattern;
-                if (index >= Common.Const.DisplayPatternDataList.Count)
+                if (index < 0 || index >= Common.Const.DisplayPatternDataList.Count)
                 {
                     Common.LogOutput.Instance.LogOut(Common.LogOutput.LogCategory.ErrorSentence, "Over DisplayIndex:" + index.ToString());
                     this.cboPowerPattern.SelectedIndex = 0;
@@ -99,8 +99,8 @@ namespace TorraTix
                 else
                 {
                     // The combo shows DisplayPatternList, but the selection is found by the
-                    // matching DisplayPatternDataList entry at the stored position. Values at or
-                    // beyond its Count are logged and fall back to the first entry.
+                    // matching DisplayPatternDataList entry at the stored position. Values outside
+                    // the list are logged and fall back to the first entry.
                     this.cboPowerPattern.SelectedItem = Common.Const.DisplayPatternDataList[index];
                 }
                 // The stored position indexes SafetyName, which InitControlSetting loads into this
