@@ -435,7 +435,7 @@ namespace TorraTix
                     ObjectInfo item = poDBObjectiveList.Find(Data => Data.Code == Info.Code);
                     // Positions match on equal properties rather than on code. Code and NAMin are
                     // not compared.
-                    if ((item.NA == objInfo.NA) && (item.MagIndex == objInfo.MagIndex) && (item.MethodIndex == objInfo.MethodIndex) && (item.Name == objInfo.Name) && (item.SeriesIndex == objInfo.SeriesIndex) && (item.TypeIndex == objInfo.TypeIndex) && (item.WD == objInfo.WD) && (item.WDSeriesIndex == objInfo.WDSeriesIndex))
+                    if ((item != null) && (item.NA == objInfo.NA) && (item.MagIndex == objInfo.MagIndex) && (item.MethodIndex == objInfo.MethodIndex) && (item.Name == objInfo.Name) && (item.SeriesIndex == objInfo.SeriesIndex) && (item.TypeIndex == objInfo.TypeIndex) && (item.WD == objInfo.WD) && (item.WDSeriesIndex == objInfo.WDSeriesIndex))
                     {
                         index.Add(count);
                     }
@@ -458,7 +458,7 @@ namespace TorraTix
             }
             catch (SystemException SE)
             {
-                // A position whose code is not in poDBObjectiveList ends the scan here, and an
+                // A checked code that is not in poDBObjectiveList ends the scan here, and an
                 // empty string is returned.
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, SE.ToString());
             }
