@@ -188,6 +188,12 @@ namespace TorraTix
             Toggle1 = Data.Toggle1;
             Toggle2 = Data.Toggle2;
 
+            // Every list is refilled first, so the earlier choice on the other side does not hide an address.
+            ResetItems(cboToggle1A);
+            ResetItems(cboToggle1B);
+            ResetItems(cboToggle2A);
+            ResetItems(cboToggle2B);
+
             int buf1 = Toggle1[0] - 1;
             // A value of 0 (unset) is skipped. So is an address not in that list, for example one
             // trimmed by the upper-limit check, which leaves the current selection unchanged.
@@ -212,6 +218,35 @@ namespace TorraTix
             if (buf1 >= 0 && cboToggle2B.Items.Contains(Common.Const.ToggleSetItemList[buf1]))
             {
                 cboToggle2B.SelectedItem = Common.Const.ToggleSetItemList[buf1];
+            }
+
+            ExcludeEachOther(cboToggle1A, cboToggle1B);
+            ExcludeEachOther(cboToggle2A, cboToggle2B);
+        }
+
+        private void ResetItems(ComboBox cbo)
+        {
+            object sel = cbo.SelectedItem;
+            cbo.Items.Clear();
+            cbo.Items.AddRange(Common.Const.ToggleSetItemList.ToArray());
+            if (Wrapper.Objective.Instance.RangePhysUpper < (cbo.Items).Count)
+            {
+                cbo.Items.RemoveAt((cbo.Items).Count - 1);
+            }
+            cbo.SelectedItem = sel;
+        }
+
+        private void ExcludeEachOther(ComboBox cboA, ComboBox cboB)
+        {
+            string a = cboA.Text;
+            string b = cboB.Text;
+            if (cboB.Items.Contains(a))
+            {
+                cboB.Items.Remove(a);
+            }
+            if (cboA.Items.Contains(b))
+            {
+                cboA.Items.Remove(b);
             }
         }
         #endregion
