@@ -63,8 +63,10 @@ namespace TorraTix
             {
                 // Black areas of the colour image are made transparent so only key regions are
                 // drawn into Temp.
-                poImgColor.MakeTransparent(Color.Black);
-                g.DrawImage(poImgColor, new Rectangle(0, 0, poImgColor.Width, poImgColor.Height), 0, 0, poImgColor.Width, poImgColor.Height, GraphicsUnit.Pixel, imgAtt);
+                var colorCopy = new Bitmap(poImgColor);
+                colorCopy.MakeTransparent(Color.Black);
+                g.DrawImage(colorCopy, new Rectangle(0, 0, poImgColor.Width, poImgColor.Height), 0, 0, poImgColor.Width, poImgColor.Height, GraphicsUnit.Pixel, imgAtt);
+                colorCopy.Dispose();
             }
 
             using (var g = Graphics.FromImage(PictMain.Image))

@@ -72,8 +72,10 @@ namespace TorraTix
                 Bitmap image = new Bitmap(this.poImgColor.Width, this.poImgColor.Height);
                 using (Graphics graphics = Graphics.FromImage(image))
                 {
-                    this.poImgColor.MakeTransparent(Color.Black);
-                    graphics.DrawImage(this.poImgColor, new Rectangle(0, 0, this.poImgColor.Width, this.poImgColor.Height), 0, 0, this.poImgColor.Width, this.poImgColor.Height, GraphicsUnit.Pixel, imageAttr);
+                    Bitmap colorCopy = new Bitmap(this.poImgColor);
+                    colorCopy.MakeTransparent(Color.Black);
+                    graphics.DrawImage(colorCopy, new Rectangle(0, 0, this.poImgColor.Width, this.poImgColor.Height), 0, 0, this.poImgColor.Width, this.poImgColor.Height, GraphicsUnit.Pixel, imageAttr);
+                    colorCopy.Dispose();
                     using (Graphics graphics2 = Graphics.FromImage(this.PictMain.Image))
                     {
                         image.MakeTransparent(Color.Black);
@@ -141,9 +143,8 @@ namespace TorraTix
         }
 
         /// <summary>
-        /// Assigns references, not copies, so the base's MakeTransparent on poImgColor alters this
-        /// view's color image. Only pictMain.Image is a fresh copy. The selected key list is kept
-        /// across view changes.
+        /// Assigns references, not copies. Only pictMain.Image is a fresh copy. The selected key
+        /// list is kept across view changes.
         /// </summary>
         public void SetNiFrontSkin()
         {

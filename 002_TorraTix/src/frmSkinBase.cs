@@ -142,9 +142,11 @@ namespace TorraTix
                 Bitmap image = new Bitmap(this.poImgColor.Width, this.poImgColor.Height);
                 using (Graphics graphics = Graphics.FromImage(image))
                 {
-                    // Changes poImgColor itself, not a copy.
-                    this.poImgColor.MakeTransparent(Color.Black);
-                    graphics.DrawImage(this.poImgColor, new Rectangle(0, 0, this.poImgColor.Width, this.poImgColor.Height), 0, 0, this.poImgColor.Width, this.poImgColor.Height, GraphicsUnit.Pixel, imageAttr);
+                    // Changes a copy, not poImgColor itself.
+                    Bitmap colorCopy = new Bitmap(this.poImgColor);
+                    colorCopy.MakeTransparent(Color.Black);
+                    graphics.DrawImage(colorCopy, new Rectangle(0, 0, this.poImgColor.Width, this.poImgColor.Height), 0, 0, this.poImgColor.Width, this.poImgColor.Height, GraphicsUnit.Pixel, imageAttr);
+                    colorCopy.Dispose();
                     using (Graphics graphics2 = Graphics.FromImage(this.pictMain.Image))
                     {
                         // Regions mapped to black become see-through, so the normal image stays
@@ -328,9 +330,8 @@ namespace TorraTix
                 if (!base.DesignMode)
                 {
                     this.poKeyManage.ParseXML(filename);
-                    // Working images and separate poOrg* copies are both loaded, because
-                    // MakeTransparent later alters poImgColor while the OrgImg* properties return
-                    // the images as loaded.
+                    // Working images and separate poOrg* copies are both loaded, so the OrgImg*
+                    // properties return the images as loaded.
                     this.poImgNormal = new Bitmap(this.poKeyManage.PathImgNormal);
                     this.poImgDown = new Bitmap(this.poKeyManage.PathImgDown);
                     this.poImgColor = new Bitmap(this.poKeyManage.PathImgColor);
