@@ -44,17 +44,25 @@ namespace TorraTix
         }
 
         /// <summary>
-        /// Creates a splash on the calling thread when none exists.
+        /// Waits for the splash thread's form while that thread is starting, and creates a splash
+        /// on the calling thread when none exists.
         /// </summary>
         public static frmSplash Form
         {
             get
             {
-                if (_splashForm == null)
+                lock (syncObject)
                 {
-                    _splashForm = new frmSplash();
+                    while ((_splashForm == null) && (_thread != null))
+                    {
+                        Monitor.Wait(syncObject);
+                    }
+                    if (_splashForm == null)
+                    {
+                        _splashForm = new frmSplash();
+                    }
+                    return _splashForm;
                 }
-                return _splashForm;
             }
         }
 
@@ -109,7 +117,7 @@ namespace TorraTix
             {
                 base.Invoke(new MethodInvoker(() => { lblMsg.Text = Status; }));
             }
-            catch (SyntaxErrorException exception)
+            catch (InvalidOperationException exception)
             {
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, exception.Message);
             }
@@ -153,8 +161,19 @@ namespace TorraTix
         /// </summary>
         private static void StartThread()
         {
-            _splashForm = new frmSplash();
-            Application.Run(_splashForm);
+            frmSplash splash = new frmSplash();
+            IntPtr handle = splash.Handle;
+            lock (syncObject)
+            {
+                Monitor.PulseAll(syncObject);
+                if (_thread != Thread.CurrentThread)
+                {
+                    splash.Dispose();
+                    return;
+                }
+                _splashForm = splash;
+            }
+            Application.Run(splash);
         }
 
         private static void MainFormActivated(object sender, EventArgs e)
