@@ -422,9 +422,8 @@ namespace TorraTix {
 
         private void rdtItem1_CheckedChanged(object sender, EventArgs e) {
             if (rdtItem1.Checked && (!propertyChange)) {
-                // A null delegate is logged but still invoked on the next line, so it throws
-                // NullReferenceException.
-                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); }
+                // A null delegate is logged and nothing is sent.
+                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); return; }
                 // The value sent is the 1-based nosepiece position, here 1; rdtItem2 to rdtItem7
                 // follow with 2 to 7.
                 this.delegate_SetbgWorker(new MessageParam(commandNosepiece, 1d));
@@ -433,42 +432,42 @@ namespace TorraTix {
 
         private void rdtItem2_CheckedChanged(object sender, EventArgs e) {
             if (rdtItem2.Checked && (!propertyChange)) {
-                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); }
+                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); return; }
                 this.delegate_SetbgWorker(new MessageParam(commandNosepiece, 2d));
             }
         }
 
         private void rdtItem3_CheckedChanged(object sender, EventArgs e) {
             if (rdtItem3.Checked && (!propertyChange)) {
-                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); }
+                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); return; }
                 this.delegate_SetbgWorker(new MessageParam(commandNosepiece, 3d));
             }
         }
 
         private void rdtItem4_CheckedChanged(object sender, EventArgs e) {
             if (rdtItem4.Checked && (!propertyChange)) {
-                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); }
+                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); return; }
                 this.delegate_SetbgWorker(new MessageParam(commandNosepiece, 4d));
             }
         }
 
         private void rdtItem5_CheckedChanged(object sender, EventArgs e) {
             if (rdtItem5.Checked && (!propertyChange)) {
-                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); }
+                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); return; }
                 this.delegate_SetbgWorker(new MessageParam(commandNosepiece, 5d));
             }
         }
 
         private void rdtItem6_CheckedChanged(object sender, EventArgs e) {
             if (rdtItem6.Checked && (!propertyChange)) {
-                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); }
+                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); return; }
                 this.delegate_SetbgWorker(new MessageParam(commandNosepiece, 6d));
             }
         }
 
         private void rdtItem7_CheckedChanged(object sender, EventArgs e) {
             if (rdtItem7.Checked && (!propertyChange)) {
-                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); }
+                if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); return; }
                 this.delegate_SetbgWorker(new MessageParam(commandNosepiece, 7d));
             }
         }
@@ -484,7 +483,7 @@ namespace TorraTix {
                 zposition -= (Wrapper.ZStage.Instance).ZOffset;
             }
 
-            if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); }
+            if (delegate_SetbgWorker == null) { LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null"); return; }
             this.delegate_SetbgWorker(new MessageParam(commandZStage, zposition));
         }
 

@@ -304,6 +304,7 @@ namespace TorraTix
             if( delegate_SetbgWorker == null )
             {
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null");
+                return;
             }
             // The move is queued as a message for the background worker rather than sent to the
             // stage directly.
@@ -519,7 +520,7 @@ namespace TorraTix
             if (ZStage.Instance.ZStageIsMounted == true)
             {
                 IsZStage = true;
-                exTxtLimit.Text = string.Format("{0:0.000}um", (ZStage.Instance.RangeLogUpper));
+                exTxtLimit.Text = string.Format("{0:0.000}um", (ZStage.Instance.IsZDirection == 1 ? ZStage.Instance.RangeLogLower : ZStage.Instance.RangeLogUpper));
                 // The Z stage defaults are pulled down by the offset at both ends, giving
                 // 249.5..1999.5.
                 LimitLower = LIMIT_Z_LOWER - LIMIT_OFFSET;

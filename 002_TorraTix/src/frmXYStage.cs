@@ -171,6 +171,7 @@ namespace TorraTix
 			if (this.delegate_SetbgWorker== null)
 			{
 				LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null");
+				return;
 			}
 
 			XStage.Instance.SetXYSpeed(speedIndex, speedIndex);
@@ -526,6 +527,7 @@ namespace TorraTix
 			if (this.delegate_SetbgWorker == null)
 			{
 				LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null");
+				return;
 			}
 
 
@@ -1194,6 +1196,7 @@ namespace TorraTix
 				if (this.delegate_SetbgWorker == null)
 				{
 					LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null");
+					return;
 				}
 				// Speed is applied to both axes with the same index.
 				XStage.Instance.SetXYSpeed(speedIndex, speedIndex);

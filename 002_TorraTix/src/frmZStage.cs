@@ -304,6 +304,7 @@ namespace TorraTix
                 if (delegate_SetbgWorker == null)
                 {
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null");
+                    return;
                 }
                 // 1 asks for escape and 0 for refocus; buttons stay disabled until the ZESCAPE
                 // change comes back.
@@ -509,6 +510,7 @@ namespace TorraTix
             if (delegate_SetbgWorker == null)
             {
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "delegate_SetbgWorker is null");
+                return;
             }
 
             // ステージユニットの速度設定
