@@ -354,8 +354,8 @@ namespace TorraTix
         /// </summary>
         private void SetXYRanglog(double xUpper, double xLower, double yUpper, double yLower)
         {
-            // Any exception from the setters is swallowed here. The operator then sees no message,
-            // and the limits may be partly applied.
+            // Any exception from the setters is reported to the operator here, and the limits may
+            // be partly applied.
             try
             {
                 bool result = true;
@@ -375,8 +375,9 @@ namespace TorraTix
                     MessageBox.Show("The software limit cannot be registered at a current position.\nPlease move the stage.", Properties.Resources.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("The software limit could not be registered.\n" + ex.Message, Properties.Resources.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
