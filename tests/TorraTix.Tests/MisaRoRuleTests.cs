@@ -34,6 +34,13 @@ namespace TorraTix.Tests
             Mouse(down, "MouseUp", 7, 4);
             Assert.Equal(4, spin.Value);
             Assert.Equal(new[] { "Mouse_Down" }, mouse);
+
+            // a press that reaches Maximum starts no repeat that would step past it
+            spin.Value = 1;
+            Mouse(up, "MouseDown", 7, 5);
+            Assert.False(Part<Timer>(spin, "timer1").Enabled);
+            Mouse(up, "MouseUp", 7, 5);
+            Assert.Equal(2, spin.Value);
         }
 
         [Fact]

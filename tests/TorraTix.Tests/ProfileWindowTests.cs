@@ -95,6 +95,7 @@ namespace TorraTix.Tests
             Assert.Null(message);
             Assert.False(ChildWindow.Leave(fx, form, "txtAS", "12.34", out message));
             Assert.Equal("12.3mm", fx.Ui(() => F<TextBox>(form, "txtAS").Text));
+            Assert.False(ChildWindow.Leave(fx, form, "txtAS", "12.3mm", out message));
             Assert.Equal(12.3, fx.Ui(() => spin.Value), 3);
             fx.Ui(() => Call(form, "SetMemoryDataToControl", 0));
         }

@@ -259,6 +259,17 @@ namespace TorraTix.Tests
             frmSetup setup = Open();
             try
             {
+                // A cube named on the last custom tab is kept when the tab is left.
+                Assert.Equal("My cube", fx.Ui(() =>
+                {
+                    Form cube = Page(setup, "Custom Filter Cube");
+                    TabControl tabs = Field<TabControl>(cube, "tabOptionalCube");
+                    tabs.SelectedIndex = 9;
+                    Field<Control>(cube, "txtOptCubeName").Text = "My cube";
+                    tabs.SelectedIndex = 0;
+                    return Field<List<FilterInfo>>(cube, "poDBFilterList").Last().Name;
+                }));
+
                 // A custom EX filter named and set to address 3 of the EX wheel.
                 fx.Ui(() =>
                 {

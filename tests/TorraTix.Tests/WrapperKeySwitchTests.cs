@@ -28,6 +28,9 @@ namespace TorraTix.Tests
             Assert.Equal(4, Objective.Instance.Position);
             keys.RunFunc(0, (int)JobIdItem.REAR);
             Assert.Equal(Const.LightPath.Rear, LightPath.Instance.Position);
+            Condenser.Instance.Position = 1;
+            keys.RunFunc(0, (int)JobIdItem.COND_IO);
+            Assert.Equal(2, Condenser.Instance.Position);
 
             var lamp = DIALamp.Instance;
             lamp.IsControled = true;

@@ -57,6 +57,12 @@ namespace TorraTix.Tests
             Assert.Equal(upper, z.RangeLogUpper, 3);
             Assert.True(z.SetRangeLogUpper(upper - 100));
             Assert.Equal(upper - 100, z.RangeLogUpper, 3);
+            // a lower limit set just before is sent again with the upper one
+            double lower = z.RangeLogLower;
+            Assert.True(z.SetRangeLogLower(lower + 100));
+            Assert.True(z.SetRangeLogUpper(upper - 50));
+            Assert.Equal(lower + 100, z.RangeLogLower, 3);
+            z.RangeLogLower = lower;
             z.RangeLogUpper = upper;
         }
 
