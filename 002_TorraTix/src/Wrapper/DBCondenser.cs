@@ -74,7 +74,7 @@ namespace TorraTix.Wrapper
             for(int i = max, j = 10; i > max - 10; i--, j--)
             {
                 // Pinned only during the call; the length passed is always 16.
-                fixed (char* pointer = aiInfo[i].Name.ToCharArray())
+                fixed (char* pointer = aiInfo[i].Name.PadRight(16, '\0').ToCharArray())
                 {
                     var ret = SolreZoControl.SetCustomCondenser(j, 16, pointer);
                     if (ret == (int)ResultCodes.Success)
@@ -160,6 +160,7 @@ namespace TorraTix.Wrapper
                     // Slot 1 maps to index Count - 10; e.g. with 25 entries the slots fill indices
                     // 15..24.
                     poDBList[poDBList.Count - 10 + item_num - 1].Name = stringBuilder.ToString();
+                    poNameList[poNameList.Count - 10 + item_num - 1] = stringBuilder.ToString();
                 }
                 else
                 {
