@@ -26,7 +26,7 @@ namespace TorraTix.Tests
             return (Form)typeof(frmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         }
 
-        /// <summary>Job 9: Exit and the window's close both ask first; Cancel keeps the window, a close from code does not ask.</summary>
+        /// <summary>Exit and the window's close both ask first; Cancel keeps the window, a close from code does not ask.</summary>
         [Fact]
         public void ExitAsksAndCancelKeepsTheWindow()
         {
@@ -42,7 +42,7 @@ namespace TorraTix.Tests
         }
 
         /// <summary>
-        /// Job 10: a double-click on another microscope asks, opens it and lays the window out for
+        /// A double-click on another microscope asks, opens it and lays the window out for
         /// it (the Ni-U's BA wheel in the place of the second turret it lacks); a Ci model gets the
         /// fixed Pattern 1, a Ni model asks for the light path (over the splash). No keeps the device
         /// and puts the list back.
@@ -94,7 +94,7 @@ namespace TorraTix.Tests
             Assert.True(fx.Ui(() => MainWindowFixture.Field<RadioButton>(fx.Main, "rbtCustom").Enabled));
         }
 
-        /// <summary>Job 11: Read Status reads every mounted unit again (on a thread of its own) and shows it.</summary>
+        /// <summary>Read Status reads every mounted unit again (on a thread of its own) and shows it.</summary>
         [Fact]
         public void ReadStatusShowsTheDeviceAgain()
         {
@@ -106,7 +106,7 @@ namespace TorraTix.Tests
         }
 
         /// <summary>
-        /// Job 12: each button opens its window and a second click on it hides it again (Setup
+        /// Each button opens its window and a second click on it hides it again (Setup
         /// leaves through its Exit); a window's own close hides it for the next time. (The switch
         /// windows' buttons: SwitchWindowTests.)
         /// </summary>
@@ -136,7 +136,7 @@ namespace TorraTix.Tests
             }
         }
 
-        /// <summary>Job 13: the event log opens in notepad.exe after Yes, and not after No (the default).</summary>
+        /// <summary>The event log opens in notepad.exe after Yes, and not after No (the default).</summary>
         [Fact]
         public void EventLogOpensInNotepad()
         {

@@ -206,7 +206,7 @@ namespace TorraTix.Tests
                 fx.Ui(() => Field<ComboBox>(Page(setup, "Ergo"), "cboErgoZKnobSpeed").SelectedIndex = 2);
                 List<string> shown = Run(() => Button(setup, "btnSend"));
 
-                // What the microscope holds now (jobs 79-91).
+                // What the microscope holds now.
                 Assert.Equal(new[] { "Setting Complete" }, shown);
                 Assert.Equal(2, NiControls.Instance.MainDisplay);
                 Objective.Instance.GetStatus();
@@ -319,7 +319,7 @@ namespace TorraTix.Tests
             frmSetup setup = Open();
             try
             {
-                // Custom objective 1 named and set to address 3 of the nosepiece (jobs 80, 81).
+                // Custom objective 1 named and set to address 3 of the nosepiece.
                 Control name = fx.Ui(() =>
                 {
                     Form custom = Page(setup, "Custom Objective");

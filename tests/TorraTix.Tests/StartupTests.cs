@@ -109,7 +109,7 @@ namespace TorraTix.Tests
         const string Exit = "Exit Control?\r\nPush OK to exit.";
 
         /// <summary>
-        /// Jobs 3, 5-8 and issue 8's start: splash, device 1 (Ni-E) opened, the light-path setting on
+        /// A whole start: splash, device 1 (Ni-E) opened, the light-path setting on
         /// the first start only, the main window laid out for the Ni-E, Exit, safe shutdown, the
         /// settings saved (the second start finds them); then the shipped switch lists.
         /// </summary>
@@ -132,14 +132,14 @@ namespace TorraTix.Tests
             }
         }
 
-        /// <summary>Job 1: while a copy holds the product's mutex, a second start only says so.</summary>
+        /// <summary>While a copy holds the product's mutex, a second start only says so.</summary>
         [Fact]
         public void SecondCopyOnlySaysItIsRunning()
         {
             Assert.Equal(new[] { "TorraTix is already running.", "ended" }, ProgramRun.Start(args: "second"));
         }
 
-        /// <summary>Job 2: a missing driver file ends the start with the splash's message, before the device is opened.</summary>
+        /// <summary>A missing driver file ends the start with the splash's message, before the device is opened.</summary>
         [Fact]
         public void MissingFileEndsTheStartWithAMessage()
         {
@@ -168,7 +168,7 @@ namespace TorraTix.Tests
             if (error != null) throw error;
         }
 
-        /// <summary>Jobs 3 and 4: the splash shows each status and, with /SIM, the device list; the choice is the device to open.</summary>
+        /// <summary>The splash shows each status and, with /SIM, the device list; the choice is the device to open.</summary>
         [Fact]
         public void SplashShowsStatusAndTheDeviceChoice()
         {
@@ -199,7 +199,7 @@ namespace TorraTix.Tests
             Assert.True(shown.Join(5000));
         }
 
-        /// <summary>Job 5: a device that does not answer gives the library's message, which the splash shows.</summary>
+        /// <summary>A device that does not answer gives the library's message, which the splash shows.</summary>
         [Fact]
         public void OpeningAnAbsentDeviceFails()
         {
@@ -209,7 +209,7 @@ namespace TorraTix.Tests
         }
 
         /// <summary>
-        /// Job 6: the light-path setting refuses a choice that is no pattern and names the pattern of
+        /// The light-path setting refuses a choice that is no pattern and names the pattern of
         /// a valid one; a saved name is applied on the next start as its own model's row, on every model.
         /// </summary>
         [Fact]
@@ -252,7 +252,7 @@ namespace TorraTix.Tests
             LightPath.Instance.SetLightPathSetting(LightPath.PATH_PATTER1);
         }
 
-        /// <summary>Job 6: the microscope refuses a pattern with a unit it lacks, here a second turret on the Ni-U.</summary>
+        /// <summary>The microscope refuses a pattern with a unit it lacks, here a second turret on the Ni-U.</summary>
         [Fact]
         public void LightPathSettingRefusesAPatternTheMicroscopeLacks()
         {
@@ -285,7 +285,7 @@ namespace TorraTix.Tests
             }
         }
 
-        /// <summary>Job 8: the power notice closes when told to, also before it is shown, or else after its time.</summary>
+        /// <summary>The power notice closes when told to, also before it is shown, or else after its time.</summary>
         [Fact]
         public void PowerNoticeClosesWhenToldOrAfterItsTime()
         {
