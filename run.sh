@@ -3,14 +3,14 @@
 # Arguments are passed on: ./run.sh /SIM starts the simulator mode with its device choice.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
-out="$here/002_TorraTix/bin/Debug/net48"
+out="$here/TorraTix/bin/Debug/net48"
 
-dotnet build "$here/002_TorraTix/TorraTix.csproj" -nologo -v q
+dotnet build "$here/TorraTix/TorraTix.csproj" -nologo -v q
 
 # The program reads the switch lists from CommonApplicationData\Bellerio\TorraTix\settings.
 settings="/usr/share/Bellerio/TorraTix/settings"
 mkdir -p "$settings"
-cp "$here"/002_TorraTix/settings/*.xml "$settings/"
+cp "$here"/TorraTix/settings/*.xml "$settings/"
 
 # The program opens its event log with notepad.exe; stubs/ holds a stand-in for it.
 export PATH="$here/stubs:$PATH"

@@ -2,7 +2,7 @@
  * Stand-in for the microscope's device library (SolreZo_Control.dll).
  *
  * The program drives its microscope only through the entry points declared in
- * 002_TorraTix/src/Common/SolreZoControl.cs. Neither the microscope nor its library can be had
+ * TorraTix/src/Common/SolreZoControl.cs. Neither the microscope nor its library can be had
  * here, so this small C library plays one connected microscope instead: it exports every one of
  * those entry points, keeps what a Set, Move, Preset or Regist call changes so that the matching
  * Get returns it, and reports each change as the window message the program listens for

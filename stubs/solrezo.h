@@ -3,7 +3,7 @@
  *
  * The real library and its microscope cannot be had here. This plain C shared library plays one
  * connected microscope toward the program: it exports the entry points declared in
- * 002_TorraTix/src/Common/SolreZoControl.cs, keeps their state in memory and reports changes as
+ * TorraTix/src/Common/SolreZoControl.cs, keeps their state in memory and reports changes as
  * window messages. Built by stubs.targets with gcc; see SolreZo_Control.c.
  */
 #ifndef SOLREZO_H
