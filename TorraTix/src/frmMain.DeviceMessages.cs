@@ -206,10 +206,10 @@ namespace TorraTix
             // The base handler runs first for every message, so the custom message ids below are
             // handled on top of normal window processing.
             base.WndProc(ref m);
-            // WParam is shifted up by keyidRear and LParam is cut to its low 32 bits, so the
+            // WParam is shifted up by 32 bits and LParam is cut to its low 32 bits, so the
             // driver's message class sits in the upper half and its bit mask in the lower half of
             // one 64-bit value that the handlers below compare against.
-            ulong ulParam = (UInt64)(m.WParam.ToInt64() << keyidRear | (m.LParam.ToInt64() & 0x00000000FFFFFFFF));
+            ulong ulParam = (UInt64)(m.WParam.ToInt64() << 32 | (m.LParam.ToInt64() & 0x00000000FFFFFFFF));
                     // WParam(上位32bit): wparam、LParam(下位32bit): Mask
             switch (m.Msg)
             {
@@ -261,9 +261,9 @@ namespace TorraTix
             myMsg.Msg = MsgId;
             Int64 ulParam1 = (Int64)MaskId & 0x00000000FFFFFFFF;
             // This is the reverse of the packing in WndProc: the low 32 bits become LParam and the
-            // bits above keyidRear become WParam, so the value rebuilt there matches MaskId as
+            // bits above the low 32 become WParam, so the value rebuilt there matches MaskId as
             // long as the two shifts agree.
-            Int64 ulParam2 = ((Int64)MaskId >> frmMain.keyidRear) & 0x00000000FFFFFFFF;
+            Int64 ulParam2 = ((Int64)MaskId >> 32) & 0x00000000FFFFFFFF;
 
             myMsg.LParam = new IntPtr(ulParam1);
             myMsg.WParam = new IntPtr(ulParam2);

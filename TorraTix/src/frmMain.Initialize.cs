@@ -244,11 +244,11 @@ namespace TorraTix
                 if ((micDIASetting & Wrapper.LightPath.enMicDIASetting.NDWheel) != 0)
                 {
                     offset.X = 48;
-                    offset.Y = keyidXspeed;
+                    offset.Y = 60;
                 }
                 else
                 {
-                    offset.X = keyidDIAControl;
+                    offset.X = 21;
                     offset.Y = 55;
                 }
                 // The shutter position is relative to the form, so the panel and picture offsets

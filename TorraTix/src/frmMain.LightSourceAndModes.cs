@@ -488,49 +488,49 @@ namespace TorraTix
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Mode1");
             // Each mode button queues the same command code with its mode number (1 to 8) on the
             // background worker instead of switching modes on the UI thread.
-            SetbgWorker(0x1000, 1);
+            SetbgWorker(Const.Message.INTERLOCK, 1);
         }
 
         private void btnMode2_Click(object sender, EventArgs e)
         {
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Mode2");
-            SetbgWorker(0x1000, 2);
+            SetbgWorker(Const.Message.INTERLOCK, 2);
         }
 
         private void btnMode3_Click(object sender, EventArgs e)
         {
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Mode3");
-            SetbgWorker(0x1000, 3);
+            SetbgWorker(Const.Message.INTERLOCK, 3);
         }
 
         private void btnMode4_Click(object sender, EventArgs e)
         {
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Mode4");
-            SetbgWorker(0x1000, 4);
+            SetbgWorker(Const.Message.INTERLOCK, 4);
         }
 
         private void btnMode5_Click(object sender, EventArgs e)
         {
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Mode5");
-            SetbgWorker(0x1000, 5);
+            SetbgWorker(Const.Message.INTERLOCK, 5);
         }
 
         private void btnMode6_Click(object sender, EventArgs e)
         {
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Mode6");
-            SetbgWorker(0x1000, 6);
+            SetbgWorker(Const.Message.INTERLOCK, 6);
         }
 
         private void btnMode7_Click(object sender, EventArgs e)
         {
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Mode7");
-            SetbgWorker(0x1000, 7);
+            SetbgWorker(Const.Message.INTERLOCK, 7);
         }
 
         private void btnMode8_Click(object sender, EventArgs e)
         {
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Mode8");
-            SetbgWorker(0x1000, 8);
+            SetbgWorker(Const.Message.INTERLOCK, 8);
         }
 
         /// <summary>

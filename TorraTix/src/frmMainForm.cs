@@ -235,7 +235,7 @@ namespace TorraTix
 			{
 				// Objective changes go through the background worker with code 256, the same code
 				// the REVO_n shortcuts use.
-				SetbgWorker(256, (double)selectIndex);
+				SetbgWorker(Const.Message.OBJ_POS, selectIndex);
 			}
 		}
 
@@ -390,7 +390,7 @@ namespace TorraTix
 			}
 			else if (e.KeyData == Keys.F8)
 			{
-				KeyCodeIndex = keyidNDWheel;
+				KeyCodeIndex = (int)KeyFuncItem.F8;
 			}
 			else if (e.KeyData == Keys.F9)
 			{
@@ -402,7 +402,7 @@ namespace TorraTix
 			}
 			else if (e.KeyData == Keys.F11)
 			{
-				KeyCodeIndex = keyidEPIShutter;
+				KeyCodeIndex = (int)KeyFuncItem.F11;
 			}
 			else if (e.KeyData == Keys.F12)
 			{
@@ -570,39 +570,39 @@ namespace TorraTix
 						{
 							// 512 and 1024 turn the revolver in one direction or the other, and
 							// 256 selects an objective slot. Values 1 to 7 match REVO_1 to REVO_7.
-							SetbgWorker(512, 0);
+							SetbgWorker(Const.Message.OBJ_TO_LOWER, 0);
 						}
 						else if (this._keyDownJobId == JobIdItem.REVO_CCW)
 						{
-							SetbgWorker(1024, 0);
+							SetbgWorker(Const.Message.OBJ_TO_UPPER, 0);
 						}
 						else if (this._keyDownJobId == JobIdItem.REVO_1)
 						{
-							SetbgWorker(256, 1);
+							SetbgWorker(Const.Message.OBJ_POS, 1);
 						}
 						else if (this._keyDownJobId == JobIdItem.REVO_2)
 						{
-							SetbgWorker(256, 2);
+							SetbgWorker(Const.Message.OBJ_POS, 2);
 						}
 						else if (this._keyDownJobId == JobIdItem.REVO_3)
 						{
-							SetbgWorker(256, 3);
+							SetbgWorker(Const.Message.OBJ_POS, 3);
 						}
 						else if (this._keyDownJobId == JobIdItem.REVO_4)
 						{
-							SetbgWorker(256, 4);
+							SetbgWorker(Const.Message.OBJ_POS, 4);
 						}
 						else if (this._keyDownJobId == JobIdItem.REVO_5)
 						{
-							SetbgWorker(256, 5);
+							SetbgWorker(Const.Message.OBJ_POS, 5);
 						}
 						else if (this._keyDownJobId == JobIdItem.REVO_6)
 						{
-							SetbgWorker(256, 6);
+							SetbgWorker(Const.Message.OBJ_POS, 6);
 						}
 						else if (this._keyDownJobId == JobIdItem.REVO_7)
 						{
-							SetbgWorker(256, 7);
+							SetbgWorker(Const.Message.OBJ_POS, 7);
 						}
 						else if (this._keyDownJobId == JobIdItem.RECALL_1)
 						{
@@ -610,61 +610,61 @@ namespace TorraTix
 							// slot. Otherwise the key is silently ignored.
 							if (ModeInterlock.Instance.GetEnable(ModeInterlock.ModeIDRecall.Recall1))
 							{
-								SetbgWorker(4096, 1);
+								SetbgWorker(Const.Message.INTERLOCK, 1);
 							}
 						}
 						else if (this._keyDownJobId == JobIdItem.RECALL_2)
 						{
 							if (ModeInterlock.Instance.GetEnable(ModeInterlock.ModeIDRecall.Recall2))
 							{
-								SetbgWorker(4096, 2);
+								SetbgWorker(Const.Message.INTERLOCK, 2);
 							}
 						}
 						else if (this._keyDownJobId == JobIdItem.RECALL_3)
 						{
 							if (ModeInterlock.Instance.GetEnable(ModeInterlock.ModeIDRecall.Recall3))
 							{
-								SetbgWorker(4096, 3);
+								SetbgWorker(Const.Message.INTERLOCK, 3);
 							}
 						}
 						else if (this._keyDownJobId == JobIdItem.RECALL_4)
 						{
 							if (ModeInterlock.Instance.GetEnable(ModeInterlock.ModeIDRecall.Recall4))
 							{
-								SetbgWorker(4096, 4);
+								SetbgWorker(Const.Message.INTERLOCK, 4);
 							}
 						}
 						else if (this._keyDownJobId == JobIdItem.RECALL_5)
 						{
 							if (ModeInterlock.Instance.GetEnable(ModeInterlock.ModeIDRecall.Recall5))
 							{
-								SetbgWorker(4096, 5);
+								SetbgWorker(Const.Message.INTERLOCK, 5);
 							}
 						}
 						else if (this._keyDownJobId == JobIdItem.RECALL_6)
 						{
 							if (ModeInterlock.Instance.GetEnable(ModeInterlock.ModeIDRecall.Recall6))
 							{
-								SetbgWorker(4096, 6);
+								SetbgWorker(Const.Message.INTERLOCK, 6);
 							}
 						}
 						else if (this._keyDownJobId == JobIdItem.RECALL_7)
 						{
 							if (ModeInterlock.Instance.GetEnable(ModeInterlock.ModeIDRecall.Recall7))
 							{
-								SetbgWorker(4096, 7);
+								SetbgWorker(Const.Message.INTERLOCK, 7);
 							}
 						}
 						else if (this._keyDownJobId == JobIdItem.RECALL_8)
 						{
 							if (ModeInterlock.Instance.GetEnable(ModeInterlock.ModeIDRecall.Recall8))
 							{
-								SetbgWorker(4096, 8);
+								SetbgWorker(Const.Message.INTERLOCK, 8);
 							}
 						}
 						else if (this._keyDownJobId == JobIdItem.Z_ESC_RET)
 						{
-							int nPosition = keyidRear;
+							int nPosition = Const.Message.ZStageEscape;
 							int ntmp;
 							// The action toggles the stage: an escaped stage gets 0 and a stage in
 							// normal position gets 1. The XY branch below works the same way with
@@ -681,7 +681,7 @@ namespace TorraTix
 						}
 						else
 						{
-							int nPosition = 2;
+							int nPosition = Const.Message.XStageEscape;
 							int ntmp;
 							if (XStage.Instance.IsEscaped)
 							{

@@ -177,7 +177,7 @@ namespace TorraTix
 			XStage.Instance.SetXYSpeed(speedIndex, speedIndex);
 			// The move request carries only the two target coordinates. The speed is applied on
 			// the line above.
-			delegate_SetbgWorker(new MessageParam((short)5, xValue, yValue));
+			delegate_SetbgWorker(new MessageParam(Const.Message.XYStagePosition, xValue, yValue));
 
 
 
@@ -532,7 +532,7 @@ namespace TorraTix
 
 
 
-			delegate_SetbgWorker(new MessageParam((short)2, chkEscape.Checked ? (double)1 : (double)0));
+			delegate_SetbgWorker(new MessageParam(Const.Message.XStageEscape, chkEscape.Checked ? (double)1 : (double)0));
 		}
 
 		/// <summary>
@@ -1201,7 +1201,7 @@ namespace TorraTix
 				// Speed is applied to both axes with the same index.
 				XStage.Instance.SetXYSpeed(speedIndex, speedIndex);
 
-				delegate_SetbgWorker(new MessageParam((short)5, xValue, yValue));
+				delegate_SetbgWorker(new MessageParam(Const.Message.XYStagePosition, xValue, yValue));
 			}
 		}
 
