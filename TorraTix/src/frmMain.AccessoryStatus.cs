@@ -290,8 +290,7 @@ namespace TorraTix
 					spnLamp.Enabled = true;
 					// Writes the spinner's current value back to it once the spinner is enabled
 					// again.
-					double num = spnLamp.Value;
-					spnLamp.Value = num;
+					spnLamp.Value = spnLamp.Value;
 				}
 			}
 			else if (e.PropertyName == frmMain.PropertyNames.INTENSILIGHT_POS)
@@ -561,30 +560,30 @@ namespace TorraTix
 			pctColorFL2.Visible = false;
 			// Both settings position the same exciter panel. FL2 is checked second, so when both
 			// carry the exciter bit the FL2 position is the one kept.
-			if ((micFL1Setting & LightPath.enMicFLSetting.Exciter) != (LightPath.enMicFLSetting)0)
+			if ((micFL1Setting & LightPath.enMicFLSetting.Exciter) != 0)
 			{
-				int num = pnlMicroscope.Left + pctFL1Setting.Left;
-				int num2 = pnlMicroscope.Top + pctFL1Setting.Top;
+				int left = pnlMicroscope.Left + pctFL1Setting.Left;
+				int top = pnlMicroscope.Top + pctFL1Setting.Top;
 				pnlColorExciter.Visible = true;
 				pctColorExciter.Visible = true;
-				pnlColorExciter.Location = new Point(22 + num, 66 + num2);
+				pnlColorExciter.Location = new Point(22 + left, 66 + top);
 			}
-			if ((micFL2Setting & LightPath.enMicFLSetting.Exciter) != (LightPath.enMicFLSetting)0)
+			if ((micFL2Setting & LightPath.enMicFLSetting.Exciter) != 0)
 			{
-				int num3 = pnlMicroscope.Left + pctFL2Setting.Left;
-				int num4 = pnlMicroscope.Top + pctFL2Setting.Top;
+				int left = pnlMicroscope.Left + pctFL2Setting.Left;
+				int top = pnlMicroscope.Top + pctFL2Setting.Top;
 				pnlColorExciter.Visible = true;
 				pctColorExciter.Visible = true;
-				pnlColorExciter.Location = new Point(22 + num3, 68 + num4);
+				pnlColorExciter.Location = new Point(22 + left, 68 + top);
 			}
 			// Any non-zero setting shows the FL1 marker. The shutter is drawn as open or closed
 			// only when the turret is both mounted and automatic, and as unmounted otherwise.
-			if (micFL1Setting != (LightPath.enMicFLSetting)0)
+			if (micFL1Setting != 0)
 			{
-				int num5 = pnlMicroscope.Left;
-				int num6 = pnlMicroscope.Top;
+				int left = pnlMicroscope.Left;
+				int top = pnlMicroscope.Top;
 				pctColorFL1.Visible = true;
-				pctColorFL1.Location = new Point(131 + num5, 119 + num6);
+				pctColorFL1.Location = new Point(131 + left, 119 + top);
 				if (TurretFilter.Instance.FL1IsMounted & TurretFilter.Instance.FL1IsAuto)
 				{
 					shtCompFL1.State = (TurretFilter.Instance.FL1IsOpen ? ShutterComponent.ShutterState.Open : ShutterComponent.ShutterState.Close);
@@ -594,22 +593,22 @@ namespace TorraTix
 					this.shtCompFL1.State = ShutterComponent.ShutterState.UnMount;
 				}
 				// The shutter control sits to the right of the colour marker and 8 pixels lower.
-				int num9 = pctColorFL1.Left + pctColorFL1.Width + keyidBino;
-				int num10 = pctColorFL1.Top + 8;
-				this.shtCompFL1.SetLocation(new Point(num9, num10));
+				int shutterLeft = pctColorFL1.Left + pctColorFL1.Width + 30;
+				int shutterTop = pctColorFL1.Top + 8;
+				this.shtCompFL1.SetLocation(new Point(shutterLeft, shutterTop));
 			}
 			else
 			{
 				this.shtCompFL1.State = ShutterComponent.ShutterState.UnMount;
 			}
-			if (micFL2Setting != (LightPath.enMicFLSetting)0)
+			if (micFL2Setting != 0)
 			{
-				int num11 = pnlMicroscope.Left;
-				int num12 = pnlMicroscope.Top;
-				pctColorFL2.Location = new Point(131 + num11, 84 + num12);
+				int left = pnlMicroscope.Left;
+				int top = pnlMicroscope.Top;
+				pctColorFL2.Location = new Point(131 + left, 84 + top);
 				pctColorFL2.Visible = true;
 				// The image shown depends on the barrier bit.
-				if ((micFL2Setting & LightPath.enMicFLSetting.Barrier) != (LightPath.enMicFLSetting)0)
+				if ((micFL2Setting & LightPath.enMicFLSetting.Barrier) != 0)
 				{
 					pctColorFL2.Image = Resources.Cube_Ba;
 				}
@@ -626,9 +625,9 @@ namespace TorraTix
 				{
 					this.shtCompFL2.State = ShutterComponent.ShutterState.UnMount;
 				}
-				int num15 = pctColorFL2.Left + pctColorFL2.Width + keyidBino;
-				int num16 = pctColorFL2.Top + 8;
-				this.shtCompFL2.SetLocation(new Point(num15, num16));
+				int shutterLeft = pctColorFL2.Left + pctColorFL2.Width + 30;
+				int shutterTop = pctColorFL2.Top + 8;
+				this.shtCompFL2.SetLocation(new Point(shutterLeft, shutterTop));
 			}
 			else
 			{
@@ -636,7 +635,7 @@ namespace TorraTix
 			}
 			// Only the four listed combined values move the point. Any other value with the
 			// shutter bit leaves it at (0, 0), so the shutter is drawn at the base offset.
-			if ((micFL1Setting & LightPath.enMicFLSetting.Shutter) != (LightPath.enMicFLSetting)0)
+			if ((micFL1Setting & LightPath.enMicFLSetting.Shutter) != 0)
 			{
 				Point point = new Point(0, 0);
 				switch (micFL1Setting)
@@ -650,7 +649,7 @@ namespace TorraTix
 					point.Y = 69;
 					break;
 				case LightPath.enMicFLSetting.Shutter_Intensilight:
-					point.X = keyidDIALamp;
+					point.X = 20;
 					point.Y = 68;
 					break;
 				case LightPath.enMicFLSetting.EX_Shutter_Intensilight:
@@ -659,38 +658,38 @@ namespace TorraTix
 					break;
 				}
 				this.shtCompEPI.SetShutterState(EPIShutter.Instance.IsOpen);
-				int num17 = pnlMicroscope.Left + pctFL1Setting.Left;
-				int num18 = pnlMicroscope.Top + pctFL1Setting.Top;
-				this.shtCompEPI.SetLocation(new Point(point.X + num17, point.Y + num18));
+				int left = pnlMicroscope.Left + pctFL1Setting.Left;
+				int top = pnlMicroscope.Top + pctFL1Setting.Top;
+				this.shtCompEPI.SetLocation(new Point(point.X + left, point.Y + top));
 			}
 			// This block places the same EPI shutter control as the FL1 block. When both settings
 			// carry the shutter bit, this placement is the one that remains.
-			if ((micFL2Setting & LightPath.enMicFLSetting.Shutter) != (LightPath.enMicFLSetting)0)
+			if ((micFL2Setting & LightPath.enMicFLSetting.Shutter) != 0)
 			{
 				Point point2 = new Point(0, 0);
 				switch (micFL2Setting)
 				{
 				case LightPath.enMicFLSetting.Shutter_Lamp:
 					point2.X = 22;
-					point2.Y = keyidBino;
+					point2.Y = 30;
 					break;
 				case LightPath.enMicFLSetting.EX_Shutter_Lamp:
 					point2.X = 72;
-					point2.Y = keyidBino;
+					point2.Y = 30;
 					break;
 				case LightPath.enMicFLSetting.Shutter_Intensilight:
-					point2.X = keyidDIALamp;
+					point2.X = 20;
 					point2.Y = 29;
 					break;
 				case LightPath.enMicFLSetting.EX_Shutter_Intensilight:
 					point2.X = 69;
-					point2.Y = LIGHTPATH_CONTROL_LOCATION_OFFSET;
+					point2.Y = 33;
 					break;
 				}
 				this.shtCompEPI.SetShutterState(EPIShutter.Instance.IsOpen);
-				int num19 = pnlMicroscope.Left + pctFL1Setting.Left;
-				int num20 = pnlMicroscope.Top + pctFL1Setting.Top;
-				this.shtCompEPI.SetLocation(new Point(point2.X + num19, point2.Y + num20));
+				int left = pnlMicroscope.Left + pctFL1Setting.Left;
+				int top = pnlMicroscope.Top + pctFL1Setting.Top;
+				this.shtCompEPI.SetLocation(new Point(point2.X + left, point2.Y + top));
 			}
 		}
 	}

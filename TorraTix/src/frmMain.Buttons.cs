@@ -700,19 +700,19 @@ namespace TorraTix
 
 			// The link check boxes are shown only on Ni_E with an objective mounted. They are
 			// hidden on every other model.
-			bool flag = false;
+			bool isLinkVisible = false;
 			
 			SystemSetting.MicroscopeType microscopeType = SystemSetting.Instance.GetMicroscopeType();
 			
 			if (microscopeType == SystemSetting.MicroscopeType.Ni_E)
 			{
 				
-				flag = Objective.Instance.IsMounted;
+				isLinkVisible = Objective.Instance.IsMounted;
 			}
 			
-			this.chkObjLink.Visible = flag;
-			this.chkPathLink.Visible = flag;
-			this.chkZoomLink.Visible = flag;
+			this.chkObjLink.Visible = isLinkVisible;
+			this.chkPathLink.Visible = isLinkVisible;
+			this.chkZoomLink.Visible = isLinkVisible;
 
 
 			if (microscopeType == SystemSetting.MicroscopeType.Ni_E)

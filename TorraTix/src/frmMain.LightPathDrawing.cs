@@ -18,35 +18,28 @@ namespace TorraTix
 		private int DrawSampleToPortLightPath(Graphics g, int[] inWaveLength)
 		{
 			List<TorraTix.Wrapper.LightPathLine> lightPathLines = new List<TorraTix.Wrapper.LightPathLine>();
-			int num = inWaveLength[0];
-			int num2 = inWaveLength[1];
-			int num3 = 0;
 			// Moves the vertical sample-to-port axis 4 px left of panel x 141, so it runs at panel
 			// x 137.
-			int num4 = -4;
+			int axisShiftX = -4;
 			// Vertical shift of the port end points, as pnlLightPath moves: 0 for TwoSteps, 33 for
 			// OneStep or 66 for None. For example, with None the Bino turn sits at panel y 64 + 66 = 130.
-			int num5 = 0;
+			int portShiftY = 0;
 			if (TorraTix.Wrapper.LightPath.Instance.MicMainSetting == TorraTix.Wrapper.LightPath.enMicMainSetting.OneStep)
 			{
-				num5 = 33;
+				portShiftY = 33;
 			}
 			else if (TorraTix.Wrapper.LightPath.Instance.MicMainSetting == TorraTix.Wrapper.LightPath.enMicMainSetting.None)
 			{
-				num5 = 66;
+				portShiftY = 66;
 			}
-			int num6 = 0;
+			int pathY = 0;
 			if ((TorraTix.Wrapper.LightPath.Instance.MicFL1Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight) == TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight || (TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight) == TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight)
 			{
-				int x = this.skinIntensilightLamp.Location.X;
-				num6 = this.skinIntensilightLamp.Location.Y + this.skinIntensilightLamp.Height / 2;
-				int height = this.skinIntensilightLamp.Height;
+				pathY = this.skinIntensilightLamp.Location.Y + this.skinIntensilightLamp.Height / 2;
 			}
 			else if ((TorraTix.Wrapper.LightPath.Instance.MicFL1Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp) == TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp || (TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp) == TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp)
 			{
-				int x2 = this.pnlEPILampLight.Location.X;
-				num6 = this.pnlEPILampLight.Location.Y + this.pnlEPILampLight.Height / 2;
-				int height2 = this.pnlEPILampLight.Height;
+				pathY = this.pnlEPILampLight.Location.Y + this.pnlEPILampLight.Height / 2;
 			}
 			TorraTix.Wrapper.LightPathLine lightPathLine = new TorraTix.Wrapper.LightPathLine();
 			if (this.rbtSystemColor.Checked)
@@ -58,16 +51,16 @@ namespace TorraTix
 				lightPathLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Sample_to_Up);
 			}
 			// The vertical path always starts at panel y 214, whichever lamp was found above.
-			num6 = 214 + this.pnlMicroscope.Top;
+			pathY = 214 + this.pnlMicroscope.Top;
 			// FL2 is tested before FL1, so when both units have a light source the FL2 layout is
 			// the one drawn.
 			if ((TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight) == TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight || (TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp) == TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp)
 			{
-				lightPathLine.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				lightPathLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				// Integer division comes before the multiply. For example, a height of 41 gives 41
 				// / 4 * 3 = 30, not 30.75.
-				num6 = this.pctColorFL1.Top + this.pctColorFL1.Height / 4 * 3;
-				lightPathLine.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				pathY = this.pctColorFL1.Top + this.pctColorFL1.Height / 4 * 3;
+				lightPathLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				lightPathLines.Add(lightPathLine);
 				// Right-hand branch to the camera port at the FL1 dichroic level, drawn only when
 				// the Camera flag is set.
@@ -82,8 +75,8 @@ namespace TorraTix
 					{
 						lightPathLine2.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Right);
 					}
-					lightPathLine2.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
-					lightPathLine2.posList.Add(new Point(this.pctColorFL1.Right, num6));
+					lightPathLine2.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+					lightPathLine2.posList.Add(new Point(this.pctColorFL1.Right, pathY));
 					lightPathLines.Add(lightPathLine2);
 					TorraTix.Wrapper.LightPathLine lightPathLine3 = new TorraTix.Wrapper.LightPathLine();
 					if (this.rbtSystemColor.Checked)
@@ -94,28 +87,28 @@ namespace TorraTix
 					{
 						lightPathLine3.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Exciter_to_Right);
 					}
-					lightPathLine3.posList.Add(new Point(this.pctColorFL1.Right, num6));
-					bool flag = false;
-					int left = this.skinCtrlFL1Shutter.Left;
+					lightPathLine3.posList.Add(new Point(this.pctColorFL1.Right, pathY));
+					bool passesShutter = false;
+					int shutterLeft = this.skinCtrlFL1Shutter.Left;
 					if (TorraTix.Wrapper.TurretFilter.Instance.FL1IsMounted)
 					{
 						// Reaches this line only when mounted, so this is true when the shutter is
 						// open or not in auto mode.
-						flag = ((TorraTix.Wrapper.TurretFilter.Instance.FL1IsMounted && TorraTix.Wrapper.TurretFilter.Instance.FL1IsOpen) || !(TorraTix.Wrapper.TurretFilter.Instance.FL1IsMounted && TorraTix.Wrapper.TurretFilter.Instance.FL1IsAuto));
+						passesShutter = ((TorraTix.Wrapper.TurretFilter.Instance.FL1IsMounted && TorraTix.Wrapper.TurretFilter.Instance.FL1IsOpen) || !(TorraTix.Wrapper.TurretFilter.Instance.FL1IsMounted && TorraTix.Wrapper.TurretFilter.Instance.FL1IsAuto));
 					}
 					else
 					{
-						flag = true;
+						passesShutter = true;
 					}
 					// A closed auto shutter cuts the line at the shutter's left edge. Otherwise
 					// the line runs on to x 600.
-					if (!flag)
+					if (!passesShutter)
 					{
-						lightPathLine3.posList.Add(new Point(left, num6));
+						lightPathLine3.posList.Add(new Point(shutterLeft, pathY));
 					}
 					else
 					{
-						lightPathLine3.posList.Add(new Point(600, num6));
+						lightPathLine3.posList.Add(new Point(600, pathY));
 					}
 					lightPathLines.Add(lightPathLine3);
 				}
@@ -128,9 +121,9 @@ namespace TorraTix
 				{
 					lightPathLine4.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
 				}
-				lightPathLine4.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
-				num6 = this.pctColorFL1.Top;
-				lightPathLine4.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				lightPathLine4.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+				pathY = this.pctColorFL1.Top;
+				lightPathLine4.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				lightPathLines.Add(lightPathLine4);
 				TorraTix.Wrapper.LightPathLine lightPathLine5 = new TorraTix.Wrapper.LightPathLine();
 				if (this.rbtSystemColor.Checked)
@@ -141,11 +134,11 @@ namespace TorraTix
 				{
 					lightPathLine5.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
 				}
-				lightPathLine5.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
-				// Each segment starts where the previous one ended, so num6 has to be updated
+				lightPathLine5.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+				// Each segment starts where the previous one ended, so pathY has to be updated
 				// between the two points of a segment.
-				num6 = this.pctColorFL2.Top + this.pctColorFL2.Height / 4 * 3;
-				lightPathLine5.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				pathY = this.pctColorFL2.Top + this.pctColorFL2.Height / 4 * 3;
+				lightPathLine5.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				lightPathLines.Add(lightPathLine5);
 				TorraTix.Wrapper.LightPathLine lightPathLine6 = new TorraTix.Wrapper.LightPathLine();
 				if (this.rbtSystemColor.Checked)
@@ -156,9 +149,9 @@ namespace TorraTix
 				{
 					lightPathLine6.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
 				}
-				lightPathLine6.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
-				num6 = this.pctColorFL2.Top;
-				lightPathLine6.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				lightPathLine6.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+				pathY = this.pctColorFL2.Top;
+				lightPathLine6.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				lightPathLines.Add(lightPathLine6);
 				TorraTix.Wrapper.LightPathLine lightPathLine7 = new TorraTix.Wrapper.LightPathLine();
 				if (this.rbtSystemColor.Checked)
@@ -171,15 +164,15 @@ namespace TorraTix
 				}
 				// Single point that only starts the line. The port points added after the if/else
 				// continue from here.
-				lightPathLine7.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, this.pctColorFL2.Top));
+				lightPathLine7.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL2.Top));
 				lightPathLines.Add(lightPathLine7);
 			}
 			else if ((TorraTix.Wrapper.LightPath.Instance.MicFL1Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight) == TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight || (TorraTix.Wrapper.LightPath.Instance.MicFL1Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp) == TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp)
 			{
-				lightPathLine.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				lightPathLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				// For example, a height of 40 gives 40 / 3 * 2 + 3 = 29 px below the unit top.
-				num6 = this.pctColorFL1.Top + this.pctColorFL1.Height / 3 * 2 + 3;
-				lightPathLine.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				pathY = this.pctColorFL1.Top + this.pctColorFL1.Height / 3 * 2 + 3;
+				lightPathLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				lightPathLines.Add(lightPathLine);
 				TorraTix.Wrapper.LightPathLine lightPathLine8 = new TorraTix.Wrapper.LightPathLine();
 				if (this.rbtSystemColor.Checked)
@@ -190,9 +183,9 @@ namespace TorraTix
 				{
 					lightPathLine8.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
 				}
-				lightPathLine8.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
-				num6 = this.pctColorFL1.Top;
-				lightPathLine8.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+				lightPathLine8.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+				pathY = this.pctColorFL1.Top;
+				lightPathLine8.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				lightPathLines.Add(lightPathLine8);
 				// With no FL2 unit, the last line starts at the FL1 top and the port segment
 				// continues from there.
@@ -207,7 +200,7 @@ namespace TorraTix
 					{
 						lightPathLine9.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
 					}
-					lightPathLine9.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, this.pctColorFL1.Top));
+					lightPathLine9.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL1.Top));
 					lightPathLines.Add(lightPathLine9);
 				}
 				else if ((TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Barrier) != 0)
@@ -221,8 +214,8 @@ namespace TorraTix
 					{
 						lightPathLine10.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
 					}
-					lightPathLine10.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
-					lightPathLine10.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, this.pctColorFL2.Top));
+					lightPathLine10.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+					lightPathLine10.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL2.Top));
 					lightPathLines.Add(lightPathLine10);
 					TorraTix.Wrapper.LightPathLine lightPathLine11 = new TorraTix.Wrapper.LightPathLine();
 					if (this.rbtSystemColor.Checked)
@@ -233,7 +226,7 @@ namespace TorraTix
 					{
 						lightPathLine11.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Barrier_to_Up);
 					}
-					lightPathLine11.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, this.pctColorFL2.Top));
+					lightPathLine11.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL2.Top));
 					lightPathLines.Add(lightPathLine11);
 				}
 				else
@@ -247,11 +240,11 @@ namespace TorraTix
 					{
 						lightPathLine12.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
 					}
-					lightPathLine12.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, this.pctColorFL1.Top));
+					lightPathLine12.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL1.Top));
 					// Same 2/3 + 3 offset as FL1, which places the FL2 dichroic level in the FL2
 					// unit.
-					num6 = this.pctColorFL2.Top + this.pctColorFL2.Height / 3 * 2 + 3;
-					lightPathLine12.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+					pathY = this.pctColorFL2.Top + this.pctColorFL2.Height / 3 * 2 + 3;
+					lightPathLine12.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 					lightPathLines.Add(lightPathLine12);
 					if ((TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Camera) != 0)
 					{
@@ -264,8 +257,8 @@ namespace TorraTix
 						{
 							lightPathLine13.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Right);
 						}
-						lightPathLine13.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
-						lightPathLine13.posList.Add(new Point(this.pctColorFL2.Right, num6));
+						lightPathLine13.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+						lightPathLine13.posList.Add(new Point(this.pctColorFL2.Right, pathY));
 						lightPathLines.Add(lightPathLine13);
 						TorraTix.Wrapper.LightPathLine lightPathLine14 = new TorraTix.Wrapper.LightPathLine();
 						if (this.rbtSystemColor.Checked)
@@ -276,26 +269,26 @@ namespace TorraTix
 						{
 							lightPathLine14.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Exciter_to_Right);
 						}
-						lightPathLine14.posList.Add(new Point(this.pctColorFL2.Right, num6));
-						bool flag2 = false;
-						int left2 = this.skinCtrlFL2Shutter.Left;
+						lightPathLine14.posList.Add(new Point(this.pctColorFL2.Right, pathY));
+						bool passesShutter = false;
+						int shutterLeft = this.skinCtrlFL2Shutter.Left;
 						if (TorraTix.Wrapper.TurretFilter.Instance.FL2IsMounted)
 						{
 							// Same rule as FL1: only a mounted, auto and closed shutter stops the
 							// line at the shutter.
-							flag2 = ((TorraTix.Wrapper.TurretFilter.Instance.FL2IsMounted && TorraTix.Wrapper.TurretFilter.Instance.FL2IsOpen) || !(TorraTix.Wrapper.TurretFilter.Instance.FL2IsMounted && TorraTix.Wrapper.TurretFilter.Instance.FL2IsAuto));
+							passesShutter = ((TorraTix.Wrapper.TurretFilter.Instance.FL2IsMounted && TorraTix.Wrapper.TurretFilter.Instance.FL2IsOpen) || !(TorraTix.Wrapper.TurretFilter.Instance.FL2IsMounted && TorraTix.Wrapper.TurretFilter.Instance.FL2IsAuto));
 						}
 						else
 						{
-							flag2 = true;
+							passesShutter = true;
 						}
-						if (!flag2)
+						if (!passesShutter)
 						{
-							lightPathLine14.posList.Add(new Point(left2, num6));
+							lightPathLine14.posList.Add(new Point(shutterLeft, pathY));
 						}
 						else
 						{
-							lightPathLine14.posList.Add(new Point(600, num6));
+							lightPathLine14.posList.Add(new Point(600, pathY));
 						}
 						lightPathLines.Add(lightPathLine14);
 					}
@@ -308,9 +301,9 @@ namespace TorraTix
 					{
 						lightPathLine15.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
 					}
-					lightPathLine15.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
-					num6 = this.pctColorFL2.Top;
-					lightPathLine15.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, num6));
+					lightPathLine15.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+					pathY = this.pctColorFL2.Top;
+					lightPathLine15.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 					lightPathLines.Add(lightPathLine15);
 					TorraTix.Wrapper.LightPathLine lightPathLine16 = new TorraTix.Wrapper.LightPathLine();
 					if (this.rbtSystemColor.Checked)
@@ -321,16 +314,16 @@ namespace TorraTix
 					{
 						lightPathLine16.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
 					}
-					lightPathLine16.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, this.pctColorFL2.Top));
+					lightPathLine16.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL2.Top));
 					lightPathLines.Add(lightPathLine16);
 				}
 			}
 			else
 			{
 				// With no fluorescence source, one straight segment runs from panel y 214 up to
-				// the port turn at 64 + num5.
-				lightPathLine.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 214 + this.pnlMicroscope.Top));
-				lightPathLine.posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 64 + num5 + this.pnlMicroscope.Top));
+				// the port turn at 64 + portShiftY.
+				lightPathLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, 214 + this.pnlMicroscope.Top));
+				lightPathLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, 64 + portShiftY + this.pnlMicroscope.Top));
 				lightPathLines.Add(lightPathLine);
 			}
 			// Every branch above adds at least one line, so the index is never -1. The port points
@@ -340,25 +333,25 @@ namespace TorraTix
 			switch (TorraTix.Wrapper.LightPath.Instance.LightPathType)
 			{
 			case TorraTix.Common.Const.LightPath.Bino:
-				// The first point repeats the turn at 64 + num5, so the line still reaches it when
+				// The first point repeats the turn at 64 + portShiftY, so the line still reaches it when
 				// the last line ended higher or lower, for example at the FL2 top.
-				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 64 + num5 + this.pnlMicroscope.Top));
-				lightPathLines[lightPathLineIndex].posList.Add(new Point(54 + this.pnlMicroscope.Left, 64 + num5 + this.pnlMicroscope.Top));
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, 64 + portShiftY + this.pnlMicroscope.Top));
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(54 + this.pnlMicroscope.Left, 64 + portShiftY + this.pnlMicroscope.Top));
 				// Diagonal to the eyepiece, 20 px up and 39 px left of the horizontal run at panel
 				// x 54.
-				lightPathLines[lightPathLineIndex].posList.Add(new Point(15 + this.pnlMicroscope.Left, 44 + num5 + this.pnlMicroscope.Top));
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(15 + this.pnlMicroscope.Left, 44 + portShiftY + this.pnlMicroscope.Top));
 				break;
 			case TorraTix.Common.Const.LightPath.Front:
-				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 64 + num5 + this.pnlMicroscope.Top));
-				// Straight up to panel y 4 + num5.
-				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 4 + num5 + this.pnlMicroscope.Top));
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, 64 + portShiftY + this.pnlMicroscope.Top));
+				// Straight up to panel y 4 + portShiftY.
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, 4 + portShiftY + this.pnlMicroscope.Top));
 				break;
 			case TorraTix.Common.Const.LightPath.Rear:
-				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 64 + num5 + this.pnlMicroscope.Top));
-				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + num4 + this.pnlMicroscope.Left, 46 + num5 + this.pnlMicroscope.Top));
-				// Jogs right at y 46 + num5 to panel x 223, then up to y 4 + num5.
-				lightPathLines[lightPathLineIndex].posList.Add(new Point(223 + this.pnlMicroscope.Left, 46 + num5 + this.pnlMicroscope.Top));
-				lightPathLines[lightPathLineIndex].posList.Add(new Point(223 + this.pnlMicroscope.Left, 4 + num5 + this.pnlMicroscope.Top));
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, 64 + portShiftY + this.pnlMicroscope.Top));
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, 46 + portShiftY + this.pnlMicroscope.Top));
+				// Jogs right at y 46 + portShiftY to panel x 223, then up to y 4 + portShiftY.
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(223 + this.pnlMicroscope.Left, 46 + portShiftY + this.pnlMicroscope.Top));
+				lightPathLines[lightPathLineIndex].posList.Add(new Point(223 + this.pnlMicroscope.Left, 4 + portShiftY + this.pnlMicroscope.Top));
 				break;
 			}
 			// Lines are drawn in the order added, so later segments are painted over earlier ones
@@ -367,7 +360,7 @@ namespace TorraTix
 			{
 				this.DrawLightLine(g, item.Color, item.posList, 0, 0);
 			}
-			return num3;
+			return 0;
 		}
 
 		/// <summary>
@@ -385,9 +378,8 @@ namespace TorraTix
 			// Horizontal centre of the lamp light panel, made relative to pnlMicroscope.
 			int x = this.pnlDIALampLight.Right - this.pnlDIALampLight.Width / 2 - this.pnlMicroscope.Left;
 			int y = this.pnlDIALampLight.Top + this.pnlDIALampLight.Height / 2 - this.pnlMicroscope.Top;
-			int num = 0;
+			int reachesSample = 0;
 			TorraTix.Wrapper.LightPathLine lightPathLine = new TorraTix.Wrapper.LightPathLine();
-			int[] array = new int[2];
 			if (this.rbtSystemColor.Checked)
 			{
 				lightPathLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.DIALamp_to_Sample);
@@ -404,20 +396,20 @@ namespace TorraTix
 				// Runs across to panel x 141, then down to the sample at panel y 226.
 				lightPathLine.posList.Add(new Point(141, y));
 				lightPathLine.posList.Add(new Point(141, 226));
-				num = 1;
+				reachesSample = 1;
 			}
 			else
 			{
 				// A closed shutter ends the line at the shutter's left edge, converted to panel
 				// coordinates.
-				int x2 = this.skinCtrlDIAShutter.Left - this.pnlMicroscope.Left;
-				lightPathLine.posList.Add(new Point(x2, y));
+				int shutterLeft = this.skinCtrlDIAShutter.Left - this.pnlMicroscope.Left;
+				lightPathLine.posList.Add(new Point(shutterLeft, y));
 			}
 			this.DrawLightLine(g, lightPathLine.Color, lightPathLine.posList, this.pnlMicroscope.Left, this.pnlMicroscope.Top);
 			// Written whenever the lamp is checked, whether or not the shutter is open.
 			transWaveLength[0] = 330;
 			transWaveLength[1] = 855;
-			return num;
+			return reachesSample;
 		}
 	}
 }
