@@ -153,19 +153,19 @@ namespace TorraTix
 			LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "keyID:" + iKeyID.ToString());
 			switch (iKeyID)
 			{
-			case 2:
+			case keyidFL1Shutter:
                 TurretFilter.Instance.FL1IsOpen = skinFL1Shutter.Checked;
 				break;
-			case 1002:
+			case keyidFL1ShutterComp:
                 TurretFilter.Instance.FL1IsOpen = shtCompFL1.IsOpen();
 				break;
-			case 3:
+			case keyidFL2Shutter:
                 TurretFilter.Instance.FL2IsOpen = skinFL2Shutter.Checked;
 				break;
-			case 1003:
+			case keyidFL2ShutterComp:
                 TurretFilter.Instance.FL2IsOpen = shtCompFL2.IsOpen();
 				break;
-			case 4:
+			case keyidZFocus:
 				// Key 4 and key 5 open or close the Z focus and XY stage windows from the button's
 				// own checked state, rather than toggling by the window's current visibility.
 				if (view.Checked)
@@ -177,7 +177,7 @@ namespace TorraTix
 					EventProcess.Instance.CloseForm(poFrmZFocusDrive);
 				}
 				break;
-			case 5:
+			case keyidXYStage:
 				if (view.Checked)
 				{
 					EventProcess.Instance.ShowSubForm(poFrmXYStage);
@@ -187,28 +187,28 @@ namespace TorraTix
 					EventProcess.Instance.CloseForm(poFrmXYStage);
 				}
 				break;
-			case 7:
+			case keyidAllShutter:
                 EPIShutter.Instance.IsShutterAll = pctDummy_EPIAll.Checked;
 				break;
-			case 14:
+			case keyidEPIShutter:
                 EPIShutter.Instance.IsOpen = pctDummy_EPIShutter.Checked;
 				break;
-			case 1014:
+			case keyidEPIShutterComp:
                 EPIShutter.Instance.IsOpen = shtCompEPI.IsOpen();
 				break;
-			case 17:
+			case keyidIntensilightShutter:
                 Intensilight.Instance.IsOpen = skinIntensilight.Checked;
 				break;
-			case 19:
+			case keyidDIAShutter:
                 DIAShutter.Instance.IsOpen = pctDummy_DIAShutter.Checked;
 				break;
-			case 1019:
+			case keyidDIAShutterComp:
                 DIAShutter.Instance.IsOpen = shtCompDIA.IsOpen();
 				break;
 			// Keys 20 and 25 are two buttons for the same lamp. Each sets the lamp state, mirrors
 			// it onto the other button and enables the lamp spinner only while the lamp is on. The
 			// light path is then redrawn.
-			case 20:
+			case keyidDIALamp:
 				if (skinDIAon.Checked)
 				{
                     DIALamp.Instance.IsOn = true;
@@ -223,10 +223,10 @@ namespace TorraTix
 				}
 				SetLightPath();
 				break;
-			case 21:
+			case keyidDIAControl:
                 DIALamp.Instance.IsControled = skinDIActrl.Checked;
 				break;
-			case 25:
+			case keyidDIALampLight:
 				if (skinDIALamp.Checked)
 				{
                     DIALamp.Instance.IsOn = true;
@@ -241,44 +241,44 @@ namespace TorraTix
 				}
 				SetLightPath();
 				break;
-			case 26:
+			case keyidEPILampLight:
 				SetLightPath();
 				break;
-			case 27:
+			case keyidManualLight:
 				SetLightPath();
 				break;
-			case 30:
+			case keyidBino:
                 LightPath.Instance.Position = Const.LightPath.Bino;
 				SetLightPath();
 				break;
-			case 31:
+			case keyidFront:
                 LightPath.Instance.Position = Const.LightPath.Front;
 				SetLightPath();
 				break;
-			case 32:
+			case keyidRear:
                 LightPath.Instance.Position = Const.LightPath.Rear;
 				SetLightPath();
 				break;
-			case 50:
+			case keyidZoom:
                 OpticalZoom.Instance.Position = 1.0;
 				break;
-			case 51:
+			case keyidPhote:
                 // Photo mode is latched: once sent, the button is disabled.
                 DIALamp.Instance.IsPhoto = skinPhoto.Checked;
 				skinPhoto.Enabled = false;
 				break;
-			case 52:
+			case keyidASPreset:
                 ApertureStop.Instance.IsPresetEnable = true;
 				break;
-			case 53:
+			case keyidFSPreset:
                 FieldStop.Instance.IsPresetEnable = true;
 				break;
-			case 54:
+			case keyidNDPreset:
                 NDFilter.Instance.IsPresetEnable = true;
 				break;
 			// The three-state speed buttons do not map in order. Status 0 sends speed 1, status 1
 			// sends 0 and status 2 sends 2. Any other status leaves the speed unchanged.
-			case 60:
+			case keyidXspeed:
 				if (skinXSpeed.ButtonStatus == 0)
 				{
 					XStage.Instance.Speed = 1;
@@ -292,7 +292,7 @@ namespace TorraTix
                     XStage.Instance.Speed = 2;
 				}
 				break;
-			case 61:
+			case keyidYspeed:
 				if (skinYSpeed.ButtonStatus == 0)
 				{
 					YStage.Instance.Speed = 1;
@@ -306,7 +306,7 @@ namespace TorraTix
                     YStage.Instance.Speed = 2;
 				}
 				break;
-			case 62:
+			case keyidZspeed:
 				if (skinZSpeed.ButtonStatus == 0)
 				{
 					ZStage.Instance.Speed = 1;
@@ -320,7 +320,7 @@ namespace TorraTix
                     ZStage.Instance.Speed = 2;
 				}
 				break;
-			case 88:
+			case keyidHanenoke:
 				// The Hanenoke state is only sent when that condenser is mounted. The value sent
 				// is the button's Checked state.
 				if (Condenser.Instance.HanenenokeIsMounted)
@@ -399,7 +399,7 @@ namespace TorraTix
 		private void SetAccessoryControlVisible(ulong mask)
 		{
 			this.SuspendLayout();
-			if ((mask & MSGID_MIC_GENERAL_MASK_EPISHUTTERALL) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_LIGHTPATH) != 0UL)
 			{
 				if (!LightPath.Instance.IsMounted && !LightPath.Instance.IsAuto)
 				{
@@ -416,7 +416,7 @@ namespace TorraTix
 			}
 			// Starts from unmounted and enabled. A turret that is mounted but not automatic keeps
 			// its panel but disables its selector and hides its shutter button.
-			if ((mask & MSGID_MIC_DATA_MASK_TURRET1POS) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_TURRET1) != 0UL)
 			{
                 (this.cboFL1).Enabled = true;
 				this.shtCompFL1.State = ShutterComponent.ShutterState.UnMount;
@@ -449,7 +449,7 @@ namespace TorraTix
 					}
 				}
 			}
-			if ((mask & MSGID_MIC_DATA_MASK_TURRET2POS) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_TURRET2) != 0UL)
 			{
 				this.cboFL2.Enabled = true;
 				this.shtCompFL2.State = ShutterComponent.ShutterState.UnMount;
@@ -482,7 +482,7 @@ namespace TorraTix
 					}
 				}
 			}
-			if ((mask & 4096UL) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_FILTERWHEEL_BAR) != 0UL)
 			{
 				if (!BarrierFilterWheel.Instance.IsMounted)
 				{
@@ -498,7 +498,7 @@ namespace TorraTix
 				// either one is mounted.
 				this.pnlBarrier.Location = this.pnlFL2.Location;
 			}
-			if ((mask & MSGID_MIC_METADATA_MASK_EXC_FILTERWHEEL) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_NOSEPIECE) != 0UL)
 			{
 				bool objChanger = Objective.Instance.IsAuto;
 				this.cboObj.Enabled = objChanger;
@@ -516,7 +516,7 @@ namespace TorraTix
 					this.SetObjective();
 				}
 			}
-			if ((mask & 32UL) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_CONDENSER) != 0UL)
 			{
 				if (!Condenser.Instance.IsMounted)
 				{
@@ -544,7 +544,7 @@ namespace TorraTix
 					}
 				}
 			}
-			if ((mask & MSGID_MIC_DEDICATED_MASK_ZRESET) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_APERTURESTOP) != 0UL)
 			{
 				if (!ApertureStop.Instance.IsMounted)
 				{
@@ -556,7 +556,7 @@ namespace TorraTix
 					this.pnlApertureStop.Visible = true;
 				}
 			}
-			if ((mask & MSGID_MIC_DEDICATED_MASK_MODE1) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_DIAFIELDSTOP) != 0UL)
 			{
 				if (!FieldStop.Instance.IsMounted)
 				{
@@ -570,7 +570,7 @@ namespace TorraTix
 			}
 			// Either bit 1 or bit 2 refreshes Z focus. The panel is shown if either the stage or
 			// the objective Z drive is mounted.
-			if ((mask & 2UL) != 0UL || (mask & 1UL) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_ZOBJECTIVESTAGE) != 0UL || (mask & SolreZoControl.MIC_ACCESSORY_MASK_ZSTAGE) != 0UL)
 			{
 				if (!ZStage.Instance.ZStageIsMounted && !ZStage.Instance.ZObjectiveIsMounted)
 				{
@@ -582,7 +582,7 @@ namespace TorraTix
 					this.pnlZFocus.Visible = true;
 				}
 			}
-			if ((mask & 4UL) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_XYSTAGE) != 0UL)
 			{
 				// The XY panel needs both axes; if either is missing, it is hidden.
 				if (!XStage.Instance.IsMounted || !YStage.Instance.IsMounted)
@@ -595,7 +595,7 @@ namespace TorraTix
 					this.pnlXYStage.Visible = true;
 				}
 			}
-			if ((mask & MSGID_MIC_DEDICATED_MASK_MODE2) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_OPTZOOM) != 0UL)
 			{
 				if (!OpticalZoom.Instance.IsMounted)
 				{
@@ -607,7 +607,7 @@ namespace TorraTix
 					this.pnlOpticalZoom.Visible = true;
 				}
 			}
-			if ((mask & 1024UL) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_FILTERWHEEL_EXC) != 0UL)
 			{
 				if (!ExciterFilterWheel.Instance.IsMounted)
 				{
@@ -620,7 +620,7 @@ namespace TorraTix
 					this.pnlExciter.Visible = true;
 				}
 			}
-			if ((mask & MSGID_MIC_DEDICATED_MASK_NOSEPIECE) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_SHUTTER_EPI) != 0UL)
 			{
 				if (!EPIShutter.Instance.IsMounted)
 				{
@@ -635,7 +635,7 @@ namespace TorraTix
 					this.pnlEPIAllShutter.Visible = true;
 				}
 			}
-			if ((mask & MSGID_MIC_DEDICATED_MASK_SHUTTER) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_INTENSILIGHT) != 0UL)
 			{
 				this.SetIntensilight();
 				if (!Intensilight.Instance.IsMounted)
@@ -647,7 +647,7 @@ namespace TorraTix
 					this.pnlIntensilightND.Visible = true;
 				}
 			}
-			if ((mask & MSGID_MIC_DATA_MASK_INTENSILIGHT_SHUTTER) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_DIALAMP) != 0UL)
 			{
 				if (!DIALamp.Instance.IsMounted)
 				{
@@ -659,7 +659,7 @@ namespace TorraTix
 					this.SetDiaLamp();
 				}
 			}
-			if ((mask & 262144UL) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_SHUTTER_DIA) != 0UL)
 			{
 				if (!DIAShutter.Instance.IsMounted)
 				{
@@ -673,7 +673,7 @@ namespace TorraTix
 					this.pnlDIAShutter.Visible = true;
 				}
 			}
-			if ((mask & MSGID_MIC_DEDICATED_MASK_MODE3) != 0UL)
+			if ((mask & SolreZoControl.MIC_ACCESSORY_MASK_NDFILTER) != 0UL)
 			{
 				if (!NDFilter.Instance.IsMounted)
 				{

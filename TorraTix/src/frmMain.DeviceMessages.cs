@@ -215,31 +215,31 @@ namespace TorraTix
             {
                 // Each driver message id picks one handler; any other id is left to the base
                 // handler alone.
-                case 0x8000:   // METADATA
+                case MSGID_MIC_METADATA_MASK:   // METADATA
                     {
                         LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "MetaData WParam:" + m.WParam.ToString() + " LParam:" + m.LParam.ToString());
                         GetMicMetaData(ulParam);
                         break;
                     }
-                case 0x9000:    // DATA
+                case MSGID_MIC_DATA_MASK:    // DATA
                     {
                         LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "Data WParam:" + m.WParam.ToString() + " LParam:" + m.LParam.ToString());
                         GetMicData(ulParam);
                         break;
                     }
-                case 0xA000:    // DEDICATED
+                case MSGID_MIC_DEDICATED_MASK:    // DEDICATED
                     {
                         LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "Dedicated WParam:" + m.WParam.ToString() + " LParam:" + m.LParam.ToString());
                         GetDedicated(ulParam);
                         break;
                     }
-                case 0xB000:    // ACCESORY
+                case MSGID_MIC_ACCESORY_MASK:    // ACCESORY
                     {
                         LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "Accesory WParam:" + m.WParam.ToString() + " LParam:" + m.LParam.ToString());
                         ChangeAccesoryMount(ulParam);
                         break;
                     }
-                case 0xC000:    // GENERAL
+                case MSGID_MIC_GENERAL_MASK:    // GENERAL
                     {
                         LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "General WParam:" + m.WParam.ToString() + " LParam:" + m.LParam.ToString());
                         GetMicGeneral(ulParam);
@@ -281,19 +281,19 @@ namespace TorraTix
         {
             // Each test is an equality check, not a bit test, so a value with more than one bit
             // set matches no branch and is only logged as an illegal mask.
-            if (iBitMask == 0x00000001)
+            if (iBitMask == MSGID_MIC_METADATA_MASK_NOSEPIECE)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.NOSEPIECE_DATA));
             }
-            else if (iBitMask == 0x00000002)
+            else if (iBitMask == MSGID_MIC_METADATA_MASK_TURRET1FILTER)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.TURRET1_DATA));
             }
-            else if (iBitMask == 0x00000004)
+            else if (iBitMask == MSGID_MIC_METADATA_MASK_TURRET2FILTER)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.TURRET2_DATA));
             }
-            else if (iBitMask == 0x00000008)
+            else if (iBitMask == MSGID_MIC_METADATA_MASK_CONDENSER)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.CONDENSER_DATA));
             }
@@ -301,19 +301,19 @@ namespace TorraTix
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.EXWHEEL_DATA));
             }
-            else if (iBitMask == 0x00000020)
+            else if (iBitMask == MSGID_MIC_METADATA_MASK_BAR_FILTERWHEEL)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.BAWHEEL_DATA));
             }
-            else if (iBitMask == 0x00000400)
+            else if (iBitMask == MSGID_MIC_METADATA_MASK_XYSTAGE_XRANGELOG)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.XRANGE_LOG));
             }
-            else if (iBitMask == 0x00000800)
+            else if (iBitMask == MSGID_MIC_METADATA_MASK_XYSTAGE_YRANGELOG)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.YRANGE_LOG));
             }
-            else if (iBitMask == 0x00001000)
+            else if (iBitMask == MSGID_MIC_METADATA_MASK_ZDRIVE_RANGELOG)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.ZRANGE_LOG));
             }
@@ -355,15 +355,15 @@ namespace TorraTix
         {
             // As with the other handlers, only an exact single mask value raises an event;
             // combined or unknown masks are logged and dropped.
-            if (iBitMask == 0x00000400)
+            if (iBitMask == MSGID_MIC_GENERAL_MASK_XYSTAGE_LIMIT)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.XYSTAGE_LIMIT));
             }
-            else if (iBitMask == 0x00001000)
+            else if (iBitMask == MSGID_MIC_GENERAL_MASK_ZSTAGE_LIMIT)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.ZSTAGE_LIMIT));
             }
-            else if (iBitMask == 0x00002000)
+            else if (iBitMask == MSGID_MIC_GENERAL_MASK_ERGO_HELP)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.ERGO_HELP));
             }
@@ -385,19 +385,19 @@ namespace TorraTix
         {
             // The masks compared here are the full packed value from WndProc, so a nonzero upper
             // half (WParam) keeps every branch from matching.
-            if (iBitMask == 0x1)
+            if (iBitMask == MSGID_MIC_DATA_MASK_ZPOSITION)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.ZDRIVE_POS));
             }
-            else if (iBitMask == 0x2)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_XPOSITION)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.XDRIVE_POS));
             }
-            else if (iBitMask == 0x4)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_YPOSITION)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.YDRIVE_POS));
             }
-            else if (iBitMask == 0x20)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_NOSEPIECE)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.NOSEPIECE_POS));
             }
@@ -417,19 +417,19 @@ namespace TorraTix
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.TURRET2_SHUTTER));
             }
-            else if (iBitMask == 0x400)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_CONDENSER)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.CONDENSER_POS));
             }
-            else if (iBitMask == 0x800)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_FILTERWHEEL_EXC)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.EXWHEEL_POS));
             }
-            else if (iBitMask == 0x1000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_FILTERWHEEL_BARRIER)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.BAWHEEL_POS));
             }
-            else if (iBitMask == 0x2000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_LIGHTPATH)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.LIGHTPATH_POS));
             }
@@ -437,23 +437,23 @@ namespace TorraTix
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.EPI_SHUTTER));
             }
-            else if (iBitMask == 0x10000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_SHUTTER_DIA)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.DIA_SHUTTER));
             }
-            else if (iBitMask == 0x40000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_DIALAMP_VOLTAGE)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.DIALAMP_POS));
             }
-            else if (iBitMask == 0x80000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_DIALAMP_SWITCH)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.DIALAMP_SWITCH));
             }
-            else if (iBitMask == 0x100000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_DIALAMP_CTRLMODE)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.DIALAMP_CTRL));
             }
-            else if (iBitMask == 0x200000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_INTENSILIGHT_POS)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.INTENSILIGHT_POS));
             }
@@ -461,29 +461,29 @@ namespace TorraTix
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.INTENSILIGHT_SHUTTER));
             }
-            else if (iBitMask == 0x20000000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_OPTZOOM)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.OPTZOOM_POS));
             }
-            else if (iBitMask == 0x40000000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_DIAFIELDSTOP)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.DIAFIELDSTOP_POS));
             }
-            else if (iBitMask == 0x80000000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_APERTURESTOP)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.APERTURESTOP_POS));
             }
-            else if (iBitMask == 0x100000000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_NDFILTER)
             {
                 // Values above 0x80000000 can only be reached through the 64-bit packing, because
                 // the low 32 bits come from LParam alone.
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.NDFILTER_POS));
             }
-            else if (iBitMask == 0x200000000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_ZESCAPE)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.ZESCAPE));
             }
-            else if (iBitMask == 0x400000000)
+            else if (iBitMask == MSGID_MIC_DATA_MASK_XYESCAPE)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.XYESCAPE));
             }
@@ -514,7 +514,7 @@ namespace TorraTix
         {
             // One mask value gives one event; the same numbers as in GetMicData mean different
             // things here, since each message id has its own mask table.
-            if (iBitMask == 0x00010000)
+            if (iBitMask == MSGID_MIC_DEDICATED_MASK_SLEEP)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.SLEEP_ENABLE));
             }
@@ -522,19 +522,19 @@ namespace TorraTix
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.NOSEPIECE_LINK_ENABLE));
             }
-            else if (iBitMask == 0x40000)
+            else if (iBitMask == MSGID_MIC_DEDICATED_MASK_LIGHTPATH)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.LIGHTPATH_LINK_ENABLE));
             }
-            else if (iBitMask == 0x00080000)
+            else if (iBitMask == MSGID_MIC_DEDICATED_MASK_OPTZOOM)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.OPTZOOM_LINK_ENABLE));
             }
-            else if (iBitMask == 0x00100000)
+            else if (iBitMask == MSGID_MIC_DEDICATED_MASK_CAPTURE)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.CAPTUER_LINK_ENABLE));
             }
-            else if (iBitMask == 0x00200000)
+            else if (iBitMask == MSGID_MIC_DEDICATED_MASK_PHOTO)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.DIALAMP_PHOTO));
             }
@@ -549,7 +549,7 @@ namespace TorraTix
                 ZStage.Instance.ZReset();
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.ZRESET));
             }
-            else if (iBitMask == 0x00000001)
+            else if (iBitMask == MSGID_MIC_DEDICATED_MASK_ZABS)
             {
                 //ユーザーによるイベント発生時はSEND_WINDOW_MESSAGEが発行されないので、念のためPropertyChangedを発行しておく
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.ZABS));
@@ -570,27 +570,27 @@ namespace TorraTix
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.INTERLOCK_MODE4));
             }
-            else if (iBitMask == 0x20000000)
+            else if (iBitMask == MSGID_MIC_DEDICATED_MASK_MODE5)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.INTERLOCK_MODE5));
             }
-            else if (iBitMask == 0x40000000)
+            else if (iBitMask == MSGID_MIC_DEDICATED_MASK_MODE6)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.INTERLOCK_MODE6));
             }
-            else if (iBitMask == 0x80000000)
+            else if (iBitMask == MSGID_MIC_DEDICATED_MASK_MODE7)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.INTERLOCK_MODE7));
             }
-            else if (iBitMask == 0x100000000)
+            else if (iBitMask == MSGID_MIC_DEDICATED_MASK_MODE8)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.INTERLOCK_MODE8));
             }
-            else if (iBitMask == 0x200000000)
+            else if (iBitMask == MSGID_MIC_DEDICATED_MASK_ECHO_MODE)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.ECHO_MODE));
             }
-            else if (iBitMask == 0x400000000)
+            else if (iBitMask == MSGID_MIC_DEDICATED_MASK_DEVICE_STATUS)
             {
                 NotifyPropertyChanged(new PropertyChangedEventArgs(frmMain.PropertyNames.DEVICE_STATUS));
             }
