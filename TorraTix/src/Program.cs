@@ -559,14 +559,14 @@ namespace TorraTix
 				{
 					if (row.ItemArray.Length != 0)
 					{
-                        string fncNum = row.ItemArray[0].ToString();
+                        string fncNum = row.ItemArray[(int)KeyItemFnc.fncNum].ToString();
                         // Only the flagged functions are copied, keeping column 0 as FncNum and
                         // column 1 as Name.
                         if (bool.Parse(row.ItemArray[key].ToString()))
 						{
 							System.Data.DataRow newrow = dt.NewRow();
 							newrow["FncNum"] = fncNum;
-							newrow["Name"] = row.ItemArray[1];
+							newrow["Name"] = row.ItemArray[(int)KeyItemFnc.Name];
 							dt.Rows.Add(newrow);
 						}
 					}
@@ -737,7 +737,7 @@ namespace TorraTix
 				CreateFunctionTableErgo(dt);
 				foreach (System.Data.DataRow row in dr)
 				{
-					string fncNum = row.ItemArray[0].ToString(); 
+					string fncNum = row.ItemArray[(int)KeyItemFnc.fncNum].ToString(); 
 					bool bAdd = true;
 					if (!(bool.Parse(row.ItemArray[key].ToString())))
 					{
@@ -749,7 +749,7 @@ namespace TorraTix
 						{
 							System.Data.DataRow newrow = dt.NewRow();
 							newrow["FncNum"] = fncNum;
-							newrow["Name"] = row.ItemArray[1];
+							newrow["Name"] = row.ItemArray[(int)KeyItemFnc.Name];
 							dt.Rows.Add(newrow);
 						}
 					}

@@ -25,7 +25,7 @@ namespace TorraTix.Common
 		}
 
 		/// <summary>デフォルトの背景色</summary>
-		private static readonly Color DEFAULT_BACK_COLOR = Color.FromArgb(1, 0, 33);
+		private static readonly Color DEFAULT_BACK_COLOR = Const.BACKGROUND_COLOR;
 
 		/// <summary>コンボボックスの背景色</summary>
 		public static readonly Color BackColor_ComboBox = GetColor(ConfigKey.BACK_COLOR_CBOBOX);

@@ -46,7 +46,7 @@ namespace TorraTix.Common
             // throws. For example, header 23, rows of 22 and 5 rows give 23+110+3=136.
             height += aoTargetDgv.Rows[0].Height * aiDispRowCount;
             // The 3 pixels are extra room beyond the rows, presumably for the border.
-            height += 3;
+            height += Const.OFFSET_DATAGRID_HEIGHT;
             aoTargetDgv.Height = height;
             aoTargetDgv.RowHeadersWidth = 50;
         }
