@@ -51,10 +51,10 @@ namespace TorraTix
                     // The splash runs its own message loop on a separate STA thread, so it keeps
                     // painting while this thread blocks on the microscope calls below.
                     // IsBackground lets the process end even if the splash is never closed.
-                    Thread th2 = new Thread(() => splash.ShowDialog());
-                    th2.SetApartmentState(ApartmentState.STA);
-                    th2.IsBackground = true;
-                    th2.Start();
+                    Thread splashThread = new Thread(() => splash.ShowDialog());
+                    splashThread.SetApartmentState(ApartmentState.STA);
+                    splashThread.IsBackground = true;
+                    splashThread.Start();
                     // This gives the splash thread time to create its window before the status and
                     // message calls below reach it.
                     Thread.Sleep(500);
@@ -200,10 +200,10 @@ namespace TorraTix
                             // The warning dialog gets its own STA thread, because CloseMicroscope
                             // blocks this thread. The dialog is closed once the close call
                             // returns.
-                            Thread th = new Thread(() => frmMsgDialog.ShowDialog());
-                            th.SetApartmentState(ApartmentState.STA);
-                            th.IsBackground = true;
-                            th.Start();
+                            Thread powerOffWarningThread = new Thread(() => frmMsgDialog.ShowDialog());
+                            powerOffWarningThread.SetApartmentState(ApartmentState.STA);
+                            powerOffWarningThread.IsBackground = true;
+                            powerOffWarningThread.Start();
 
                             SolreZoControl.CloseMicroscope();
                             frmMsgDialog.FormClose();

@@ -472,7 +472,7 @@ namespace TorraTix.Common
             string xmlPath = System.IO.Path.Combine(executeAppPath, path);
             // Image paths in the file are taken relative to the skin resource folder under the
             // executable's folder, not relative to the XML file itself.
-            string partApp = System.IO.Path.Combine(executeAppPath, rootFolder);
+            string skinRootPath = System.IO.Path.Combine(executeAppPath, rootFolder);
 
             FileStream fs = null;
             try
@@ -485,9 +485,9 @@ namespace TorraTix.Common
                 ImageManager p = (ImageManager)s.Deserialize(fs);
 
                 //相対パス設定
-                pathNiFrontImgNormal = Path.Combine(partApp, p.pathNiFrontImgNormal);
-                pathNiFrontImgOn = Path.Combine(partApp, p.pathNiFrontImgOn);
-                pathNiFrontImgColor = Path.Combine(partApp, p.pathNiFrontImgColor);
+                pathNiFrontImgNormal = Path.Combine(skinRootPath, p.pathNiFrontImgNormal);
+                pathNiFrontImgOn = Path.Combine(skinRootPath, p.pathNiFrontImgOn);
+                pathNiFrontImgColor = Path.Combine(skinRootPath, p.pathNiFrontImgColor);
 
                 //イメージ生成
                 imgNiFrontNormal = new Bitmap(pathNiFrontImgNormal);
@@ -495,9 +495,9 @@ namespace TorraTix.Common
                 imgNiFrontColor = new Bitmap(pathNiFrontImgColor);
 
                 //相対パス設定
-                pathNiLeftImgNormal = Path.Combine(partApp, p.pathNiLeftImgNormal);
-                pathNiLeftImgOn = Path.Combine(partApp, p.pathNiLeftImgOn);
-                pathNiLeftImgColor = Path.Combine(partApp, p.pathNiLeftImgColor);
+                pathNiLeftImgNormal = Path.Combine(skinRootPath, p.pathNiLeftImgNormal);
+                pathNiLeftImgOn = Path.Combine(skinRootPath, p.pathNiLeftImgOn);
+                pathNiLeftImgColor = Path.Combine(skinRootPath, p.pathNiLeftImgColor);
 
                 //イメージ生成
                 imgNiLeftNormal = new Bitmap(pathNiLeftImgNormal);
@@ -505,9 +505,9 @@ namespace TorraTix.Common
                 imgNiLeftColor = new Bitmap(pathNiLeftImgColor);
 
                 //相対パス設定
-                pathNiRightImgNormal = Path.Combine(partApp, p.pathNiRightImgNormal);
-                pathNiRightImgOn = Path.Combine(partApp, p.pathNiRightImgOn);
-                pathNiRightImgColor = Path.Combine(partApp, p.pathNiRightImgColor);
+                pathNiRightImgNormal = Path.Combine(skinRootPath, p.pathNiRightImgNormal);
+                pathNiRightImgOn = Path.Combine(skinRootPath, p.pathNiRightImgOn);
+                pathNiRightImgColor = Path.Combine(skinRootPath, p.pathNiRightImgColor);
 
                 //イメージ生成
                 imgNiRightNormal = new Bitmap(pathNiRightImgNormal);
@@ -515,9 +515,9 @@ namespace TorraTix.Common
                 imgNiRightColor = new Bitmap(pathNiRightImgColor);
 
                 //相対パス設定
-                pathDIA_Lamp_Normal = Path.Combine(partApp, p.pathDIA_Lamp_Normal);
-                pathDIA_Lamp_On = Path.Combine(partApp, p.pathDIA_Lamp_On);
-                pathDIA_Lamp_Color = Path.Combine(partApp, p.pathDIA_Lamp_Color);
+                pathDIA_Lamp_Normal = Path.Combine(skinRootPath, p.pathDIA_Lamp_Normal);
+                pathDIA_Lamp_On = Path.Combine(skinRootPath, p.pathDIA_Lamp_On);
+                pathDIA_Lamp_Color = Path.Combine(skinRootPath, p.pathDIA_Lamp_Color);
 
                 //イメージ生成
                 imgDIA_LampNormal = new Bitmap(pathDIA_Lamp_Normal);
@@ -525,9 +525,9 @@ namespace TorraTix.Common
                 imgDIA_LampColor = new Bitmap(pathDIA_Lamp_Color);
 
                 //相対パス設定
-                pathEPI_Lamp_Normal = Path.Combine(partApp, p.pathEPI_Lamp_Normal);
-                pathEPI_Lamp_On = Path.Combine(partApp, p.pathEPI_Lamp_On);
-                pathEPI_Lamp_Color = Path.Combine(partApp, p.pathEPI_Lamp_Color);
+                pathEPI_Lamp_Normal = Path.Combine(skinRootPath, p.pathEPI_Lamp_Normal);
+                pathEPI_Lamp_On = Path.Combine(skinRootPath, p.pathEPI_Lamp_On);
+                pathEPI_Lamp_Color = Path.Combine(skinRootPath, p.pathEPI_Lamp_Color);
 
                 //イメージ生成
                 imgEPI_LampNormal = new Bitmap(pathEPI_Lamp_Normal);

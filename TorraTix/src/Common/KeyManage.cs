@@ -116,7 +116,7 @@ namespace TorraTix.Common
             //パスはApplicationPass + skin
             string executeAppPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
             string xmlPath = System.IO.Path.Combine(executeAppPath, skin);
-            string partApp = System.IO.Path.Combine(executeAppPath, rootFolder);
+            string skinRootPath = System.IO.Path.Combine(executeAppPath, rootFolder);
 
             FileStream fs = null;
             try
@@ -127,9 +127,9 @@ namespace TorraTix.Common
                 //チェック項目をリストにコピーする
                 list = p.list;
 
-                pathImgNormal = Path.Combine(partApp, p.pathImgNormal);
-                pathImgDown = Path.Combine(partApp, p.pathImgDown);
-                pathImgColor = Path.Combine(partApp, p.pathImgColor);
+                pathImgNormal = Path.Combine(skinRootPath, p.pathImgNormal);
+                pathImgDown = Path.Combine(skinRootPath, p.pathImgDown);
+                pathImgColor = Path.Combine(skinRootPath, p.pathImgColor);
 
                 // This goes through the name string rather than copying the Color, so an
                 // unparsable value in the file falls back to the default colour by way of the

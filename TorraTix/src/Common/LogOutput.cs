@@ -123,7 +123,7 @@ namespace TorraTix.Common
 
                 _pstrFilePath = sbPath.ToString();
                 // Resumes with the first numbered file that is missing or under 4 MB.
-                _plLogNumber = GetFileCount(_pstrFilePath);
+                _plLogNumber = GetCurrentLogNumber(_pstrFilePath);
 
                 //最初にログの開始シーケンスを書き込んでおく
                 LogOut(LogCategory.ProcessStart, " **************** LOG START ****************");
@@ -202,11 +202,11 @@ namespace TorraTix.Common
                     //Queue取り出し
                     if (_QueueLogList.Count > 0)
                     {
-                        string errLogQueue = _QueueLogList.Dequeue().ToString();
+                        string logLine = _QueueLogList.Dequeue().ToString();
                         //排他制御終了
                         Monitor.Exit(lockObject);
 
-                        OutputLog(errLogQueue);
+                        OutputLog(logLine);
                     }
                     else
                     {
@@ -268,7 +268,7 @@ namespace TorraTix.Common
             StringBuilder sbLogMsg = new StringBuilder();
 
             string strMethodName;
-            string strAssembryName;
+            string strClassName;
 
             //パスが設定されていない場合はログ記録しない
             if (String.IsNullOrEmpty(_pstrFilePath))
@@ -340,10 +340,10 @@ namespace TorraTix.Common
             //呼び出し先のClass名及びメゾット名を取得
             StackFrame sf = new StackFrame(1);          //MethodBase.GetCurrentMethod().NamespaceはLogOutのNameSpease名称
             strMethodName = sf.GetMethod().Name;                        //メゾット名
-            strAssembryName = sf.GetMethod().ReflectedType.Name;    	//ClassName
+            strClassName = sf.GetMethod().ReflectedType.Name;    	//ClassName
 
             //メゾットとクラス名を記載
-            sbLogMsg.AppendFormat(CST_BLUNK_FORMAT1, strAssembryName);
+            sbLogMsg.AppendFormat(CST_BLUNK_FORMAT1, strClassName);
             sbLogMsg.AppendFormat(CST_BLUNK_FORMAT1, strMethodName);
 
             //ログ記載
@@ -384,9 +384,9 @@ namespace TorraTix.Common
         }
 
         /// <summary>
-        /// ログファイル数を取得する
+        /// 現在のログファイル番号を取得する
         /// </summary>
-        private int GetFileCount(string strFilePath)
+        private int GetCurrentLogNumber(string strFilePath)
         {
             StringBuilder sb = new StringBuilder();
 

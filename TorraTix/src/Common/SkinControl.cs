@@ -38,23 +38,23 @@ namespace TorraTix.Common
             get { return transparentColor; }
             set { transparentColor = value; }
         }
-        private Image enableImage;
+        private Image disabledImage;
         [Category("スキン"),
         Description("Enable Image")]
         public Image EnableImage
         {
             get
             {
-                return enableImage;
+                return disabledImage;
             }
             set
             {
-                enableImage = value;
+                disabledImage = value;
                 // MakeTransparent changes the bitmap in place, so the caller's image object is
                 // altered too. The cast fails for an Image that is not a Bitmap.
-                if (enableImage != null)
+                if (disabledImage != null)
                 {
-                    ((Bitmap)enableImage).MakeTransparent(transparentColor);
+                    ((Bitmap)disabledImage).MakeTransparent(transparentColor);
                 }
             }
         }
@@ -301,9 +301,9 @@ namespace TorraTix.Common
             }
             else
             {
-                if (enableImage != null)
+                if (disabledImage != null)
                 {
-                    this.Image = enableImage;
+                    this.Image = disabledImage;
                 }
             }
         }

@@ -238,7 +238,7 @@ namespace TorraTix.Common
         /// Reread them after the call rather than reusing the values you passed in.
         /// </summary>
         [DllImport(SOLREZO_CONTROL_PATH, EntryPoint = "GetEXFilterWheelName")]
-        public static extern int GetEXFilterWheelName(ref Int32 EXFilterPos, ref Int32 NameSize, [Out] StringBuilder pusOutCondenserName);
+        public static extern int GetEXFilterWheelName(ref Int32 EXFilterPos, ref Int32 NameSize, [Out] StringBuilder pusOutEXFilterName);
 
         [DllImport(SOLREZO_CONTROL_PATH, EntryPoint = "GetEXFilterWheelRangePhys")]
         public static extern int GetEXFilterWheelRangePhys(out Int32 iOutEXlLower, out Int32 iOutEXUpper);
@@ -1350,27 +1350,27 @@ namespace TorraTix.Common
 
         //メインスイッチの前面ボタンに設定された機能を取得する
         [DllImport(SOLREZO_CONTROL_PATH, EntryPoint = "GetMainSWFunctionFront")]
-        public static extern int GetMainSWFunctionFront(int iEnable, out int iOutJobID);
+        public static extern int GetMainSWFunctionFront(int iSWID, out int iOutJobID);
 
         //メインスイッチの前面ボタンに設定された機能を設定する
         [DllImport(SOLREZO_CONTROL_PATH, EntryPoint = "SetMainSWFunctionFront")]
-        public static extern int SetMainSWFunctionFront(int iEnable, int iJobID);
+        public static extern int SetMainSWFunctionFront(int iSWID, int iJobID);
 
         //メインスイッチの右側面ボタンに設定された機能を取得する。
         [DllImport(SOLREZO_CONTROL_PATH, EntryPoint = "GetMainSWFunctionRight")]
-        public static extern int GetMainSWFunctionRight(int iEnable, out int iOutJobID);
+        public static extern int GetMainSWFunctionRight(int iSWID, out int iOutJobID);
 
         //メインスイッチの右側面ボタンに設定された機能を設定する
         [DllImport(SOLREZO_CONTROL_PATH, EntryPoint = "SetMainSWFunctionRight")]
-        public static extern int SetMainSWFunctionRight(int iEnable, int iJobID);
+        public static extern int SetMainSWFunctionRight(int iSWID, int iJobID);
 
         //メインスイッチの左側面ボタンに設定された機能を取得する
         [DllImport(SOLREZO_CONTROL_PATH, EntryPoint = "GetMainSWFunctionLeft")]
-        public static extern int GetMainSWFunctionLeft(int iEnable, out int iOutJobID);
+        public static extern int GetMainSWFunctionLeft(int iSWID, out int iOutJobID);
 
         //メインスイッチの左側面ボタンに設定された機能を設定する
         [DllImport(SOLREZO_CONTROL_PATH, EntryPoint = "SetMainSWFunctionLeft")]
-        public static extern int SetMainSWFunctionLeft(int iEnable, int iJobID);
+        public static extern int SetMainSWFunctionLeft(int iSWID, int iJobID);
 
         //メインスイッチのトグルボタンの有効、無効状態を取得する
         [DllImport(SOLREZO_CONTROL_PATH, EntryPoint = "GetToggleEnable")]
