@@ -66,7 +66,7 @@ namespace MisaRo
         private Color poFocusColor;
         private int piMaxByteLength = 0;
         private long plFocusTick = -1;
-        private ForcusGetMotion pbGetFocusMotion = ForcusGetMotion.None;
+        private ForcusGetMotion poGetFocusMotion = ForcusGetMotion.None;
 
         public FormedTextBox() : base()
         {
@@ -173,16 +173,16 @@ namespace MisaRo
                 var dataObj = System.Windows.Forms.Clipboard.GetDataObject();
                 if (dataObj is object)
                 {
-                    string sChar = (string)dataObj.GetData(System.Windows.Forms.DataFormats.StringFormat);
-                    if (sChar is object)
+                    string sPasteText = (string)dataObj.GetData(System.Windows.Forms.DataFormats.StringFormat);
+                    if (sPasteText is object)
                     {
                         // A paste is rejected as a whole: one disallowed character anywhere in the
                         // clipboard text, or a result over the byte limit, drops the entire paste
                         // rather than trimming it.
                         if ((  // Max文字数
                              piMaxByteLength > 0
-                            && (System.Text.Encoding.Default.GetByteCount(this.Text + sChar) - System.Text.Encoding.Default.GetByteCount(this.SelectedText)) > piMaxByteLength)
-                            || (poInvalidTextPattern != null && poInvalidTextPattern.IsMatch(sChar)))
+                            && (System.Text.Encoding.Default.GetByteCount(this.Text + sPasteText) - System.Text.Encoding.Default.GetByteCount(this.SelectedText)) > piMaxByteLength)
+                            || (poInvalidTextPattern != null && poInvalidTextPattern.IsMatch(sPasteText)))
                         {
                             return;
                         }
@@ -546,17 +546,17 @@ namespace MisaRo
         {
             get
             {
-                return pbGetFocusMotion;
+                return poGetFocusMotion;
             }
             set
             {
-                pbGetFocusMotion = value;
+                poGetFocusMotion = value;
             }
         }
 
         private void FormedTextBox_Enter(object sender, EventArgs e)
         {
-            switch (pbGetFocusMotion)
+            switch (poGetFocusMotion)
             {
                 case ForcusGetMotion.TextSellect:
                     // マウスのボタンが押されてる場合は移動後Selectする

@@ -73,11 +73,11 @@ namespace MisaRo
         {
             get
             {
-                Point liResult = this.pctSliderMax.Location;
+                Point loResult = this.pctSliderMax.Location;
                 // Returns the slider's centre X using integer halving. Location 148 with width 9
                 // gives 152.
-                liResult.X += (this.pctSliderMax.Width / 2);
-                return liResult;
+                loResult.X += (this.pctSliderMax.Width / 2);
+                return loResult;
             }
         }
 
@@ -88,9 +88,9 @@ namespace MisaRo
             {
                 // Returns the slider's centre X using integer halving. Location 69 with width 9
                 // gives 73.
-                Point liResult = this.pctSliderMin.Location;
-                liResult.X += (this.pctSliderMin.Width / 2);
-                return liResult;
+                Point loResult = this.pctSliderMin.Location;
+                loResult.X += (this.pctSliderMin.Width / 2);
+                return loResult;
             }
         }
 
@@ -409,7 +409,7 @@ namespace MisaRo
             // This is the baseline for the Resize handler's size difference. It must be set before
             // the handler is attached.
             this.poThisSize = this.Size;
-            this.Resize += this.VerticalTrackBar_Resize;
+            this.Resize += this.HorizontalTrackBar_Resize;
 
             // トラックバー内のイベント追加 ------------------------------------
             this.pnlBar.MouseDown += this.TrackBar_MouseDown;
@@ -895,19 +895,19 @@ namespace MisaRo
             bool lbResult = true;
 
             // 動かしたいスライダの座標から、スライダの中央までの幅を取得する
-            int liExceptionWidth = 1;
+            int liSliderWidthHalf = 1;
             if (aiMoveLength < 0)
             {
                 // The slider centre is rounded differently by direction. For width 9 the offset is
                 // 5 when moving left and 4 when moving right.
-                liExceptionWidth = (int)Math.Round(aoTargetSlider.Width / 2d, MidpointRounding.AwayFromZero);
+                liSliderWidthHalf = (int)Math.Round(aoTargetSlider.Width / 2d, MidpointRounding.AwayFromZero);
             }
             else
             {
-                liExceptionWidth = aoTargetSlider.Width / 2;
+                liSliderWidthHalf = aoTargetSlider.Width / 2;
             }
 
-            Point loSliderMoveCheck = new Point(aoTargetSlider.Location.X + liExceptionWidth, aoTargetSlider.Location.Y);
+            Point loSliderMoveCheck = new Point(aoTargetSlider.Location.X + liSliderWidthHalf, aoTargetSlider.Location.Y);
 
             // 移動領域の最大最小値チェック
             if ((loSliderMoveCheck.X + aiMoveLength) <= this.pnlBar.Location.X ||
@@ -1165,7 +1165,7 @@ namespace MisaRo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void VerticalTrackBar_Resize(object sender, EventArgs e)
+        private void HorizontalTrackBar_Resize(object sender, EventArgs e)
         {
             // The width difference since the last resize widens the bar and shifts the right-hand
             // parts. Example: 225 to 325 wide moves pnlBar's width from 100 to 200, pnlBarTop from

@@ -69,7 +69,7 @@ namespace MisaRo
 
     /// <summary>値の増減値</summary>
 
-    private double piChangeValue = 1.0;
+    private double pdChangeValue = 1.0;
 
     /// <summary>使用可能状態</summary>
 
@@ -197,9 +197,9 @@ namespace MisaRo
 
     {
 
-      get { return piChangeValue; }
+      get { return pdChangeValue; }
 
-      set { piChangeValue = value; }
+      set { pdChangeValue = value; }
 
     }
 
@@ -995,7 +995,7 @@ namespace MisaRo
 
     {
 
-      double ld = (pbIsIncreaseValue) ? this.piChangeValue : -piChangeValue;
+      double ld = (pbIsIncreaseValue) ? this.pdChangeValue : -pdChangeValue;
 
 
 

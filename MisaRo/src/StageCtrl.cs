@@ -711,7 +711,7 @@ namespace MisaRo
                 // 通常モードのときはマーカーを描画する。
                 if (this.poMode == Mode.Normal)
                 {
-                    using (Pen outlineColor = new Pen(Color.Black))
+                    using (Pen outlinePen = new Pen(Color.Black))
                     {
                         // Each marker ID is used directly as an index into poColorList, so IDs
                         // must lie in 0 to 19. Any other ID throws, the catch below swallows it,
@@ -741,7 +741,7 @@ namespace MisaRo
                                 poPointSize.Height);
                             // Both ellipses use one rectangle centred on the point. With the 4x4
                             // size, a point at (50, 80) gives the box (48, 78, 4, 4).
-                            g.DrawEllipse(outlineColor,
+                            g.DrawEllipse(outlinePen,
                                 positionX.X - poPointSize.Width / 2,
                                 positionY.Y - poPointSize.Height / 2,
                                 poPointSize.Width,

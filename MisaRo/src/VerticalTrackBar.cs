@@ -603,16 +603,16 @@ namespace MisaRo
             pnlBar.MouseUp += new MouseEventHandler(TrackBar_MouseUp);
 
             pctSliderNow.MouseDown += new MouseEventHandler(PictSlider_MouseDown);
-            pctSliderNow.MouseMove += new MouseEventHandler(pnlSlider_MouseMove);
-            pctSliderNow.MouseUp += new MouseEventHandler(ShapeSlider_MouseUp);
+            pctSliderNow.MouseMove += new MouseEventHandler(PictSlider_MouseMove);
+            pctSliderNow.MouseUp += new MouseEventHandler(PictSlider_MouseUp);
 
             pctSliderMax.MouseDown += new MouseEventHandler(PictSlider_MouseDown);
-            pctSliderMax.MouseMove += new MouseEventHandler(pnlSlider_MouseMove);
-            pctSliderMax.MouseUp += new MouseEventHandler(ShapeSlider_MouseUp);
+            pctSliderMax.MouseMove += new MouseEventHandler(PictSlider_MouseMove);
+            pctSliderMax.MouseUp += new MouseEventHandler(PictSlider_MouseUp);
 
             pctSliderMin.MouseDown += new MouseEventHandler(PictSlider_MouseDown);
-            pctSliderMin.MouseMove += new MouseEventHandler(pnlSlider_MouseMove);
-            pctSliderMin.MouseUp += new MouseEventHandler(ShapeSlider_MouseUp);
+            pctSliderMin.MouseMove += new MouseEventHandler(PictSlider_MouseMove);
+            pctSliderMin.MouseUp += new MouseEventHandler(PictSlider_MouseUp);
         }
         #endregion
 
@@ -678,7 +678,7 @@ namespace MisaRo
         /// <summary>
         /// スライダをドラッグしたときの処理
         /// </summary>
-        private void pnlSlider_MouseMove(object sender, MouseEventArgs e)
+        private void PictSlider_MouseMove(object sender, MouseEventArgs e)
         {
             PictureBox loSlider = sender as PictureBox;
             if (loSlider == null)
@@ -716,7 +716,7 @@ namespace MisaRo
         /// <summary>
         /// スライダ上でマウスボタンを離したときの処理
         /// </summary>
-        private void ShapeSlider_MouseUp(object sender, MouseEventArgs e)
+        private void PictSlider_MouseUp(object sender, MouseEventArgs e)
         {
             if (!(sender is PictureBox))
                 return;
@@ -796,19 +796,19 @@ namespace MisaRo
             double ldRetValue = 0;
             // GetValue always uses the mapping where the top is ValueMax, whatever ZDirectionValue
             // holds.
-            double ldTrackBarPos = CalcRate(adYPos - pnlBar.Location.Y);
+            double ldRate = CalcRate(adYPos - pnlBar.Location.Y);
 
             // With no usable range, the raw rate is returned instead of a value.
             if (pdValueMax <= pdValueMin)
             {
-                ldRetValue = ldTrackBarPos;
+                ldRetValue = ldRate;
             }
             else
             {
 
                 // Example with the bar at Y 26, height 100, and range 0..200: adYPos 76 gives rate
                 // 0.5 and returns 100.
-                ldRetValue = (1d - ldTrackBarPos) * (pdValueMax - pdValueMin)
+                ldRetValue = (1d - ldRate) * (pdValueMax - pdValueMin)
                         + pdValueMin;
 
                 if (ldRetValue < pdValueMin)
@@ -976,8 +976,8 @@ namespace MisaRo
 							double max = pctSliderMax.Location.Y + pctSliderMax.Height / 2.0;
 							double min = pctSliderMin.Location.Y + pctSliderMin.Height / 2.0;
 
-							double calc = max + (min - max) * (1 - rate) - (pnlMarker.Height / 2.0);
-							Point loc = new Point(pnlMarker.Location.X, (int)Math.Round(calc, MidpointRounding.AwayFromZero));
+							double ldMarkerY = max + (min - max) * (1 - rate) - (pnlMarker.Height / 2.0);
+							Point loc = new Point(pnlMarker.Location.X, (int)Math.Round(ldMarkerY, MidpointRounding.AwayFromZero));
 							pnlMarker.Location = loc;
 							pnlMarker.Visible = true;
 					}                    
@@ -1508,7 +1508,7 @@ namespace MisaRo
         }
 
         /// <summary>
-        /// This handler is attached to pctSliderNow along with ShapeSlider_MouseUp, so a release on
+        /// This handler is attached to pctSliderNow along with PictSlider_MouseUp, so a release on
         /// the current slider also raises MouseUpDown.
         /// </summary>
         private void pctSliderNow_MouseUp(object sender, MouseEventArgs e)
