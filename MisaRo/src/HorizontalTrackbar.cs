@@ -895,7 +895,7 @@ namespace MisaRo
             bool lbResult = true;
 
             // 動かしたいスライダの座標から、スライダの中央までの幅を取得する
-            int liSliderWidthHalf = 1;
+            int liSliderWidthHalf;
             if (aiMoveLength < 0)
             {
                 // The slider centre is rounded differently by direction. For width 9 the offset is
@@ -1058,8 +1058,7 @@ namespace MisaRo
             // in 0..100, width 9 gives 63 + 25 - 4.5 = 83.5, rounded away from zero to 84.
             double ldRate = (adValue - adMin) / (adMax - adMin);
             double ldLocationX = this.pnlBar.Location.X + (this.pnlBar.Width * ldRate) - (adSliderWidth / 2d);
-            Point loPoint = new Point((int)Math.Round(ldLocationX, MidpointRounding.AwayFromZero), yPos);
-            return loPoint;
+            return new Point((int)Math.Round(ldLocationX, MidpointRounding.AwayFromZero), yPos);
         }
 
         /// <summary>

@@ -259,13 +259,13 @@ namespace MisaRo
             {
                 // Straight edges span from 5 to right - 5 inclusive, which leaves the 5-pixel
                 // corners to the switches below. For width 100 the top line covers x 5 to 94.
-                if (!stretchTop) g.DrawLine(poRaisedOuter, 5 + 0, 0, right - 5, 0);
-                if (!stretchLeft) g.DrawLine(poRaisedOuter, 0, 5 + 0, 0, bottom - 5);
+                if (!stretchTop) g.DrawLine(poRaisedOuter, 5, 0, right - 5, 0);
+                if (!stretchLeft) g.DrawLine(poRaisedOuter, 0, 5, 0, bottom - 5);
             }
             if (poRaisedInner != null)
             {
-                if (!stretchTop) g.DrawLine(poRaisedInner, 5 + 0, 1, right - 5, 1);
-                if (!stretchLeft) g.DrawLine(poRaisedInner, 1, 5 + 0, 1, bottom - 5);
+                if (!stretchTop) g.DrawLine(poRaisedInner, 5, 1, right - 5, 1);
+                if (!stretchLeft) g.DrawLine(poRaisedInner, 1, 5, 1, bottom - 5);
             }
             if (poLoweredOuter != null)
             {
@@ -546,15 +546,15 @@ namespace MisaRo
             {
                 rect.X = 0;
                 rect.Width = width;
-                rect.Y = (int)Math.Floor((double)(startPosition * height));
-                rect.Height = (int)Math.Ceiling((double)(endPosition * height)) - rect.Y;
+                rect.Y = (int)Math.Floor(startPosition * height);
+                rect.Height = (int)Math.Ceiling(endPosition * height) - rect.Y;
             }
             else
             {
                 rect.Y = 0;
                 rect.Height = height;
-                rect.X = (int)Math.Floor((double)(startPosition * width));
-                rect.Width = (int)Math.Ceiling((double)(endPosition * width)) - rect.X;
+                rect.X = (int)Math.Floor(startPosition * width);
+                rect.Width = (int)Math.Ceiling(endPosition * width) - rect.X;
             }
             SolidBrush b = new SolidBrush(color);
             g.FillRectangle(b, rect);
@@ -587,16 +587,16 @@ namespace MisaRo
             {
                 rect.X = 0;
                 rect.Width = width;
-                rect.Y = (int)Math.Floor((double)(startPosition * height));
-                rect.Height = (int)Math.Ceiling((double)(endPosition * height)) - rect.Y;
+                rect.Y = (int)Math.Floor(startPosition * height);
+                rect.Height = (int)Math.Ceiling(endPosition * height) - rect.Y;
                 dir = LinearGradientMode.Vertical;
             }
             else
             {
                 rect.Y = 0;
                 rect.Height = height;
-                rect.X = (int)Math.Floor((double)(startPosition * width));
-                rect.Width = (int)Math.Ceiling((double)(endPosition * width)) - rect.X;
+                rect.X = (int)Math.Floor(startPosition * width);
+                rect.Width = (int)Math.Ceiling(endPosition * width) - rect.X;
                 dir = LinearGradientMode.Horizontal;
 
             }

@@ -1146,7 +1146,7 @@ namespace MisaRo
 
             // Half the slider height is rounded up when moving up and down when moving down. For a
             // height of 9 that is 5 going up and 4 going down.
-            int liSliderHeightHalf = 1;
+            int liSliderHeightHalf;
 
             // 髭の長さを移動分ずらす
             if (aiMoveLength < 0)
@@ -1154,7 +1154,7 @@ namespace MisaRo
                 liSliderHeightHalf = (int)Math.Round(aoTargetSlider.Height / 2.0, MidpointRounding.AwayFromZero);
             else
                 // 下端側なので切り下げ
-                liSliderHeightHalf = (int)aoTargetSlider.Height / 2;
+                liSliderHeightHalf = aoTargetSlider.Height / 2;
             Point loMovedLocation = new Point(aoTargetSlider.Location.X, aoTargetSlider.Location.Y + liSliderHeightHalf);
 
             // 限界値判断

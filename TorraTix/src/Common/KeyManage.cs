@@ -166,8 +166,7 @@ namespace TorraTix.Common
         /// </summary>
         public CmdKey CmdKeyFromRGB(int argb)
         {
-            int index = 0;
-            index = list.FindIndex(delegate(CmdKey cmdkey)
+            int index = list.FindIndex(delegate(CmdKey cmdkey)
                 {
                     return (argb == cmdkey.IntRGB);
                 }
@@ -188,8 +187,7 @@ namespace TorraTix.Common
         /// </summary>
         public CmdKey CmdKeyFromListIndex(int index)
         {
-            int cmdindex = 0;
-            cmdindex = list.FindIndex(delegate(CmdKey cmdkey)
+            int cmdindex = list.FindIndex(delegate(CmdKey cmdkey)
                 {
                     return (index == cmdkey.Index);
                 }

@@ -86,7 +86,6 @@ namespace TorraTix.Common
             _QueueLogList.Clear();
 
             //ログ出力用スレッドの生成及び開始
-            trd = null;
             trd = new Thread(new ThreadStart(Thread_Main));
             // The thread is started before the file path and flags are read, but it only polls an
             // empty queue until LogOut enqueues the first message.
@@ -140,7 +139,7 @@ namespace TorraTix.Common
         /// </summary>
         private void OutputLog(string OutputMsg)
         {
-            StringBuilder sb = new StringBuilder();
+            StringBuilder sb;
             StreamWriter sw = null;
 
             try
@@ -388,16 +387,13 @@ namespace TorraTix.Common
         /// </summary>
         private int GetCurrentLogNumber(string strFilePath)
         {
-            StringBuilder sb = new StringBuilder();
+            StringBuilder sb;
 
-            // The first assignment is overwritten straight away; the scan always starts at 1.
-            int iFlCount = 0;
-            iFlCount = Convert.ToInt32(CST_LOG_COUNT);
-            iFlCount = 1;
+            // The scan always starts at 1.
+            int iFlCount = 1;
 
             for (; iFlCount <= CST_LOG_COUNT; iFlCount++)
             {
-                sb.Length = 0;
                 sb = MakeFullPath(iFlCount);
 
                 if (File.Exists(sb.ToString()))
