@@ -612,7 +612,7 @@ namespace TorraTix.Wrapper
 
                     // Entries with code below 500 whose name is in NeedCustom are held aside and
                     // not added here. They appear only if a slot is found for them below.
-                    if (Common.Const.NeedCustom.Contains(info.Name) && info.Code < 500)
+                    if (Common.Const.NeedCustom.Contains(info.Name) && info.Code < Common.Const.CUSTOM_NOSEPIECE_NO)
                     {
                         needCustomizes.Add(info);
                     }
@@ -645,20 +645,20 @@ namespace TorraTix.Wrapper
             {
                 // An entry whose name already sits in a slot with code 500 or above is left as it
                 // is, so the same name is not placed twice.
-                var found = this.poDBObjectList.FindIndex((Data) => { return Data.Name == item.Name && (Data.Code >= 500); });
+                var found = this.poDBObjectList.FindIndex((Data) => { return Data.Name == item.Name && (Data.Code >= Common.Const.CUSTOM_NOSEPIECE_NO); });
                 if(found < 0)
                 {
                     // `|` binds tighter than `&&`, so this reads as (blank name or same name as
                     // the first entry) and code 500–509. It picks the last such slot. The
                     // empty-list case never reaches `poDBObjectList[0]`, because FindLastIndex
                     // calls no predicate on an empty list.
-                    int number = this.poDBObjectList.FindLastIndex((Data) => { return Data.Name == string.Empty | Data.Name == this.poDBObjectList[0].Name && Data.Code >= 500 && Data.Code < 510; });
+                    int number = this.poDBObjectList.FindLastIndex((Data) => { return Data.Name == string.Empty | Data.Name == this.poDBObjectList[0].Name && Data.Code >= Common.Const.CUSTOM_NOSEPIECE_NO && Data.Code < Common.Const.CUSTOM_NOSEPIECE_NO + 10; });
                     if (number < 0)
                     {
                         // If no slot matches, this takes the last slot in 500–509 whose name is
                         // not one of the held-aside entries, so one held-aside entry is not
                         // written over another.
-                        number = this.poDBObjectList.FindLastIndex( (Data) => { return Data.Code >= 500 && Data.Code < 510 && needCustomizes.FindIndex((Data2) => {return Data2.Name == Data.Name; }) < 0; });
+                        number = this.poDBObjectList.FindLastIndex( (Data) => { return Data.Code >= Common.Const.CUSTOM_NOSEPIECE_NO && Data.Code < Common.Const.CUSTOM_NOSEPIECE_NO + 10 && needCustomizes.FindIndex((Data2) => {return Data2.Name == Data.Name; }) < 0; });
                     }
                     if (number >= 0)
                     {

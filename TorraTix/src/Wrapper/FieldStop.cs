@@ -161,7 +161,7 @@ namespace TorraTix.Wrapper
                 // The mount state comes from SystemSetting, not from the controller, through slot
                 // 24 of AccessoryName.
                 return SystemSetting.Instance.GetMountStatus(
-                    SystemSetting.AccessoryName[24]);
+                    SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.FieldStop]);
             }
         }
 

@@ -41,7 +41,7 @@ namespace TorraTix.Wrapper
             {
                 // The mount state comes from SystemSetting through slot 22 of AccessoryName.
                 return SystemSetting.Instance.GetMountStatus(
-                    SystemSetting.AccessoryName[22]);
+                    SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.Intensilight]);
             }
         }
         /// <summary>

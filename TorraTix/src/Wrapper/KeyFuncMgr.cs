@@ -335,7 +335,7 @@ namespace TorraTix.Wrapper
                 case JobIdItem.Z_UP:
                     // For Z, X and Y, only the value exactly 1 counts as held. Any other value is
                     // treated as a single press and moves the axis by one Step.
-                    if (IsKeyHeld == 1)
+                    if (IsKeyHeld == (int)KeyFuncItem.PRESS)
                     {
                         // While the key is held, the axis is given a direction of +1 or -1 instead
                         // of a target position. How far it moves while the key stays down is
@@ -349,7 +349,7 @@ namespace TorraTix.Wrapper
                     break;
 
                 case JobIdItem.Z_DOWN:
-                    if (IsKeyHeld == 1)
+                    if (IsKeyHeld == (int)KeyFuncItem.PRESS)
                     {
                         ZStage.Instance.SetVector(-1);
                     }
@@ -366,7 +366,7 @@ namespace TorraTix.Wrapper
                     break;
 
                 case JobIdItem.X_UP:
-                    if (IsKeyHeld == 1)
+                    if (IsKeyHeld == (int)KeyFuncItem.PRESS)
                     {
                         XStage.Instance.SetVector(1);
                     }
@@ -377,7 +377,7 @@ namespace TorraTix.Wrapper
                     break;
 
                 case JobIdItem.X_DOWN:
-                    if (IsKeyHeld == 1)
+                    if (IsKeyHeld == (int)KeyFuncItem.PRESS)
                     {
                         XStage.Instance.SetVector(-1);
                     }
@@ -388,7 +388,7 @@ namespace TorraTix.Wrapper
                     break;
 
                 case JobIdItem.Y_UP:
-                    if (IsKeyHeld == 1)
+                    if (IsKeyHeld == (int)KeyFuncItem.PRESS)
                     {
                         YStage.Instance.SetVector(1);
                     }
@@ -399,7 +399,7 @@ namespace TorraTix.Wrapper
                     break;
 
                 case JobIdItem.Y_DOWN:
-                    if (IsKeyHeld == 1)
+                    if (IsKeyHeld == (int)KeyFuncItem.PRESS)
                     {
                         YStage.Instance.SetVector(-1);
                     }
@@ -1365,131 +1365,131 @@ namespace TorraTix.Wrapper
 		{
 			{(uint)JobIdItem.NULL,0},
 
-			{(uint)JobIdItem.Z_UP,1},
-			{(uint)JobIdItem.Z_DOWN,1},
-			{(uint)JobIdItem.Z_ESC_RET,3},
-			{(uint)JobIdItem.X_UP,1},
-			{(uint)JobIdItem.X_DOWN,1},
-			{(uint)JobIdItem.Y_UP,1},
-			{(uint)JobIdItem.Y_DOWN,1},
-			{(uint)JobIdItem.XY_ESC_RET,3},
+			{(uint)JobIdItem.Z_UP,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.Z_DOWN,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.Z_ESC_RET,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.X_UP,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.X_DOWN,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.Y_UP,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.Y_DOWN,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.XY_ESC_RET,(uint)JudgeFuncItem.ONCE},
 
-			{(uint)JobIdItem.BINO,1},
-			{(uint)JobIdItem.FRONT,1},
-			{(uint)JobIdItem.DSC,1},
-			{(uint)JobIdItem.REAR,1},
-			{(uint)JobIdItem.BF,1},
-			{(uint)JobIdItem.FR,1},
-			{(uint)JobIdItem.BR,1},
-			{(uint)JobIdItem.BFR,1},
-			{(uint)JobIdItem.DB,1},
+			{(uint)JobIdItem.BINO,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FRONT,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.DSC,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.REAR,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.BF,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FR,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.BR,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.BFR,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.DB,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.LAMP_ON_OFF,1},
-			{(uint)JobIdItem.LAMP_UP,2},
-			{(uint)JobIdItem.LAMP_DOWN,2},
+			{(uint)JobIdItem.LAMP_ON_OFF,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.LAMP_UP,(uint)JudgeFuncItem.RNG_CONT},
+			{(uint)JobIdItem.LAMP_DOWN,(uint)JudgeFuncItem.RNG_CONT},
 
-			{(uint)JobIdItem.REVO_CW,3},
-			{(uint)JobIdItem.REVO_CCW,3},
-			{(uint)JobIdItem.REVO_1,3},
-			{(uint)JobIdItem.REVO_2,3},
-			{(uint)JobIdItem.REVO_3,3},
-			{(uint)JobIdItem.REVO_4,3},
-			{(uint)JobIdItem.REVO_5,3},
-			{(uint)JobIdItem.REVO_6,3},
-			{(uint)JobIdItem.REVO_7,3},
+			{(uint)JobIdItem.REVO_CW,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.REVO_CCW,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.REVO_1,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.REVO_2,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.REVO_3,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.REVO_4,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.REVO_5,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.REVO_6,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.REVO_7,(uint)JudgeFuncItem.ONCE},
 
-			{(uint)JobIdItem.COND_CW,1},
-			{(uint)JobIdItem.COND_CCW,1},
-			{(uint)JobIdItem.COND_1,1},
-			{(uint)JobIdItem.COND_2,1},
-			{(uint)JobIdItem.COND_3,1},
-			{(uint)JobIdItem.COND_4,1},
-			{(uint)JobIdItem.COND_5,1},
-			{(uint)JobIdItem.COND_6,1},
-			{(uint)JobIdItem.COND_7,1},
-			{(uint)JobIdItem.COND_IO,1},
+			{(uint)JobIdItem.COND_CW,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.COND_CCW,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.COND_1,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.COND_2,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.COND_3,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.COND_4,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.COND_5,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.COND_6,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.COND_7,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.COND_IO,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.FL1_CW,1},
-			{(uint)JobIdItem.FL1_CCW,1},
-			{(uint)JobIdItem.FL1_1,1},
-			{(uint)JobIdItem.FL1_2,1},
-			{(uint)JobIdItem.FL1_3,1},
-			{(uint)JobIdItem.FL1_4,1},
-			{(uint)JobIdItem.FL1_5,1},
-			{(uint)JobIdItem.FL1_6,1},
+			{(uint)JobIdItem.FL1_CW,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL1_CCW,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL1_1,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL1_2,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL1_3,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL1_4,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL1_5,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL1_6,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.SH_FL1,1},
+			{(uint)JobIdItem.SH_FL1,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.FL2_CW,1},
-			{(uint)JobIdItem.FL2_CCW,1},
-			{(uint)JobIdItem.FL2_1,1},
-			{(uint)JobIdItem.FL2_2,1},
-			{(uint)JobIdItem.FL2_3,1},
-			{(uint)JobIdItem.FL2_4,1},
-			{(uint)JobIdItem.FL2_5,1},
-			{(uint)JobIdItem.FL2_6,1},
+			{(uint)JobIdItem.FL2_CW,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL2_CCW,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL2_1,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL2_2,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL2_3,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL2_4,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL2_5,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.FL2_6,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.SH_FL2,1},
+			{(uint)JobIdItem.SH_FL2,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.EX_CW,1},
-			{(uint)JobIdItem.EX_CCW,1},
-			{(uint)JobIdItem.EX_1,1},
-			{(uint)JobIdItem.EX_2,1},
-			{(uint)JobIdItem.EX_3,1},
-			{(uint)JobIdItem.EX_4,1},
-			{(uint)JobIdItem.EX_5,1},
-			{(uint)JobIdItem.EX_6,1},
-			{(uint)JobIdItem.EX_7,1},
-			{(uint)JobIdItem.EX_8,1},
+			{(uint)JobIdItem.EX_CW,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.EX_CCW,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.EX_1,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.EX_2,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.EX_3,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.EX_4,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.EX_5,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.EX_6,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.EX_7,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.EX_8,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.BA_CW,1},
-			{(uint)JobIdItem.BA_CCW,1},
-			{(uint)JobIdItem.BA_1,1},
-			{(uint)JobIdItem.BA_2,1},
-			{(uint)JobIdItem.BA_3,1},
-			{(uint)JobIdItem.BA_4,1},
-			{(uint)JobIdItem.BA_5,1},
-			{(uint)JobIdItem.BA_6,1},
-			{(uint)JobIdItem.BA_7,1},
-			{(uint)JobIdItem.BA_8,1},
+			{(uint)JobIdItem.BA_CW,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.BA_CCW,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.BA_1,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.BA_2,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.BA_3,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.BA_4,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.BA_5,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.BA_6,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.BA_7,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.BA_8,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.SH_DIA,1},
-			{(uint)JobIdItem.SH_EPI,1},
-			{(uint)JobIdItem.SH_EPIALL,1},
-			{(uint)JobIdItem.SH_INTSL,1},
+			{(uint)JobIdItem.SH_DIA,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.SH_EPI,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.SH_EPIALL,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.SH_INTSL,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.INTSL_1,1},
-			{(uint)JobIdItem.INTSL_2,1},
-			{(uint)JobIdItem.INTSL_4,1},
-			{(uint)JobIdItem.INTSL_8,1},
-			{(uint)JobIdItem.INTSL_16,1},
-			{(uint)JobIdItem.INTSL_32,1},
-			{(uint)JobIdItem.INTSL_UP,1},
-			{(uint)JobIdItem.INTSL_Down,1},
+			{(uint)JobIdItem.INTSL_1,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.INTSL_2,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.INTSL_4,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.INTSL_8,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.INTSL_16,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.INTSL_32,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.INTSL_UP,(uint)JudgeFuncItem.MOVE_CONT},
+			{(uint)JobIdItem.INTSL_Down,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.AS_UP,2},
-			{(uint)JobIdItem.AS_Down,2},
-			{(uint)JobIdItem.AS_PRESET,1},
+			{(uint)JobIdItem.AS_UP,(uint)JudgeFuncItem.RNG_CONT},
+			{(uint)JobIdItem.AS_Down,(uint)JudgeFuncItem.RNG_CONT},
+			{(uint)JobIdItem.AS_PRESET,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.FS_UP,2},
-			{(uint)JobIdItem.FS_Down,2},
-			{(uint)JobIdItem.FS_PRESET,1},
+			{(uint)JobIdItem.FS_UP,(uint)JudgeFuncItem.RNG_CONT},
+			{(uint)JobIdItem.FS_Down,(uint)JudgeFuncItem.RNG_CONT},
+			{(uint)JobIdItem.FS_PRESET,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.ND_UP,2},
-			{(uint)JobIdItem.ND_Down,2},
-			{(uint)JobIdItem.ND_PRESET,1},
+			{(uint)JobIdItem.ND_UP,(uint)JudgeFuncItem.RNG_CONT},
+			{(uint)JobIdItem.ND_Down,(uint)JudgeFuncItem.RNG_CONT},
+			{(uint)JobIdItem.ND_PRESET,(uint)JudgeFuncItem.MOVE_CONT},
 
-			{(uint)JobIdItem.RECALL_1,3},
-			{(uint)JobIdItem.RECALL_2,3},
-			{(uint)JobIdItem.RECALL_3,3},
-			{(uint)JobIdItem.RECALL_4,3},
-			{(uint)JobIdItem.RECALL_5,3},
-			{(uint)JobIdItem.RECALL_6,3},
-			{(uint)JobIdItem.RECALL_7,3},
-			{(uint)JobIdItem.RECALL_8,3},
+			{(uint)JobIdItem.RECALL_1,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.RECALL_2,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.RECALL_3,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.RECALL_4,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.RECALL_5,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.RECALL_6,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.RECALL_7,(uint)JudgeFuncItem.ONCE},
+			{(uint)JobIdItem.RECALL_8,(uint)JudgeFuncItem.ONCE},
 
-			{(uint)JobIdItem.ZOOM_UP,2},
-			{(uint)JobIdItem.ZOOM_Down,2},
+			{(uint)JobIdItem.ZOOM_UP,(uint)JudgeFuncItem.RNG_CONT},
+			{(uint)JobIdItem.ZOOM_Down,(uint)JudgeFuncItem.RNG_CONT},
 
 		};
 

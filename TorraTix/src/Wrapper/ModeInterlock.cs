@@ -281,7 +281,7 @@ namespace TorraTix.Wrapper
                     poAdrList[modeIndex].AddRange(dbValue);
                     // Index 8 (ZFocus) is stored with ZStage.ZOffset added. WriteAdrInterlock
                     // subtracts the same offset, so the cached value is in offset coordinates.
-                    poAdrList[modeIndex][8] = poAdrList[modeIndex][8] + ZStage.Instance.ZOffset;
+                    poAdrList[modeIndex][(int)InterLockItem.ZFocus] = poAdrList[modeIndex][(int)InterLockItem.ZFocus] + ZStage.Instance.ZOffset;
                 }
               }            
             Marshal.FreeHGlobal(ptrAdr);
@@ -316,7 +316,7 @@ namespace TorraTix.Wrapper
             IntPtr ptrAdr = Marshal.AllocHGlobal(Marshal.SizeOf(dbValue[0]) * MAX_NUM_OF_INTERLOCK_ITEM);
             // Removes the offset added on read, so the controller receives the raw value. For
             // example, a cached 120 with ZOffset 20 is sent as 100.
-            dbValue[8] = dbValue[8] - ZStage.Instance.ZOffset;
+            dbValue[(int)InterLockItem.ZFocus] = dbValue[(int)InterLockItem.ZFocus] - ZStage.Instance.ZOffset;
             Marshal.Copy(dbValue, 0, ptrAdr, MAX_NUM_OF_INTERLOCK_ITEM);
 
             strbModeName.Append(poNameList[modeIndex].ToString());

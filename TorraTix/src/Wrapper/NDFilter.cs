@@ -26,7 +26,7 @@ namespace TorraTix.Wrapper
                 // The ND filter's mount status is looked up by slot 26 of
                 // SystemSetting.AccessoryName, so that table's order must keep the ND filter at
                 // index 26.
-                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[26]);
+                return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.NDFilter]);
             }
         }
 

@@ -604,7 +604,7 @@ namespace TorraTix.Wrapper
             int[] filterLength = new int[2];
             // Codes 99 and -1 mean no filter. It passes everything, except that a missing dichroic
             // cannot reflect, so DichroReflect gives NG.
-            if(code == 99 || code == -1)
+            if(code == Const.CONFOCAL_CODE || code == -1)
             {
                 if (FLType == enFilterType.DichroReflect)
                 {
@@ -616,7 +616,7 @@ namespace TorraTix.Wrapper
                 }
             }
             // マルチエピのチェック
-            else if (code >= 30 && code <= 34 && FLType != enFilterType.Barrier)
+            else if (code >= Const.MULTI_BAND_START_CODE && code <= Const.MULTI_BAND_END_CODE && FLType != enFilterType.Barrier)
             {
                 if (FLType == enFilterType.Exciter)
                 {
@@ -779,7 +779,7 @@ namespace TorraTix.Wrapper
                         // are 330-510 and 555-585.
                         if (FLType == enFilterType.DichroReflect)
                         {
-                            if (code >= 30 && code <= 34 && blockNo > 0)
+                            if (code >= Const.MULTI_BAND_START_CODE && code <= Const.MULTI_BAND_END_CODE && blockNo > 0)
                             {
                                 maxLength = filterLength[blockNo * 2];
                                 minLength = filterLength[(blockNo - 1) * 2 + 1] ;

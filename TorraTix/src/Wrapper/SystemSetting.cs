@@ -111,42 +111,42 @@ namespace TorraTix.Wrapper
         }
         /// <summary>
         /// From index 11 the bits skip 0x800, so BarrierWheel is 0x1000 and not 1 &lt;&lt; 11. Keep
-        /// these values in step with the literals in OpenMicroScope and UpdateAccesoryMask.
+        /// these values in step with the masks used in OpenMicroScope and UpdateAccesoryMask.
         /// </summary>
         public static readonly Dictionary<string, ulong> MaskName = new Dictionary<string, ulong>() {
-            {AccessoryName[0],(ulong)0x0000000000000001},
-            {AccessoryName[1],(ulong)0x0000000000000002},
-            {AccessoryName[2],(ulong)0x0000000000000004},
-            {AccessoryName[3],(ulong)0x0000000000000008},
-            {AccessoryName[4],(ulong)0x0000000000000010},
-            {AccessoryName[5],(ulong)0x0000000000000020},
-            {AccessoryName[6],(ulong)0x0000000000000040},
-            {AccessoryName[7],(ulong)0x0000000000000080},
-            {AccessoryName[8],(ulong)0x0000000000000100},
-            {AccessoryName[9],(ulong)0x0000000000000200},
-            {AccessoryName[10],(ulong)0x0000000000000400},
-            {AccessoryName[11],(ulong)0x0000000000001000},
-            {AccessoryName[12],(ulong)0x0000000000002000},
-            {AccessoryName[13],(ulong)0x0000000000004000},
-            {AccessoryName[14],(ulong)0x0000000000008000},
-            {AccessoryName[15],(ulong)0x0000000000010000},
-            {AccessoryName[16],(ulong)0x0000000000020000},
-            {AccessoryName[17],(ulong)0x0000000000040000},
-            {AccessoryName[18],(ulong)0x0000000000080000},
-            {AccessoryName[19],(ulong)0x0000000000100000},
-            {AccessoryName[20],(ulong)0x0000000000200000},
-            {AccessoryName[21],(ulong)0x0000000000400000},
-            {AccessoryName[22],(ulong)0x0000000000800000},
-            {AccessoryName[23],(ulong)0x0000000001000000},
-            {AccessoryName[24],(ulong)0x0000000002000000},
-            {AccessoryName[25],(ulong)0x0000000004000000},
-            {AccessoryName[26],(ulong)0x0000000008000000},
-            {AccessoryName[27],(ulong)0x0000000010000000},
-            {AccessoryName[28],(ulong)0x0000000020000000},
-            {AccessoryName[29],(ulong)0x0000000040000000},
-            {AccessoryName[30],(ulong)0x0000000080000000},
-            {AccessoryName[31],(ulong)0x0000000100000000},
-            {AccessoryName[32],(ulong)0x0000000200000000},
+            {AccessoryName[(int)AccessoryItem.ZStage],SolreZoControl.MIC_ACCESSORY_MASK_ZSTAGE},
+            {AccessoryName[(int)AccessoryItem.ZObjective],SolreZoControl.MIC_ACCESSORY_MASK_ZOBJECTIVESTAGE},
+            {AccessoryName[(int)AccessoryItem.XYStage],SolreZoControl.MIC_ACCESSORY_MASK_XYSTAGE},
+            {AccessoryName[(int)AccessoryItem.PiezoZ],SolreZoControl.MIC_ACCESSORY_MASK_PIEZOZSTAGE},
+            {AccessoryName[(int)AccessoryItem.Nosepiece],SolreZoControl.MIC_ACCESSORY_MASK_NOSEPIECE},
+            {AccessoryName[(int)AccessoryItem.Condenser],SolreZoControl.MIC_ACCESSORY_MASK_CONDENSER},
+            {AccessoryName[(int)AccessoryItem.Turret1],SolreZoControl.MIC_ACCESSORY_MASK_TURRET1},
+            {AccessoryName[(int)AccessoryItem.Turret1Shutter],SolreZoControl.MIC_ACCESSORY_MASK_TURRET1SHUTTER},
+            {AccessoryName[(int)AccessoryItem.Turret2],SolreZoControl.MIC_ACCESSORY_MASK_TURRET2},
+            {AccessoryName[(int)AccessoryItem.Turret2Shutter],SolreZoControl.MIC_ACCESSORY_MASK_TURRET2SHUTTER},
+            {AccessoryName[(int)AccessoryItem.ExciterFilter],SolreZoControl.MIC_ACCESSORY_MASK_FILTERWHEEL_EXC},
+            {AccessoryName[(int)AccessoryItem.BarrierFilter],SolreZoControl.MIC_ACCESSORY_MASK_FILTERWHEEL_BAR},
+            {AccessoryName[(int)AccessoryItem.Tirf],SolreZoControl.MIC_ACCESSORY_MASK_TIRF},
+            {AccessoryName[(int)AccessoryItem.LightPath],SolreZoControl.MIC_ACCESSORY_MASK_LIGHTPATH},
+            {AccessoryName[(int)AccessoryItem.Analyzer],SolreZoControl.MIC_ACCESSORY_MASK_ANALYZER},
+            {AccessoryName[(int)AccessoryItem.PFS],SolreZoControl.MIC_ACCESSORY_MASK_PFS},
+            {AccessoryName[(int)AccessoryItem.EPIShutter],SolreZoControl.MIC_ACCESSORY_MASK_SHUTTER_EPI},
+            {AccessoryName[(int)AccessoryItem.DIAShutter],SolreZoControl.MIC_ACCESSORY_MASK_SHUTTER_DIA},
+            {AccessoryName[(int)AccessoryItem.AUXShutter],SolreZoControl.MIC_ACCESSORY_MASK_SHUTTER_AUX},
+            {AccessoryName[(int)AccessoryItem.DSC1],SolreZoControl.MIC_ACCESSORY_MASK_DSC1},
+            {AccessoryName[(int)AccessoryItem.DSC2],SolreZoControl.MIC_ACCESSORY_MASK_DSC2},
+            {AccessoryName[(int)AccessoryItem.DIALamp],SolreZoControl.MIC_ACCESSORY_MASK_DIALAMP},
+            {AccessoryName[(int)AccessoryItem.Intensilight],SolreZoControl.MIC_ACCESSORY_MASK_INTENSILIGHT},
+            {AccessoryName[(int)AccessoryItem.APS],SolreZoControl.MIC_ACCESSORY_MASK_APERTURESTOP},
+            {AccessoryName[(int)AccessoryItem.FieldStop],SolreZoControl.MIC_ACCESSORY_MASK_DIAFIELDSTOP},
+            {AccessoryName[(int)AccessoryItem.OpticalZoom],SolreZoControl.MIC_ACCESSORY_MASK_OPTZOOM},
+            {AccessoryName[(int)AccessoryItem.NDFilter],SolreZoControl.MIC_ACCESSORY_MASK_NDFILTER},
+            {AccessoryName[(int)AccessoryItem.Ergo],SolreZoControl.MIC_ACCESSORY_MASK_ERGO},
+            {AccessoryName[(int)AccessoryItem.Joy],SolreZoControl.MIC_ACCESSORY_MASK_JOY},
+            {AccessoryName[(int)AccessoryItem.Remote],SolreZoControl.MIC_ACCESSORY_MASK_REMOTE},
+            {AccessoryName[(int)AccessoryItem.Main],SolreZoControl.MIC_ACCESSORY_MASK_MAIN},
+            {AccessoryName[(int)AccessoryItem.L3],SolreZoControl.MIC_ACCESSORY_MASK_L3},
+            {AccessoryName[(int)AccessoryItem.EyePiece],SolreZoControl.MIC_ACCESSORY_MASK_EYEPIECE},
         };
 
         /// <summary>
@@ -355,7 +355,7 @@ namespace TorraTix.Wrapper
 
             // 0x2 is the ZObjective bit. Direction 1 is set when it is mounted. Direction 0 is set
             // only when other accessories are present, and nothing is set when the mask is empty.
-            if ((ConnnectedAccesoryMask & (ulong)2) == (ulong)2)
+            if ((ConnnectedAccesoryMask & SolreZoControl.MIC_ACCESSORY_MASK_ZOBJECTIVESTAGE) == SolreZoControl.MIC_ACCESSORY_MASK_ZOBJECTIVESTAGE)
             {
                 if (SolreZoControl.SetObjectiveZDirection(1) == 0)
                 {
@@ -455,114 +455,114 @@ namespace TorraTix.Wrapper
 
         /// <summary>
         /// Re-queries one accessory and sets or clears its bit in the mask. BitMask must be exactly
-        /// one of the literals below. Any other value leaves r at -1, so only an error is logged.
+        /// one of the masks below. Any other value leaves r at -1, so only an error is logged.
         /// </summary>
         public void UpdateAccesoryMask(ulong BitMask)
         {
             int IsLink = -1;
             int r = -1;
 
-            if (BitMask == 0x1)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_ZSTAGE)
             {
                 r = SolreZoControl.GetZStageAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x2)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_ZOBJECTIVESTAGE)
             {
                 r = SolreZoControl.GetZObjectiveStageAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x4)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_XYSTAGE)
             {
                 r = SolreZoControl.GetXYStageAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x10)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_NOSEPIECE)
             {
                 r = SolreZoControl.GetNosepieceAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x20)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_CONDENSER)
             {
                 r = SolreZoControl.GetCondenserAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x40)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_TURRET1)
             {
                 r = SolreZoControl.GetFilterTurret1AccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x80)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_TURRET1SHUTTER)
             {
                 r = SolreZoControl.GetFilterTurret1ShutterAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x100)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_TURRET2)
             {
                 r = SolreZoControl.GetFilterTurret2AccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x200)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_TURRET2SHUTTER)
             {
                 r = SolreZoControl.GetFilterTurret2ShutterAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x400)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_FILTERWHEEL_EXC)
             {
                 r = SolreZoControl.GetEXFilterAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x1000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_FILTERWHEEL_BAR)
             {
                 r = SolreZoControl.GetBAFilterAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x4000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_LIGHTPATH)
             {
                 r = SolreZoControl.GetLightPathAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x00020000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_SHUTTER_EPI)
             {
                 r = SolreZoControl.GetEPIShutterAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x00040000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_SHUTTER_DIA)
             {
                 r = SolreZoControl.GetDIAShutterAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x00080000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_SHUTTER_AUX)
             {
                 r = SolreZoControl.GetAUXShutterAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x00100000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_DSC1)
             {
                 r = SolreZoControl.GetDSC1AccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x00200000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_DSC2)
             {
                 r = SolreZoControl.GetDSC2AccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x00400000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_DIALAMP)
             {
                 r = SolreZoControl.GetDIALampAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x00800000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_INTENSILIGHT)
             {
                 r = SolreZoControl.GetIntensilightAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x01000000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_APERTURESTOP)
             {
                 r = SolreZoControl.GetApertureStopAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x02000000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_DIAFIELDSTOP)
             {
                 r = SolreZoControl.GetDIAFieldStopAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x04000000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_OPTZOOM)
             {
                 r = SolreZoControl.GetOpticalZoomAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x08000000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_NDFILTER)
             {
                 r = SolreZoControl.GetNDFilterAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x10000000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_ERGO)
             {
                 r = SolreZoControl.GetErgoAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x20000000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_JOY)
             {
                 r = SolreZoControl.GetJoyAccesoryStatus(out IsLink);
             }
-            if (BitMask == 0x40000000)
+            if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_REMOTE)
             {
                 r = SolreZoControl.GetRemoteAccesoryStatus(out IsLink);
             }

@@ -37,7 +37,7 @@ namespace TorraTix.Wrapper
             // Mount state comes from the system settings, not the device, so it can read true
             // while device calls on this turret fail. Slot 6 of AccessoryName is turret 1; slots
             // 7, 8 and 9 cover its shutter, turret 2 and turret 2's shutter.
-            get { return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[6]); }
+            get { return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.Turret1]); }
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace TorraTix.Wrapper
         /// </summary>
         public bool FL2IsMounted
         {
-            get { return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[8]); }
+            get { return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.Turret2]); }
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace TorraTix.Wrapper
         /// </summary>
         public bool FL1ShutterIsMounted
         {
-            get { return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[7]); }
+            get { return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.Turret1Shutter]); }
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace TorraTix.Wrapper
         /// </summary>
         public bool FL2ShutterIsMounted
         {
-            get { return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[9]); }
+            get { return SystemSetting.Instance.GetMountStatus(SystemSetting.AccessoryName[(int)SystemSetting.AccessoryItem.Turret2Shutter]); }
         }
 
         public string[] GetFL1NameListWithIndex()
@@ -608,7 +608,7 @@ namespace TorraTix.Wrapper
             List<string> name = new List<string>();
             foreach (FilterInfo info in aoTarget)
             {
-                name.Add(string.Format("{0}：{1}", info.Index, info.Name));
+                name.Add(string.Format(Const.FORMAT_WITH_INDEX, info.Index, info.Name));
             }
 
             return name.ToArray();
@@ -622,7 +622,7 @@ namespace TorraTix.Wrapper
             List<string> name = new List<string>();
             foreach (Item info in aoTarget)
             {
-                name.Add(string.Format("{0}：{1}", info.Index, info.Name));
+                name.Add(string.Format(Const.FORMAT_WITH_INDEX, info.Index, info.Name));
             }
 
             return name.ToArray();

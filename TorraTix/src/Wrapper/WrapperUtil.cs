@@ -31,7 +31,7 @@ namespace TorraTix.Wrapper
             // An empty list gives an empty array.
             return aoTargetList.Select(itm =>
             {
-                return string.Format("{0}：{1}", itm.Index, itm.Name);
+                return string.Format(Common.Const.FORMAT_WITH_INDEX, itm.Index, itm.Name);
             }
             ).ToArray();
         }
@@ -40,7 +40,7 @@ namespace TorraTix.Wrapper
         {
             return aoTargetList.Select(itm =>
             {
-                return string.Format("{0}：{1}", itm.Index, itm.Name);
+                return string.Format(Common.Const.FORMAT_WITH_INDEX, itm.Index, itm.Name);
             }
             ).ToArray();
         }
