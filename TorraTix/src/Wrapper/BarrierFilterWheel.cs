@@ -253,7 +253,7 @@ namespace TorraTix.Wrapper
             for (int upper = RangePhysUpper, i = 2; i <= upper; i++)
             {
                 // コードをセットする
-                var ret = SolreZoControl.SetBarrierFilter(i, (int)aiInfo[i - 1].Code);
+                var ret = SolreZoControl.SetBarrierFilter(i, aiInfo[i - 1].Code);
                 // A failed position does not stop the loop; remaining positions are still written
                 // and the method returns false at the end.
                 if (ret == (int)ResultCodes.Success)

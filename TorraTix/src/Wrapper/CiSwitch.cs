@@ -65,7 +65,7 @@ namespace TorraTix.Wrapper
             // Buffer of SW_COUNT ints; the cache is overwritten only when the driver reports
             // success, otherwise it keeps its earlier values.
             IntPtr bytePoint = Marshal.AllocHGlobal(Marshal.SizeOf(mainSWEnabled[0]) * mainSWEnabled.Length);
-            var intResult = SolreZoControl.GetCiMainSWEnabled((int)SW_COUNT, bytePoint);
+            var intResult = SolreZoControl.GetCiMainSWEnabled(SW_COUNT, bytePoint);
 
             if (intResult == (int)ResultCodes.Success)
             {
@@ -89,7 +89,7 @@ namespace TorraTix.Wrapper
             // Writes the whole cached array, so every switch is sent, not only the ones changed
             // since the last read.
             Marshal.Copy(mainSWEnabled, 0, bytePoint, mainSWEnabled.Length);
-            var intResult = SolreZoControl.SetCiMainSWEnabled((int)SW_COUNT, bytePoint);
+            var intResult = SolreZoControl.SetCiMainSWEnabled(SW_COUNT, bytePoint);
             Marshal.FreeHGlobal(bytePoint);
 
             if (intResult == (int)ResultCodes.Success)

@@ -234,7 +234,7 @@ namespace TorraTix.Wrapper
             for (int upper = Instance.RangePhysUpper, i = 2; i <= upper; i++)
             {
                 // コードをセットする
-                var ret = SolreZoControl.SetCondenserModule(i, (int)aiInfo[i - 1].Code);
+                var ret = SolreZoControl.SetCondenserModule(i, aiInfo[i - 1].Code);
                 // Errors are gathered into one false result; later positions are still written.
                 if (ret == (int)ResultCodes.Success)
                 {

@@ -315,7 +315,7 @@ namespace TorraTix.Wrapper
         public ulong AccesoryMask
         {
             get { return uiAccesoryMask; }
-            set { uiAccesoryMask = (ulong)value; }
+            set { uiAccesoryMask = value; }
         }
 
         #endregion //<< model accessory mask

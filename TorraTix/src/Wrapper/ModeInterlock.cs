@@ -157,7 +157,7 @@ namespace TorraTix.Wrapper
         {
 
             // An unmanaged buffer for 19 ints; it must be freed on every return path.
-            IntPtr ptrEnable = Marshal.AllocHGlobal((int)(Marshal.SizeOf(typeof(int))) * MAX_NUM_OF_INTERLOCK_ITEM);
+            IntPtr ptrEnable = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(int)) * MAX_NUM_OF_INTERLOCK_ITEM);
             // Obtains the specified mode interlock settings.
             int iRes = SolreZoControl.GetModeInterlockItemEnable(modeIndex + 1, MAX_NUM_OF_INTERLOCK_ITEM, ptrEnable);
             if (0 != iRes)

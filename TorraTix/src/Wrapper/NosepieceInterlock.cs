@@ -324,7 +324,7 @@ namespace TorraTix.Wrapper
         {
             for (int i = 0; i < 7; i++ )
             {
-                int iSize = Marshal.SizeOf((int) 0) * (int)NosepieceInterLockItem.NUM_OF_INTERLOCK_ITEM;
+                int iSize = Marshal.SizeOf(typeof(int)) * (int)NosepieceInterLockItem.NUM_OF_INTERLOCK_ITEM;
                 IntPtr iPtr = Marshal.AllocHGlobal(iSize);
 
                 // Device positions are 1-based, hence i + 1.
@@ -363,7 +363,7 @@ namespace TorraTix.Wrapper
         {
             for (int i = 0; i < 7; i++ )
             {
-                int iSize = Marshal.SizeOf((int) 0) * (int)NosepieceInterLockItem.NUM_OF_INTERLOCK_ITEM;
+                int iSize = Marshal.SizeOf(typeof(int)) * (int)NosepieceInterLockItem.NUM_OF_INTERLOCK_ITEM;
                 IntPtr iPtr = Marshal.AllocHGlobal(iSize);
 
                 // The item count passed here differs from MAX_NUM_OF_ITEM, while five ints are
@@ -495,7 +495,7 @@ namespace TorraTix.Wrapper
         private void ReadCiRevoAdrInterlock()
         {
             // Six ints, one per Ci nosepiece position, which is 24 bytes with 4-byte ints.
-            int iSize = Marshal.SizeOf((int)0) * 6;
+            int iSize = Marshal.SizeOf(typeof(int)) * 6;
             IntPtr iPtr = Marshal.AllocHGlobal(iSize);
 
             int iRet = SolreZoControl.GetNosepieceInterlockCondenser(6, iPtr);

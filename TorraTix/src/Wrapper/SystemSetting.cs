@@ -445,7 +445,7 @@ namespace TorraTix.Wrapper
         {
             ulong mask = MaskName[maskname];
 
-            if ((ulong)(AccesoryMask & mask) == 0)
+            if ((AccesoryMask & mask) == 0)
             {
                 return false;
             }
@@ -578,11 +578,11 @@ namespace TorraTix.Wrapper
                 // The bit is added or subtracted only when its current state disagrees with
                 // IsLink, so it never double-counts. For example, a mask of 0x12 with 0x10
                 // unlinked becomes 0x02.
-                if (((ulong)(AccesoryMask & BitMask) != 0) && IsLink == 0)
+                if (((AccesoryMask & BitMask) != 0) && IsLink == 0)
                 {
                     AccesoryMask -= BitMask;
                 }
-                else if (((ulong)(AccesoryMask & BitMask) == 0) && IsLink == 1)
+                else if (((AccesoryMask & BitMask) == 0) && IsLink == 1)
                 {
                     AccesoryMask += BitMask;
                 }
