@@ -248,7 +248,6 @@ namespace TorraTix.Wrapper
             // The mode name buffer holds 5 characters, which matches the length argument passed to
             // the controller.
             StringBuilder strbModeName = new StringBuilder(5);
-            List<string> strb = new List<string>();
 
             double[] dbValue = new double[MAX_NUM_OF_INTERLOCK_ITEM];
             IntPtr ptrAdr = Marshal.AllocHGlobal(Marshal.SizeOf(dbValue[0]) * MAX_NUM_OF_INTERLOCK_ITEM);
@@ -274,7 +273,6 @@ namespace TorraTix.Wrapper
                 }
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetModeInterlockItemEnable" + log + "Result:" + iRes.ToString());
 
-                strb.Add(strbModeName.ToString());
                 if (!NameOnlyFlg)
                 {
                     poAdrList[modeIndex].Clear();

@@ -1,6 +1,5 @@
 using TorraTix.Common;
 using System.Collections.Generic;
-using System.Diagnostics;
 
 namespace TorraTix.Wrapper
 {
@@ -687,7 +686,6 @@ namespace TorraTix.Wrapper
         private int NiControl_GetMainSWDefaultRight(int iSWID, out int iOutJobID)
         {
             int isucessfulret = TorraTix.Common.SolreZoControl.GetMainSWDefaultRight(iSWID, out iOutJobID);
-            string str = new StackTrace().GetFrame(1).GetMethod().ToString();
             string sentence = string.Format("GetMainSWDefaultRight({0}, {1}) Result:{2}", iSWID, iOutJobID, isucessfulret);
             if (isucessfulret == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);

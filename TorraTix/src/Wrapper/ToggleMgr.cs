@@ -3,7 +3,6 @@ namespace TorraTix.Wrapper
     using Common;
     using System;
     using System.ComponentModel;
-    using System.Diagnostics;
     using System.Linq;
     /// <summary>
     /// Singleton holding the toggle mode and two address pairs. Index 0 is toggle 1 and index 1 is
@@ -58,7 +57,6 @@ namespace TorraTix.Wrapper
             // must match the controller's mode numbering.
             int r = SolreZoControl.SetToggleEnable(piToggleTypeSelectedIndex);
 
-            var stackFrame = new StackTrace().GetFrame(1).GetMethod().ToString();
             var strLog = string.Format("SetToggleMode({0}) Result:{1}", piToggleTypeSelectedIndex, r);
             if (r != 0)
             {
@@ -80,7 +78,6 @@ namespace TorraTix.Wrapper
             int mode;
             int r = SolreZoControl.GetToggleEnable(out mode);
 
-            var stackFrame = new StackTrace().GetFrame(1).GetMethod().ToString();
             var strLog = string.Format("GetToggleMode:({0}) Result:{1}", mode, r);
             if (r != 0)
             {

@@ -892,9 +892,7 @@ namespace TorraTix.Wrapper
 
         private void ReadTurret1Status()
         {
-            // The loaded system list is not used in this method. Names come from DBFilter.GetName
-            // per code instead.
-            List<FilterInfo> loFilterInfoList = new List<FilterInfo>(DBFilter.Instance.GetSystemList());
+            // Names come from DBFilter.GetName per code.
 
             int liLower = FL1RangePhysLower;
             int liUpper = FL1RangePhysUpper;
@@ -926,8 +924,6 @@ namespace TorraTix.Wrapper
 
         private void ReadTurret2Status()
         {
-            List<FilterInfo> loFilterInfoList = new List<FilterInfo>(DBFilter.Instance.GetSystemList());
-
             int liLower = FL2RangePhysLower;
             int liUpper = FL2RangePhysUpper;
             this.poFL2List.Clear();

@@ -86,10 +86,6 @@ namespace TorraTix.Wrapper
             get 
             {
                 double pdLogUpper, pdLogLower;
-                // The out call overwrites these zeros. They do not make a failed read return 0,
-                // because the cached field is returned either way.
-                pdLogUpper = 0;
-                pdLogLower = 0;
                 int retValue = SolreZoControl.GetXYStage_YRangeLog(out pdLogLower, out pdLogUpper);
                 if (retValue == 0)
                 {
@@ -165,8 +161,6 @@ namespace TorraTix.Wrapper
             get 
             {
                 double pdLogUpper, pdLogLower;
-                pdLogUpper = 0;
-                pdLogLower = 0;
                 // This refreshes both cached bounds on success, the same as RangeLogUpper.
                 int retValue = SolreZoControl.GetXYStage_YRangeLog(out pdLogLower, out pdLogUpper);
                 if (retValue == 0)
