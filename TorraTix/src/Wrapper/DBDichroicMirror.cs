@@ -79,14 +79,14 @@ namespace TorraTix.Wrapper
                 for (int i = 0; i < itemCount; i++)
             {
                     strDichro = string.Empty;       // 結果格納用
-                    int retCode;           // ダイクロコード
+                    int dichroCode;           // ダイクロコード
                     StringBuilder buf=new StringBuilder(16); // 名称取得用
 
                     buf.Length = 0;
 
                     // The name buffer is 16 characters, and the same 16 is passed to the call as
                     // its length limit; both must change together.
-                    ret = TorraTix.Common.SolreZoControl.GetDMirrorList(i, 16, buf, out retCode);     // ダイクロ名称を取得
+                    ret = TorraTix.Common.SolreZoControl.GetDMirrorList(i, 16, buf, out dichroCode);     // ダイクロ名称を取得
                     if(ret == 0)
                     {
                         //成功
@@ -100,7 +100,7 @@ namespace TorraTix.Wrapper
                     }
                     // The item is added even when the name read failed, with an empty name, so
                     // positions stay aligned with the database index i.
-                    Item item = new Item(i, retCode, strDichro);
+                    Item item = new Item(i, dichroCode, strDichro);
                     poDBList.Add(item);
                     poNameList.Add(strDichro);
 

@@ -125,18 +125,18 @@ namespace TorraTix.Wrapper
             //有効データ件数分のデータを取得
             for (int i = 0; i < iCountEffectiveData; i++)
             {
-                int iIndex = 0;
+                int iCode = 0;
 
                 buf.Length = 0;
 
-                ret = TorraTix.Common.SolreZoControl.GetEXFilterList(i, 16, buf, out iIndex);
+                ret = TorraTix.Common.SolreZoControl.GetEXFilterList(i, 16, buf, out iCode);
                 if (ret == 0)
                 {
-                    TorraTix.Common.LogOutput.Instance.LogOut(TorraTix.Common.LogOutput.LogCategory.DebugSentence, "GetEXFilterList Data:" + buf.ToString() + " Code:" + iIndex.ToString() + " Result:" + ret.ToString());
+                    TorraTix.Common.LogOutput.Instance.LogOut(TorraTix.Common.LogOutput.LogCategory.DebugSentence, "GetEXFilterList Data:" + buf.ToString() + " Code:" + iCode.ToString() + " Result:" + ret.ToString());
                     // Unlike the mirror reader, a failed read is skipped entirely, so positions in
                     // the list can fall out of step with the database index i and with the custom
                     // slot mapping.
-                    Item dbData = new Item(i, iIndex, buf.ToString());
+                    Item dbData = new Item(i, iCode, buf.ToString());
                     poDBList.Add(dbData);
                     poNameList.Add(buf.ToString());
                 }

@@ -50,17 +50,17 @@ namespace TorraTix.Wrapper
                 bool result = false;
 
                 //開閉状態の取得
-                int stagePos = SolreZoControl.GetDIAShutter(out onOff);
+                int iRet = SolreZoControl.GetDIAShutter(out onOff);
 
                 // A failed read is only logged and does not return early, so the result still
                 // comes from whatever onOff holds.
-                if (stagePos == (int)CAPIRESULTENUM.RESULT_SUCCESS)
+                if (iRet == (int)CAPIRESULTENUM.RESULT_SUCCESS)
                 {
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetDIAShutter OnOff:" + onOff);
                 }
                 else
                 {
-                    LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "GetDIAShutter Result:" + stagePos);
+                    LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "GetDIAShutter Result:" + iRet);
                 }
 
                 //One->booleanの変換
@@ -92,16 +92,16 @@ namespace TorraTix.Wrapper
                 }
 
                 // Only 0 or 1 is ever sent.
-                int stagePos = SolreZoControl.SetDIAShutter(onOff);
+                int iRet = SolreZoControl.SetDIAShutter(onOff);
 
                 // A failed set is only logged; the caller gets no exception or result.
-                if (stagePos == (int)CAPIRESULTENUM.RESULT_SUCCESS)
+                if (iRet == (int)CAPIRESULTENUM.RESULT_SUCCESS)
                 {
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "SetDIAShutter OnOff:" + onOff);
                 }
                 else
                 {
-                    LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "SetDIAShutter Result:" + stagePos);
+                    LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "SetDIAShutter Result:" + iRet);
                 }
             }
         }

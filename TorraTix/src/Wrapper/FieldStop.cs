@@ -26,16 +26,16 @@ namespace TorraTix.Wrapper
             // from two separate controller calls.
             get
             {             
-                double dClearAperture = 0.0d;
-                double dOpeningSizeMax = 0.0d;
+                double dLower = 0.0d;
+                double dUpper = 0.0d;
                 // The first out value is taken as the lower limit and the second as the upper
                 // limit, as the debug log labels them.
-                int iRet = SolreZoControl.GetDIAFieldStopRangePhys(out dClearAperture, out dOpeningSizeMax);
+                int iRet = SolreZoControl.GetDIAFieldStopRangePhys(out dLower, out dUpper);
                 if (0 == iRet)
                 {
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, 
-                        "GetDIAFieldStopRangePhys Lower:" + dClearAperture.ToString()
-                                                                + " Upper:" + dOpeningSizeMax.ToString());
+                        "GetDIAFieldStopRangePhys Lower:" + dLower.ToString()
+                                                                + " Upper:" + dUpper.ToString());
                 }
                 else
                 {
@@ -44,7 +44,7 @@ namespace TorraTix.Wrapper
                 }
                 // On a failed call the out value stays 0.0, so 0 is returned and only the error
                 // log shows the failure.
-                return Math.Round(dOpeningSizeMax, 2, MidpointRounding.AwayFromZero);
+                return Math.Round(dUpper, 2, MidpointRounding.AwayFromZero);
             }
         }
         /// <summary>
@@ -54,14 +54,14 @@ namespace TorraTix.Wrapper
         {
             get
             {
-                double dClearAperture = 0.0d;
-                double dOpeningSizeMax = 0.0d;
-                int iRet = SolreZoControl.GetDIAFieldStopRangePhys(out dClearAperture, out dOpeningSizeMax);
+                double dLower = 0.0d;
+                double dUpper = 0.0d;
+                int iRet = SolreZoControl.GetDIAFieldStopRangePhys(out dLower, out dUpper);
                 if (0 == iRet)
                 {
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, 
-                        "GetDIAFieldStopRangePhys Lower:" + dClearAperture.ToString()
-                                                                + " Upper:" + dOpeningSizeMax.ToString());
+                        "GetDIAFieldStopRangePhys Lower:" + dLower.ToString()
+                                                                + " Upper:" + dUpper.ToString());
                 }
                 else
                 {
@@ -70,7 +70,7 @@ namespace TorraTix.Wrapper
                 }
                 // Rounded to two decimals with halves away from zero, for example 1.005 becomes
                 // 1.01 unless binary storage puts it just below.
-                return Math.Round(dClearAperture, 2, MidpointRounding.AwayFromZero);
+                return Math.Round(dLower, 2, MidpointRounding.AwayFromZero);
             }
         }
         /// <summary>

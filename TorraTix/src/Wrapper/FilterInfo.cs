@@ -50,19 +50,19 @@ namespace TorraTix.Wrapper
         /// <param name="index">Index of filter info.</param>
         /// <param name="code">Code of filter info.</param>
         /// <param name="name">Name of filter info.</param>
-        /// <param name="exIndex">Exciter index of filter info.</param>
-        /// <param name="dmIndex">Dichroic index of filter info.</param>
-        /// <param name="baIndex">Barrier index of filter info.</param>
-        public FilterInfo(int index, int code, string name, int exIndex, int dmIndex, int baIndex)
+        /// <param name="exCode">Exciter code of filter info.</param>
+        /// <param name="dmCode">Dichroic code of filter info.</param>
+        /// <param name="baCode">Barrier code of filter info.</param>
+        public FilterInfo(int index, int code, string name, int exCode, int dmCode, int baCode)
         {
             // The three component codes are stored in ExciterCode, DichroicCode and BarrierCode
-            // from the exIndex, dmIndex and baIndex parameters.
+            // from the exCode, dmCode and baCode parameters.
             Index = index;
             Code = code;
             Name = name;
-            ExciterCode = exIndex;
-            DichroicCode = dmIndex;
-            BarrierCode = baIndex;
+            ExciterCode = exCode;
+            DichroicCode = dmCode;
+            BarrierCode = baCode;
         }
     }
 }

@@ -125,15 +125,15 @@ namespace TorraTix.Wrapper
             // Works on a new private instance, so the singleton's cached lists are not changed.
             // Any mode whose stored DIA lamp intensity equals the current PhotoVoltage gets it set
             // to 0 and written back.
-            ModeInterlock Instance = new ModeInterlock();
-            Instance.ReceiveStatus();
+            ModeInterlock freshInterlock = new ModeInterlock();
+            freshInterlock.ReceiveStatus();
             for (int index = 0; index < MAX_NUM_OF_MODE; index++)
             {
                 // An exact double comparison; a value that differs even slightly is not reset.
-                if (Instance.GetAdr(index, InterLockItem.DIALampIntensity) == DIALamp.Instance.PhotoVoltage)
+                if (freshInterlock.GetAdr(index, InterLockItem.DIALampIntensity) == DIALamp.Instance.PhotoVoltage)
                 {
-                    Instance.SetAdr(index, InterLockItem.DIALampIntensity, 0);
-                    Instance.WriteAdrInterlock(index);
+                    freshInterlock.SetAdr(index, InterLockItem.DIALampIntensity, 0);
+                    freshInterlock.WriteAdrInterlock(index);
                 }
             }
             
@@ -495,7 +495,7 @@ namespace TorraTix.Wrapper
         /// <returns>enable:true disable:false</returns>
         public bool GetEnable(int ModeIndex)
         {
-            bool bIsSuccess = false;
+            bool bIsEnabled = false;
             // Gets all 19 items set for the interlock function in the specified mode.
             for (int iIndex = 0; iIndex < MAX_NUM_OF_INTERLOCK_ITEM; iIndex++)
             {
@@ -504,11 +504,11 @@ namespace TorraTix.Wrapper
                 // nonzero value as on.
                 if ((poEnableList[ModeIndex][iIndex] == 1) && (IsAccesoryMounted((InterLockItem)iIndex)))
                 {
-                    bIsSuccess = true;
+                    bIsEnabled = true;
                     break;
                 }
             }
-            return bIsSuccess;
+            return bIsEnabled;
         }
         /// <summary>
         /// Gets the address of the interlock settings corresponding to the 19 items.

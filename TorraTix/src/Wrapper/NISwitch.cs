@@ -407,14 +407,14 @@ namespace TorraTix.Wrapper
             // The log text is built after the call, so it records the value that came back, not a
             // value going in. A nonzero result is logged under ErrorSentence, and zero is logged
             // under DebugSentence.
-            int isucessfulret = TorraTix.Common.SolreZoControl.GetMainSWEnableFront(out iOutEnable);
-            string sentence = string.Format("GetMainSWEnableFront({0}) Result:{1}", iOutEnable, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.GetMainSWEnableFront(out iOutEnable);
+            string sentence = string.Format("GetMainSWEnableFront({0}) Result:{1}", iOutEnable, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
         }
 
         /// <summary>
@@ -427,14 +427,14 @@ namespace TorraTix.Wrapper
         {
             // The logged job number is the value returned for this switch ID. The result code is
             // passed back unchanged, but the load loops that call this do not check it.
-            int isucessfulret = TorraTix.Common.SolreZoControl.GetMainSWFunctionFront(iSWID, out iOutJobID);
-            string sentence = string.Format("GetMainSWFunctionFront({0}, {1}) Result:{2}", iSWID, iOutJobID, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.GetMainSWFunctionFront(iSWID, out iOutJobID);
+            string sentence = string.Format("GetMainSWFunctionFront({0}, {1}) Result:{2}", iSWID, iOutJobID, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
 
         }
 
@@ -445,14 +445,14 @@ namespace TorraTix.Wrapper
         /// <returns></returns>
         private int NiControl_GetMainSWEnableRight(out int iOutEnable)
         {
-            int isucessfulret = TorraTix.Common.SolreZoControl.GetMainSWEnableRight(out iOutEnable);
-            string sentence = string.Format("GetMainSWEnableRight({0}) Result:{1}", iOutEnable, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.GetMainSWEnableRight(out iOutEnable);
+            string sentence = string.Format("GetMainSWEnableRight({0}) Result:{1}", iOutEnable, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
         }
 
         /// <summary>
@@ -463,14 +463,14 @@ namespace TorraTix.Wrapper
         /// <returns></returns>
         private int NiControl_GetMainSWFunctionRight(int iSWID, out int iOutJobID)
         {
-            int isucessfulret = TorraTix.Common.SolreZoControl.GetMainSWFunctionRight(iSWID, out iOutJobID);
-            string sentence = string.Format("GetMainSWFunctionRight({0}, {1}) Result:{2}", iSWID, iOutJobID, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.GetMainSWFunctionRight(iSWID, out iOutJobID);
+            string sentence = string.Format("GetMainSWFunctionRight({0}, {1}) Result:{2}", iSWID, iOutJobID, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
 
         }
 
@@ -481,14 +481,14 @@ namespace TorraTix.Wrapper
         /// <returns></returns>
         private int NiControl_GetMainSWEnableLeft(out int iOutEnable)
         {
-            int isucessfulret = TorraTix.Common.SolreZoControl.GetMainSWEnableLeft(out iOutEnable);
-            string sentence = string.Format("GetMainSWEnableLeft({0}) Result:{1}", iOutEnable, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.GetMainSWEnableLeft(out iOutEnable);
+            string sentence = string.Format("GetMainSWEnableLeft({0}) Result:{1}", iOutEnable, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
         }
 
         /// <summary>
@@ -499,14 +499,14 @@ namespace TorraTix.Wrapper
         /// <returns></returns>
         private int NiControl_GetMainSWFunctionLeft(int iSWID, out int iOutJobID)
         {
-            int isucessfulret = TorraTix.Common.SolreZoControl.GetMainSWFunctionLeft(iSWID, out iOutJobID);
-            string sentence = string.Format("GetMainSWFunctionLeft({0}, {1}) Result:{2}", iSWID, iOutJobID, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.GetMainSWFunctionLeft(iSWID, out iOutJobID);
+            string sentence = string.Format("GetMainSWFunctionLeft({0}, {1}) Result:{2}", iSWID, iOutJobID, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
 
         }
 
@@ -519,14 +519,14 @@ namespace TorraTix.Wrapper
             // Unlike the panel wrappers, this one is public and is not called anywhere in this
             // class. It follows the same convention: 0 means success, and a nonzero result is
             // logged as an error.
-            int isucessfulret = TorraTix.Common.SolreZoControl.GetToggleEnable(out iOutToggleEnable);
-            string sentence = string.Format("GetToggleEnable({0}) Result:{1}", iOutToggleEnable, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.GetToggleEnable(out iOutToggleEnable);
+            string sentence = string.Format("GetToggleEnable({0}) Result:{1}", iOutToggleEnable, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
         }
 
         /// <summary>
@@ -537,14 +537,14 @@ namespace TorraTix.Wrapper
         {
             // This is public and follows the same convention: 0 means success, and a nonzero
             // result is logged as an error.
-            int isucessfulret = TorraTix.Common.SolreZoControl.GetToggleMode(out iOutToggleID);
-            string sentence = string.Format("GetToggleMode({0}) Result:{1}", iOutToggleID, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.GetToggleMode(out iOutToggleID);
+            string sentence = string.Format("GetToggleMode({0}) Result:{1}", iOutToggleID, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
 
         }
 
@@ -552,56 +552,56 @@ namespace TorraTix.Wrapper
         /// NI-SWãã©ã³ãã§ã¼ã¸ã®SW:1ãã­ã³ãã¢SW ã®ç¾å¨å¤ãæå®å¤ã«è¨­å®
         /// </summary>
         /// <param name="iSWID">SWç³»çªå·</param>
-        /// <param name="iOutJobID">æå®ãããSWç³»çªå·ï¼SWIDï¼ã«å¯¾ããå®è¡è¨­å®ä¸­æ©è½çªå·</param>
+        /// <param name="iJobID">æå®ãããSWç³»çªå·ï¼SWIDï¼ã«å¯¾ããå®è¡è¨­å®ä¸­æ©è½çªå·</param>
         /// <returns>æ­£å¸¸çµäº 0,ç°å¸¸ä¸­æ­ -1</returns>
-        private int NiControl_SetMainSWFunctionFront(int iSWID, int iOutJobID)
+        private int NiControl_SetMainSWFunctionFront(int iSWID, int iJobID)
         {
             // The result code is returned unchanged. SetNiSwitchSettingsForFirm reduces any
             // nonzero code to -1.
-            int isucessfulret = TorraTix.Common.SolreZoControl.SetMainSWFunctionFront(iSWID, iOutJobID);
-            string sentence = string.Format("SetMainSWFunctionFront({0}, {1}) Result:{2}", iSWID, iOutJobID, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.SetMainSWFunctionFront(iSWID, iJobID);
+            string sentence = string.Format("SetMainSWFunctionFront({0}, {1}) Result:{2}", iSWID, iJobID, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
         }
 
         /// <summary>
         /// NI-SWãã©ã³ãã§ã¼ã¸ã®SW:1ãã­ã³ãã¢SW ã®ï¼ã»ããSWå½¢å¼ï¼ ã®ç¾å¨å¤ãæå®å¤ã«è¨­å®
         /// </summary>
         /// <param name="iSWID">SWç³»çªå·</param>
-        /// <param name="iOutJobID">æå®ãããSWç³»çªå·ï¼SWIDï¼ã«å¯¾ããå®è¡è¨­å®ä¸­æ©è½çªå·</param>
+        /// <param name="iJobID">æå®ãããSWç³»çªå·ï¼SWIDï¼ã«å¯¾ããå®è¡è¨­å®ä¸­æ©è½çªå·</param>
         /// <returns>æ­£å¸¸çµäº 0,ç°å¸¸ä¸­æ­ -1</returns>
-        private int NiControl_SetMainSWFunctionRight(int iSWID, int iOutJobID)
+        private int NiControl_SetMainSWFunctionRight(int iSWID, int iJobID)
         {
-            int isucessfulret = TorraTix.Common.SolreZoControl.SetMainSWFunctionRight(iSWID, iOutJobID);
-            string sentence = string.Format("SetMainSWFunctionRight({0}, {1}) Result:{2}", iSWID, iOutJobID, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.SetMainSWFunctionRight(iSWID, iJobID);
+            string sentence = string.Format("SetMainSWFunctionRight({0}, {1}) Result:{2}", iSWID, iJobID, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
         }
 
         /// <summary>
         /// NI-SWãã©ã³ãã§ã¼ã¸ã®SW:1ãã­ã³ãã¢SW ã®ï¼ã»ããSWå½¢å¼ï¼ ã®ç¾å¨å¤ãæå®å¤ã«è¨­å®
         /// </summary>
         /// <param name="iSWID">SWç³»çªå·</param>
-        /// <param name="iOutJobID">æå®ãããSWç³»çªå·ï¼SWIDï¼ã«å¯¾ããå®è¡è¨­å®ä¸­æ©è½çªå·</param>
+        /// <param name="iJobID">æå®ãããSWç³»çªå·ï¼SWIDï¼ã«å¯¾ããå®è¡è¨­å®ä¸­æ©è½çªå·</param>
         /// <returns>æ­£å¸¸çµäº 0,ç°å¸¸ä¸­æ­ -1</returns>
-        private int NiControl_SetMainSWFunctionLeft(int iSWID, int iOutJobID)
+        private int NiControl_SetMainSWFunctionLeft(int iSWID, int iJobID)
         {
-            int isucessfulret = TorraTix.Common.SolreZoControl.SetMainSWFunctionLeft(iSWID, iOutJobID);
-            string sentence = string.Format("SetMainSWFunctionLeft({0}, {1}) Result:{2}", iSWID, iOutJobID, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.SetMainSWFunctionLeft(iSWID, iJobID);
+            string sentence = string.Format("SetMainSWFunctionLeft({0}, {1}) Result:{2}", iSWID, iJobID, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
         }
 
         /// <summary>
@@ -613,14 +613,14 @@ namespace TorraTix.Wrapper
         {
             // The value passed in is element 0's Enabled for the front panel, and it is sent as is
             // without any range check.
-            int isucessfulret = TorraTix.Common.SolreZoControl.SetMainSWEnableFront(iEnable);
-            string sentence = string.Format("SetMainSWEnableFront({0}) Result:{1}", iEnable, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.SetMainSWEnableFront(iEnable);
+            string sentence = string.Format("SetMainSWEnableFront({0}) Result:{1}", iEnable, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
         }
 
         /// <summary>
@@ -630,14 +630,14 @@ namespace TorraTix.Wrapper
         /// <returns>æ­£å¸¸çµäº 0,ç°å¸¸ä¸­æ­ -1</returns>
         private int NiControl_SetMainSWEnableRight(int iEnable)
         {
-            int isucessfulret = TorraTix.Common.SolreZoControl.SetMainSWEnableRight(iEnable);
-            string sentence = string.Format("SetMainSWEnableRight({0}) Result:{1}", iEnable, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.SetMainSWEnableRight(iEnable);
+            string sentence = string.Format("SetMainSWEnableRight({0}) Result:{1}", iEnable, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
         }
 
         /// <summary>
@@ -647,14 +647,14 @@ namespace TorraTix.Wrapper
         /// <returns>æ­£å¸¸çµäº 0,ç°å¸¸ä¸­æ­ -1</returns>
         private int NiControl_SetMainSWEnableLeft(int iEnable)
         {
-            int isucessfulret = TorraTix.Common.SolreZoControl.SetMainSWEnableLeft(iEnable);
-            string sentence = string.Format("SetMainSWEnableLeft({0}) Result:{1}", iEnable, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.SetMainSWEnableLeft(iEnable);
+            string sentence = string.Format("SetMainSWEnableLeft({0}) Result:{1}", iEnable, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
         }
 
         #region NI-SWãã©ã³ãã§ã¼ã¸ãã©ã¤ãéãã©ã«ãè¨­å®ã®è¨­å®ãå¤æ´
@@ -668,13 +668,13 @@ namespace TorraTix.Wrapper
         {
             // This reads only the default function number. The enabled state does not come from
             // this call, which is why the default loaders carry it over.
-            int isucessfulret = TorraTix.Common.SolreZoControl.GetMainSWDefaultFront(iSWID, out iOutJobID);
-            string sentence = string.Format("GetMainSWDefaultFront({0}, {1}) Result:{2}", iSWID, iOutJobID, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.GetMainSWDefaultFront(iSWID, out iOutJobID);
+            string sentence = string.Format("GetMainSWDefaultFront({0}, {1}) Result:{2}", iSWID, iOutJobID, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
-            return isucessfulret;
+            return iRet;
         }
 
         /// <summary>
@@ -685,14 +685,14 @@ namespace TorraTix.Wrapper
         /// <returns>æ­£å¸¸çµäº 0,ç°å¸¸ä¸­æ­ -1</returns>
         private int NiControl_GetMainSWDefaultRight(int iSWID, out int iOutJobID)
         {
-            int isucessfulret = TorraTix.Common.SolreZoControl.GetMainSWDefaultRight(iSWID, out iOutJobID);
-            string sentence = string.Format("GetMainSWDefaultRight({0}, {1}) Result:{2}", iSWID, iOutJobID, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.GetMainSWDefaultRight(iSWID, out iOutJobID);
+            string sentence = string.Format("GetMainSWDefaultRight({0}, {1}) Result:{2}", iSWID, iOutJobID, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
         }
 
         /// <summary>
@@ -703,13 +703,13 @@ namespace TorraTix.Wrapper
         /// <returns>æ­£å¸¸çµäº 0,ç°å¸¸ä¸­æ­ -1</returns>
         private int NiControl_GetMainSWDefaultLeft(int iSWID, out int iOutJobID)
         {
-            int isucessfulret = TorraTix.Common.SolreZoControl.GetMainSWDefaultLeft(iSWID, out iOutJobID);
-            string sentence = string.Format("GetMainSWDefaultLeft({0}, {1}) Result:{2}", iSWID, iOutJobID, isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.GetMainSWDefaultLeft(iSWID, out iOutJobID);
+            string sentence = string.Format("GetMainSWDefaultLeft({0}, {1}) Result:{2}", iSWID, iOutJobID, iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
-            return isucessfulret;
+            return iRet;
         }
         #endregion
         /// <summary>
@@ -721,14 +721,14 @@ namespace TorraTix.Wrapper
         {
             // The caller UpdateSwitchData ignores the code returned here, so a failure shows up
             // only in the error log.
-            int isucessfulret = TorraTix.Common.SolreZoControl.UpdateInternalDataMainSW();
-            string sentence = string.Format("UpdateInternalDataMainSW() Result:{0}", isucessfulret);
-            if (isucessfulret == 0)
+            int iRet = TorraTix.Common.SolreZoControl.UpdateInternalDataMainSW();
+            string sentence = string.Format("UpdateInternalDataMainSW() Result:{0}", iRet);
+            if (iRet == 0)
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, sentence);
             else
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, sentence);
 
-            return isucessfulret;
+            return iRet;
         }
 
         #endregion

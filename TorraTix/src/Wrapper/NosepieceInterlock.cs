@@ -399,20 +399,20 @@ namespace TorraTix.Wrapper
         /// </summary>
         private void WriteRevoEnableInterlock()
         {
-            // Only positions below the objective's physical upper range are written; i holds that
-            // bound for the whole loop.
-            for (int i = Objective.Instance.RangePhysUpper, tenpos = 0 ; tenpos < i; tenpos++ )
+            // Only positions below the objective's physical upper range are written; upper holds
+            // that bound for the whole loop.
+            for (int upper = Objective.Instance.RangePhysUpper, pos = 0 ; pos < upper; pos++ )
             {
                 // The list must already hold MAX_NUM_OF_ITEM values, or iBuf[0] and the copy below
                 // throw.
-                int[] iBuf = potmpRevoEnableList[tenpos].ToArray();
+                int[] iBuf = potmpRevoEnableList[pos].ToArray();
 
                 int iSize = Marshal.SizeOf(iBuf[0]) * MAX_NUM_OF_ITEM;
                 IntPtr iPtr = Marshal.AllocHGlobal(iSize);
                 Marshal.Copy(iBuf, 0, iPtr, MAX_NUM_OF_ITEM);
 
-                // tenpos + 1 converts to the device's 1-based position.
-                int iRet = SolreZoControl.SetNosepieceInterlockItemEnable(tenpos + 1, MAX_NUM_OF_ITEM, iPtr);
+                // pos + 1 converts to the device's 1-based position.
+                int iRet = SolreZoControl.SetNosepieceInterlockItemEnable(pos + 1, MAX_NUM_OF_ITEM, iPtr);
 
                 if (iRet != 0)
                 {
@@ -434,15 +434,15 @@ namespace TorraTix.Wrapper
         /// </summary>
         private void WriteRevoAdrInterlock()
         {
-            for (int i = Objective.Instance.RangePhysUpper, tenpos = 0; tenpos < i; tenpos++)
+            for (int upper = Objective.Instance.RangePhysUpper, pos = 0; pos < upper; pos++)
             {
-                int[] iBuf = potmpRevoAdrList[tenpos].ToArray();
+                int[] iBuf = potmpRevoAdrList[pos].ToArray();
 
                 int iSize = Marshal.SizeOf(iBuf[0]) * MAX_NUM_OF_ITEM;
                 IntPtr iPtr = Marshal.AllocHGlobal(iSize);
                 Marshal.Copy(iBuf, 0, iPtr, MAX_NUM_OF_ITEM);
 
-                int iRet = SolreZoControl.SetNosepieceInterlockItemAdd(tenpos + 1, 4, iPtr);
+                int iRet = SolreZoControl.SetNosepieceInterlockItemAdd(pos + 1, 4, iPtr);
                 if (iRet != 0)
                 {
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "SetNosepieceInterlockItemAdd Result:" + iRet);
@@ -456,8 +456,8 @@ namespace TorraTix.Wrapper
 
                     // After a successful write, the confirmed list is refreshed from what was
                     // sent.
-                    poRevoAdrList[tenpos].Clear();
-                    poRevoAdrList[tenpos].AddRange(iBuf);
+                    poRevoAdrList[pos].Clear();
+                    poRevoAdrList[pos].AddRange(iBuf);
                 }
 
                 Marshal.FreeHGlobal(iPtr);

@@ -95,12 +95,12 @@ namespace TorraTix.Wrapper
         }
 
         /// <summary>
-        /// Same as the constructor above but also sets Code from index; Description is still left
-        /// null.
+        /// Same as the constructor above but also sets Code from the code argument; Description is
+        /// still left null.
         /// </summary>
-        public ObjectInfo(int index, string name, int series, int type, int method, int mag, double wd, double wdMin, int wdSeries, double na, double naMin)
+        public ObjectInfo(int code, string name, int series, int type, int method, int mag, double wd, double wdMin, int wdSeries, double na, double naMin)
         {
-            Code = index;
+            Code = code;
             Name = name;
             SeriesIndex = series;
             TypeIndex = type;

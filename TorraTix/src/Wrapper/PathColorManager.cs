@@ -796,15 +796,14 @@ namespace TorraTix.Wrapper
                         // 500-560, do not count.
                         if (inWaveLength[inIndex * 2 + 1] > minLength && maxLength > inWaveLength[inIndex * 2 + 0])
                         {
-                            // The names are swapped here. "max" holds the lower edge of the
-                            // intersection and "min" holds the upper edge. Example: input 450-600
-                            // with filter 510-560 gives max=510 and min=560.
-                            int max = Math.Max(minLength, inWaveLength[inIndex * 2 + 0]);
-                            int min = Math.Min(maxLength, inWaveLength[inIndex * 2 + 1]);
+                            // "lower" and "upper" are the edges of the intersection. Example: input
+                            // 450-600 with filter 510-560 gives lower=510 and upper=560.
+                            int lower = Math.Max(minLength, inWaveLength[inIndex * 2 + 0]);
+                            int upper = Math.Min(maxLength, inWaveLength[inIndex * 2 + 1]);
 
                             // A zero-width intersection is dropped, so no band of width 0 is ever
                             // added to the output.
-                            if (max == min)
+                            if (lower == upper)
                             {
                                 continue;
                             }
@@ -815,13 +814,13 @@ namespace TorraTix.Wrapper
                             int outIndex = -1;
                             for (int wlNo = 0; wlNo < outWaveLength.Count / 2; wlNo++)
                             {
-                                if (outWaveLength[wlNo * 2 + 0] == max && outWaveLength[wlNo * 2 + 1] == min)
+                                if (outWaveLength[wlNo * 2 + 0] == lower && outWaveLength[wlNo * 2 + 1] == upper)
                                 {
                                     outIndex = 0;
                                     break;
                                 }
-                                else if (outWaveLength[wlNo * 2 + 0] <= max && outWaveLength[wlNo * 2 + 1] >= max
-                                    || outWaveLength[wlNo * 2 + 0] <= min && outWaveLength[wlNo * 2 + 1] >= min)
+                                else if (outWaveLength[wlNo * 2 + 0] <= lower && outWaveLength[wlNo * 2 + 1] >= lower
+                                    || outWaveLength[wlNo * 2 + 0] <= upper && outWaveLength[wlNo * 2 + 1] >= upper)
                                 {
                                     outIndex = wlNo;
                                     break;
@@ -829,13 +828,13 @@ namespace TorraTix.Wrapper
                             }
                             if (outIndex == -1)
                             {
-                                outWaveLength.Add(max);
-                                outWaveLength.Add(min);
+                                outWaveLength.Add(lower);
+                                outWaveLength.Add(upper);
                             }
                             else if (outIndex != 0)
                             {
-                                outWaveLength[outIndex * 2 + 0] = Math.Min(max, outWaveLength[outIndex * 2 + 0]);
-                                outWaveLength[outIndex * 2 + 1] = Math.Max(min, outWaveLength[outIndex * 2 + 1]);
+                                outWaveLength[outIndex * 2 + 0] = Math.Min(lower, outWaveLength[outIndex * 2 + 0]);
+                                outWaveLength[outIndex * 2 + 1] = Math.Max(upper, outWaveLength[outIndex * 2 + 1]);
                             }
                             // This only logs. The output list is not trimmed when it holds more
                             // than three bands.

@@ -459,112 +459,112 @@ namespace TorraTix.Wrapper
         /// </summary>
         public void UpdateAccesoryMask(ulong BitMask)
         {
-            int IsLink = -1;
+            int iMounted = -1;
             int r = -1;
 
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_ZSTAGE)
             {
-                r = SolreZoControl.GetZStageAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetZStageAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_ZOBJECTIVESTAGE)
             {
-                r = SolreZoControl.GetZObjectiveStageAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetZObjectiveStageAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_XYSTAGE)
             {
-                r = SolreZoControl.GetXYStageAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetXYStageAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_NOSEPIECE)
             {
-                r = SolreZoControl.GetNosepieceAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetNosepieceAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_CONDENSER)
             {
-                r = SolreZoControl.GetCondenserAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetCondenserAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_TURRET1)
             {
-                r = SolreZoControl.GetFilterTurret1AccesoryStatus(out IsLink);
+                r = SolreZoControl.GetFilterTurret1AccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_TURRET1SHUTTER)
             {
-                r = SolreZoControl.GetFilterTurret1ShutterAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetFilterTurret1ShutterAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_TURRET2)
             {
-                r = SolreZoControl.GetFilterTurret2AccesoryStatus(out IsLink);
+                r = SolreZoControl.GetFilterTurret2AccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_TURRET2SHUTTER)
             {
-                r = SolreZoControl.GetFilterTurret2ShutterAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetFilterTurret2ShutterAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_FILTERWHEEL_EXC)
             {
-                r = SolreZoControl.GetEXFilterAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetEXFilterAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_FILTERWHEEL_BAR)
             {
-                r = SolreZoControl.GetBAFilterAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetBAFilterAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_LIGHTPATH)
             {
-                r = SolreZoControl.GetLightPathAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetLightPathAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_SHUTTER_EPI)
             {
-                r = SolreZoControl.GetEPIShutterAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetEPIShutterAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_SHUTTER_DIA)
             {
-                r = SolreZoControl.GetDIAShutterAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetDIAShutterAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_SHUTTER_AUX)
             {
-                r = SolreZoControl.GetAUXShutterAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetAUXShutterAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_DSC1)
             {
-                r = SolreZoControl.GetDSC1AccesoryStatus(out IsLink);
+                r = SolreZoControl.GetDSC1AccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_DSC2)
             {
-                r = SolreZoControl.GetDSC2AccesoryStatus(out IsLink);
+                r = SolreZoControl.GetDSC2AccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_DIALAMP)
             {
-                r = SolreZoControl.GetDIALampAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetDIALampAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_INTENSILIGHT)
             {
-                r = SolreZoControl.GetIntensilightAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetIntensilightAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_APERTURESTOP)
             {
-                r = SolreZoControl.GetApertureStopAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetApertureStopAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_DIAFIELDSTOP)
             {
-                r = SolreZoControl.GetDIAFieldStopAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetDIAFieldStopAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_OPTZOOM)
             {
-                r = SolreZoControl.GetOpticalZoomAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetOpticalZoomAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_NDFILTER)
             {
-                r = SolreZoControl.GetNDFilterAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetNDFilterAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_ERGO)
             {
-                r = SolreZoControl.GetErgoAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetErgoAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_JOY)
             {
-                r = SolreZoControl.GetJoyAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetJoyAccesoryStatus(out iMounted);
             }
             if (BitMask == SolreZoControl.MIC_ACCESSORY_MASK_REMOTE)
             {
-                r = SolreZoControl.GetRemoteAccesoryStatus(out IsLink);
+                r = SolreZoControl.GetRemoteAccesoryStatus(out iMounted);
             }
 
             if (r != 0)
@@ -573,16 +573,16 @@ namespace TorraTix.Wrapper
             }
             else
             {
-                LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "Mask:" + BitMask.ToString() + " Result:" + r.ToString() + " mount:" + IsLink.ToString());
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "Mask:" + BitMask.ToString() + " Result:" + r.ToString() + " mount:" + iMounted.ToString());
 
                 // The bit is added or subtracted only when its current state disagrees with
-                // IsLink, so it never double-counts. For example, a mask of 0x12 with 0x10
+                // iMounted, so it never double-counts. For example, a mask of 0x12 with 0x10
                 // unlinked becomes 0x02.
-                if (((AccesoryMask & BitMask) != 0) && IsLink == 0)
+                if (((AccesoryMask & BitMask) != 0) && iMounted == 0)
                 {
                     AccesoryMask -= BitMask;
                 }
-                else if (((AccesoryMask & BitMask) == 0) && IsLink == 1)
+                else if (((AccesoryMask & BitMask) == 0) && iMounted == 1)
                 {
                     AccesoryMask += BitMask;
                 }

@@ -90,23 +90,23 @@ namespace TorraTix.Wrapper
             get
             {
                 //Zデバイス可動範囲取得用変数の定義
-                double pdRangeLogUpper, pdRangeLogLower;
+                double pdRangePhysUpper, pdRangePhysLower;
 
                 // The native call takes the lower bound first and the upper second, which is the
                 // reverse of the local declaration order.
-                int iResult = SolreZoControl.GetZDriveRangePhys(out pdRangeLogLower, out pdRangeLogUpper);
+                int iResult = SolreZoControl.GetZDriveRangePhys(out pdRangePhysLower, out pdRangePhysUpper);
 
                 if (iResult == 0)
                 {
                     // Logging
-                    LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetZDriveRangePhys " + "Lower:" + pdRangeLogLower.ToString() + " Upper:" + pdRangeLogUpper.ToString());
+                    LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetZDriveRangePhys " + "Lower:" + pdRangePhysLower.ToString() + " Upper:" + pdRangePhysUpper.ToString());
                 }
                 else
                 {
                     // Logging
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "GetZDriveRangePhys " + "Result:" + iResult.ToString());
                 }
-                return pdRangeLogUpper;
+                return pdRangePhysUpper;
             }
         }
 
@@ -119,21 +119,21 @@ namespace TorraTix.Wrapper
             get
             {
                 //Zデバイス可動範囲取得用変数の定義
-                double pdRangeLogUpper, pdRangeLogLower;
+                double pdRangePhysUpper, pdRangePhysLower;
 
-                int iResult = SolreZoControl.GetZDriveRangePhys(out pdRangeLogLower, out pdRangeLogUpper);
+                int iResult = SolreZoControl.GetZDriveRangePhys(out pdRangePhysLower, out pdRangePhysUpper);
 
                 if (iResult == 0)
                 {
                     // Logging
-                    LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetZDriveRangePhys " + "Lower:" + pdRangeLogLower.ToString() + " Upper:" + pdRangeLogUpper.ToString());
+                    LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, "GetZDriveRangePhys " + "Lower:" + pdRangePhysLower.ToString() + " Upper:" + pdRangePhysUpper.ToString());
                 }
                 else
                 {
                     // Logging
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "GetZDriveRangePhys " + "Result:" + iResult.ToString());
                 }
-                return pdRangeLogLower;
+                return pdRangePhysLower;
             }
         }
 
