@@ -357,42 +357,42 @@ namespace TorraTix
 			}
 			else if (e.PropertyName == frmMain.PropertyNames.XSPEED)
 			{
-				int speed2 = XStage.Instance.Speed;
-				int buttonStatus2 = skinXSpeed.ButtonStatus;
-				if (speed2 == 0)
+				int speed = XStage.Instance.Speed;
+				int buttonStatus = skinXSpeed.ButtonStatus;
+				if (speed == 0)
 				{
 					skinXSpeed.ButtonStatus = 2;
 				}
-				else if (speed2 == 2)
+				else if (speed == 2)
 				{
 					skinXSpeed.ButtonStatus = 0;
 				}
 				else
 				{
-					skinXSpeed.ButtonStatus = speed2;
+					skinXSpeed.ButtonStatus = speed;
 				}
-				if (buttonStatus2 != skinXSpeed.ButtonStatus)
+				if (buttonStatus != skinXSpeed.ButtonStatus)
 				{
 					AbortKeyHoldFunction();
 				}
 			}
 			else if (e.PropertyName == frmMain.PropertyNames.YSPEED)
 			{
-				int speed3 = YStage.Instance.Speed;
-				int buttonStatus3 = skinYSpeed.ButtonStatus;
-				if (speed3 == 0)
+				int speed = YStage.Instance.Speed;
+				int buttonStatus = skinYSpeed.ButtonStatus;
+				if (speed == 0)
 				{
 					skinYSpeed.ButtonStatus = 2;
 				}
-				else if (speed3 == 2)
+				else if (speed == 2)
 				{
 					skinYSpeed.ButtonStatus = 0;
 				}
 				else
 				{
-					skinYSpeed.ButtonStatus = speed3;
+					skinYSpeed.ButtonStatus = speed;
 				}
-				if (buttonStatus3 != skinYSpeed.ButtonStatus)
+				if (buttonStatus != skinYSpeed.ButtonStatus)
 				{
 					AbortKeyHoldFunction();
 				}
@@ -633,63 +633,63 @@ namespace TorraTix
 			{
 				this.shtCompFL2.State = ShutterComponent.ShutterState.UnMount;
 			}
-			// Only the four listed combined values move the point. Any other value with the
+			// Only the four listed combined values set shutterOffset. Any other value with the
 			// shutter bit leaves it at (0, 0), so the shutter is drawn at the base offset.
 			if ((micFL1Setting & LightPath.enMicFLSetting.Shutter) != 0)
 			{
-				Point point = new Point(0, 0);
+				Point shutterOffset = new Point(0, 0);
 				switch (micFL1Setting)
 				{
 				case LightPath.enMicFLSetting.Shutter_Lamp:
-					point.X = 22;
-					point.Y = 69;
+					shutterOffset.X = 22;
+					shutterOffset.Y = 69;
 					break;
 				case LightPath.enMicFLSetting.EX_Shutter_Lamp:
-					point.X = 72;
-					point.Y = 69;
+					shutterOffset.X = 72;
+					shutterOffset.Y = 69;
 					break;
 				case LightPath.enMicFLSetting.Shutter_Intensilight:
-					point.X = 20;
-					point.Y = 68;
+					shutterOffset.X = 20;
+					shutterOffset.Y = 68;
 					break;
 				case LightPath.enMicFLSetting.EX_Shutter_Intensilight:
-					point.X = 69;
-					point.Y = 72;
+					shutterOffset.X = 69;
+					shutterOffset.Y = 72;
 					break;
 				}
 				this.shtCompEPI.SetShutterState(EPIShutter.Instance.IsOpen);
 				int left = pnlMicroscope.Left + pctFL1Setting.Left;
 				int top = pnlMicroscope.Top + pctFL1Setting.Top;
-				this.shtCompEPI.SetLocation(new Point(point.X + left, point.Y + top));
+				this.shtCompEPI.SetLocation(new Point(shutterOffset.X + left, shutterOffset.Y + top));
 			}
 			// This block places the same EPI shutter control as the FL1 block. When both settings
 			// carry the shutter bit, this placement is the one that remains.
 			if ((micFL2Setting & LightPath.enMicFLSetting.Shutter) != 0)
 			{
-				Point point2 = new Point(0, 0);
+				Point shutterOffset = new Point(0, 0);
 				switch (micFL2Setting)
 				{
 				case LightPath.enMicFLSetting.Shutter_Lamp:
-					point2.X = 22;
-					point2.Y = 30;
+					shutterOffset.X = 22;
+					shutterOffset.Y = 30;
 					break;
 				case LightPath.enMicFLSetting.EX_Shutter_Lamp:
-					point2.X = 72;
-					point2.Y = 30;
+					shutterOffset.X = 72;
+					shutterOffset.Y = 30;
 					break;
 				case LightPath.enMicFLSetting.Shutter_Intensilight:
-					point2.X = 20;
-					point2.Y = 29;
+					shutterOffset.X = 20;
+					shutterOffset.Y = 29;
 					break;
 				case LightPath.enMicFLSetting.EX_Shutter_Intensilight:
-					point2.X = 69;
-					point2.Y = 33;
+					shutterOffset.X = 69;
+					shutterOffset.Y = 33;
 					break;
 				}
 				this.shtCompEPI.SetShutterState(EPIShutter.Instance.IsOpen);
 				int left = pnlMicroscope.Left + pctFL1Setting.Left;
 				int top = pnlMicroscope.Top + pctFL1Setting.Top;
-				this.shtCompEPI.SetLocation(new Point(point2.X + left, point2.Y + top));
+				this.shtCompEPI.SetLocation(new Point(shutterOffset.X + left, shutterOffset.Y + top));
 			}
 		}
 	}

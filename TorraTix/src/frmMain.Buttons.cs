@@ -78,8 +78,8 @@ namespace TorraTix
 		{
             if (pnlCustomColor.Visible == false)
 			{
-                string PatternNo = LightPath.Instance.GetLightPathPattern();
-                frmCustomColor.UpdateControlSetting(PatternNo);
+                string pattern = LightPath.Instance.GetLightPathPattern();
+                frmCustomColor.UpdateControlSetting(pattern);
             }
 			pnlCustomColor.Visible = !pnlCustomColor.Visible;
 		}

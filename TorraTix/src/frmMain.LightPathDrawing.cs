@@ -66,28 +66,28 @@ namespace TorraTix
 				// the Camera flag is set.
 				if ((TorraTix.Wrapper.LightPath.Instance.MicFL1Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Camera) != 0)
 				{
-					TorraTix.Wrapper.LightPathLine lightPathLine2 = new TorraTix.Wrapper.LightPathLine();
+					TorraTix.Wrapper.LightPathLine fl1DichroicToRightLine = new TorraTix.Wrapper.LightPathLine();
 					if (this.rbtSystemColor.Checked)
 					{
-						lightPathLine2.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Right);
+						fl1DichroicToRightLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Right);
 					}
 					else
 					{
-						lightPathLine2.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Right);
+						fl1DichroicToRightLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Right);
 					}
-					lightPathLine2.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
-					lightPathLine2.posList.Add(new Point(this.pctColorFL1.Right, pathY));
-					lightPathLines.Add(lightPathLine2);
-					TorraTix.Wrapper.LightPathLine lightPathLine3 = new TorraTix.Wrapper.LightPathLine();
+					fl1DichroicToRightLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+					fl1DichroicToRightLine.posList.Add(new Point(this.pctColorFL1.Right, pathY));
+					lightPathLines.Add(fl1DichroicToRightLine);
+					TorraTix.Wrapper.LightPathLine exciterToRightLine = new TorraTix.Wrapper.LightPathLine();
 					if (this.rbtSystemColor.Checked)
 					{
-						lightPathLine3.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.Exciter_to_Right);
+						exciterToRightLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.Exciter_to_Right);
 					}
 					else
 					{
-						lightPathLine3.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Exciter_to_Right);
+						exciterToRightLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Exciter_to_Right);
 					}
-					lightPathLine3.posList.Add(new Point(this.pctColorFL1.Right, pathY));
+					exciterToRightLine.posList.Add(new Point(this.pctColorFL1.Right, pathY));
 					bool passesShutter = false;
 					int shutterLeft = this.skinCtrlFL1Shutter.Left;
 					if (TorraTix.Wrapper.TurretFilter.Instance.FL1IsMounted)
@@ -104,68 +104,68 @@ namespace TorraTix
 					// the line runs on to x 600.
 					if (!passesShutter)
 					{
-						lightPathLine3.posList.Add(new Point(shutterLeft, pathY));
+						exciterToRightLine.posList.Add(new Point(shutterLeft, pathY));
 					}
 					else
 					{
-						lightPathLine3.posList.Add(new Point(600, pathY));
+						exciterToRightLine.posList.Add(new Point(600, pathY));
 					}
-					lightPathLines.Add(lightPathLine3);
+					lightPathLines.Add(exciterToRightLine);
 				}
-				TorraTix.Wrapper.LightPathLine lightPathLine4 = new TorraTix.Wrapper.LightPathLine();
+				TorraTix.Wrapper.LightPathLine fl1DichroicToUpLine = new TorraTix.Wrapper.LightPathLine();
 				if (this.rbtSystemColor.Checked)
 				{
-					lightPathLine4.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
+					fl1DichroicToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
 				}
 				else
 				{
-					lightPathLine4.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
+					fl1DichroicToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
 				}
-				lightPathLine4.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+				fl1DichroicToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				pathY = this.pctColorFL1.Top;
-				lightPathLine4.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
-				lightPathLines.Add(lightPathLine4);
-				TorraTix.Wrapper.LightPathLine lightPathLine5 = new TorraTix.Wrapper.LightPathLine();
+				fl1DichroicToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+				lightPathLines.Add(fl1DichroicToUpLine);
+				TorraTix.Wrapper.LightPathLine fl1BarrierToUpLine = new TorraTix.Wrapper.LightPathLine();
 				if (this.rbtSystemColor.Checked)
 				{
-					lightPathLine5.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+					fl1BarrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
 				}
 				else
 				{
-					lightPathLine5.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+					fl1BarrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
 				}
-				lightPathLine5.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+				fl1BarrierToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				// Each segment starts where the previous one ended, so pathY has to be updated
 				// between the two points of a segment.
 				pathY = this.pctColorFL2.Top + this.pctColorFL2.Height / 4 * 3;
-				lightPathLine5.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
-				lightPathLines.Add(lightPathLine5);
-				TorraTix.Wrapper.LightPathLine lightPathLine6 = new TorraTix.Wrapper.LightPathLine();
+				fl1BarrierToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+				lightPathLines.Add(fl1BarrierToUpLine);
+				TorraTix.Wrapper.LightPathLine fl2DichroicToUpLine = new TorraTix.Wrapper.LightPathLine();
 				if (this.rbtSystemColor.Checked)
 				{
-					lightPathLine6.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
+					fl2DichroicToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
 				}
 				else
 				{
-					lightPathLine6.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
+					fl2DichroicToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
 				}
-				lightPathLine6.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+				fl2DichroicToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				pathY = this.pctColorFL2.Top;
-				lightPathLine6.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
-				lightPathLines.Add(lightPathLine6);
-				TorraTix.Wrapper.LightPathLine lightPathLine7 = new TorraTix.Wrapper.LightPathLine();
+				fl2DichroicToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+				lightPathLines.Add(fl2DichroicToUpLine);
+				TorraTix.Wrapper.LightPathLine fl2BarrierToUpLine = new TorraTix.Wrapper.LightPathLine();
 				if (this.rbtSystemColor.Checked)
 				{
-					lightPathLine7.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
+					fl2BarrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
 				}
 				else
 				{
-					lightPathLine7.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
+					fl2BarrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
 				}
 				// Single point that only starts the line. The port points added after the if/else
 				// continue from here.
-				lightPathLine7.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL2.Top));
-				lightPathLines.Add(lightPathLine7);
+				fl2BarrierToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL2.Top));
+				lightPathLines.Add(fl2BarrierToUpLine);
 			}
 			else if ((TorraTix.Wrapper.LightPath.Instance.MicFL1Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight) == TorraTix.Wrapper.LightPath.enMicFLSetting.Intensilight || (TorraTix.Wrapper.LightPath.Instance.MicFL1Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp) == TorraTix.Wrapper.LightPath.enMicFLSetting.Lamp)
 			{
@@ -174,102 +174,102 @@ namespace TorraTix
 				pathY = this.pctColorFL1.Top + this.pctColorFL1.Height / 3 * 2 + 3;
 				lightPathLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				lightPathLines.Add(lightPathLine);
-				TorraTix.Wrapper.LightPathLine lightPathLine8 = new TorraTix.Wrapper.LightPathLine();
+				TorraTix.Wrapper.LightPathLine fl1DichroicToUpLine = new TorraTix.Wrapper.LightPathLine();
 				if (this.rbtSystemColor.Checked)
 				{
-					lightPathLine8.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
+					fl1DichroicToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
 				}
 				else
 				{
-					lightPathLine8.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
+					fl1DichroicToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Up);
 				}
-				lightPathLine8.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+				fl1DichroicToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 				pathY = this.pctColorFL1.Top;
-				lightPathLine8.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
-				lightPathLines.Add(lightPathLine8);
+				fl1DichroicToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+				lightPathLines.Add(fl1DichroicToUpLine);
 				// With no FL2 unit, the last line starts at the FL1 top and the port segment
 				// continues from there.
 				if (TorraTix.Wrapper.LightPath.Instance.MicFL2Setting == TorraTix.Wrapper.LightPath.enMicFLSetting.None)
 				{
-					TorraTix.Wrapper.LightPathLine lightPathLine9 = new TorraTix.Wrapper.LightPathLine();
+					TorraTix.Wrapper.LightPathLine fl1BarrierToUpLine = new TorraTix.Wrapper.LightPathLine();
 					if (this.rbtSystemColor.Checked)
 					{
-						lightPathLine9.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+						fl1BarrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
 					}
 					else
 					{
-						lightPathLine9.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+						fl1BarrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
 					}
-					lightPathLine9.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL1.Top));
-					lightPathLines.Add(lightPathLine9);
+					fl1BarrierToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL1.Top));
+					lightPathLines.Add(fl1BarrierToUpLine);
 				}
 				else if ((TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Barrier) != 0)
 				{
-					TorraTix.Wrapper.LightPathLine lightPathLine10 = new TorraTix.Wrapper.LightPathLine();
+					TorraTix.Wrapper.LightPathLine fl1BarrierToUpLine = new TorraTix.Wrapper.LightPathLine();
 					if (this.rbtSystemColor.Checked)
 					{
-						lightPathLine10.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+						fl1BarrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
 					}
 					else
 					{
-						lightPathLine10.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+						fl1BarrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
 					}
-					lightPathLine10.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
-					lightPathLine10.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL2.Top));
-					lightPathLines.Add(lightPathLine10);
-					TorraTix.Wrapper.LightPathLine lightPathLine11 = new TorraTix.Wrapper.LightPathLine();
+					fl1BarrierToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+					fl1BarrierToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL2.Top));
+					lightPathLines.Add(fl1BarrierToUpLine);
+					TorraTix.Wrapper.LightPathLine barrierToUpLine = new TorraTix.Wrapper.LightPathLine();
 					if (this.rbtSystemColor.Checked)
 					{
-						lightPathLine11.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.Barrier_to_Up);
+						barrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.Barrier_to_Up);
 					}
 					else
 					{
-						lightPathLine11.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Barrier_to_Up);
+						barrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Barrier_to_Up);
 					}
-					lightPathLine11.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL2.Top));
-					lightPathLines.Add(lightPathLine11);
+					barrierToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL2.Top));
+					lightPathLines.Add(barrierToUpLine);
 				}
 				else
 				{
-					TorraTix.Wrapper.LightPathLine lightPathLine12 = new TorraTix.Wrapper.LightPathLine();
+					TorraTix.Wrapper.LightPathLine fl1BarrierToUpLine = new TorraTix.Wrapper.LightPathLine();
 					if (this.rbtSystemColor.Checked)
 					{
-						lightPathLine12.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+						fl1BarrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
 					}
 					else
 					{
-						lightPathLine12.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
+						fl1BarrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Up);
 					}
-					lightPathLine12.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL1.Top));
+					fl1BarrierToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL1.Top));
 					// Same 2/3 + 3 offset as FL1, which places the FL2 dichroic level in the FL2
 					// unit.
 					pathY = this.pctColorFL2.Top + this.pctColorFL2.Height / 3 * 2 + 3;
-					lightPathLine12.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
-					lightPathLines.Add(lightPathLine12);
+					fl1BarrierToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+					lightPathLines.Add(fl1BarrierToUpLine);
 					if ((TorraTix.Wrapper.LightPath.Instance.MicFL2Setting & TorraTix.Wrapper.LightPath.enMicFLSetting.Camera) != 0)
 					{
-						TorraTix.Wrapper.LightPathLine lightPathLine13 = new TorraTix.Wrapper.LightPathLine();
+						TorraTix.Wrapper.LightPathLine fl2DichroicToRightLine = new TorraTix.Wrapper.LightPathLine();
 						if (this.rbtSystemColor.Checked)
 						{
-							lightPathLine13.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Dichroic_to_Right);
+							fl2DichroicToRightLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Dichroic_to_Right);
 						}
 						else
 						{
-							lightPathLine13.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Right);
+							fl2DichroicToRightLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Right);
 						}
-						lightPathLine13.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
-						lightPathLine13.posList.Add(new Point(this.pctColorFL2.Right, pathY));
-						lightPathLines.Add(lightPathLine13);
-						TorraTix.Wrapper.LightPathLine lightPathLine14 = new TorraTix.Wrapper.LightPathLine();
+						fl2DichroicToRightLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+						fl2DichroicToRightLine.posList.Add(new Point(this.pctColorFL2.Right, pathY));
+						lightPathLines.Add(fl2DichroicToRightLine);
+						TorraTix.Wrapper.LightPathLine exciterToRightLine = new TorraTix.Wrapper.LightPathLine();
 						if (this.rbtSystemColor.Checked)
 						{
-							lightPathLine14.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.Exciter_to_Right);
+							exciterToRightLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.Exciter_to_Right);
 						}
 						else
 						{
-							lightPathLine14.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Exciter_to_Right);
+							exciterToRightLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Exciter_to_Right);
 						}
-						lightPathLine14.posList.Add(new Point(this.pctColorFL2.Right, pathY));
+						exciterToRightLine.posList.Add(new Point(this.pctColorFL2.Right, pathY));
 						bool passesShutter = false;
 						int shutterLeft = this.skinCtrlFL2Shutter.Left;
 						if (TorraTix.Wrapper.TurretFilter.Instance.FL2IsMounted)
@@ -284,38 +284,38 @@ namespace TorraTix
 						}
 						if (!passesShutter)
 						{
-							lightPathLine14.posList.Add(new Point(shutterLeft, pathY));
+							exciterToRightLine.posList.Add(new Point(shutterLeft, pathY));
 						}
 						else
 						{
-							lightPathLine14.posList.Add(new Point(600, pathY));
+							exciterToRightLine.posList.Add(new Point(600, pathY));
 						}
-						lightPathLines.Add(lightPathLine14);
+						lightPathLines.Add(exciterToRightLine);
 					}
-					TorraTix.Wrapper.LightPathLine lightPathLine15 = new TorraTix.Wrapper.LightPathLine();
+					TorraTix.Wrapper.LightPathLine fl2DichroicToUpLine = new TorraTix.Wrapper.LightPathLine();
 					if (this.rbtSystemColor.Checked)
 					{
-						lightPathLine15.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
+						fl2DichroicToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
 					}
 					else
 					{
-						lightPathLine15.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
+						fl2DichroicToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Up);
 					}
-					lightPathLine15.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+					fl2DichroicToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
 					pathY = this.pctColorFL2.Top;
-					lightPathLine15.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
-					lightPathLines.Add(lightPathLine15);
-					TorraTix.Wrapper.LightPathLine lightPathLine16 = new TorraTix.Wrapper.LightPathLine();
+					fl2DichroicToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, pathY));
+					lightPathLines.Add(fl2DichroicToUpLine);
+					TorraTix.Wrapper.LightPathLine fl2BarrierToUpLine = new TorraTix.Wrapper.LightPathLine();
 					if (this.rbtSystemColor.Checked)
 					{
-						lightPathLine16.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
+						fl2BarrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
 					}
 					else
 					{
-						lightPathLine16.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
+						fl2BarrierToUpLine.Color = TorraTix.Wrapper.PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Barrier_to_Up);
 					}
-					lightPathLine16.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL2.Top));
-					lightPathLines.Add(lightPathLine16);
+					fl2BarrierToUpLine.posList.Add(new Point(141 + axisShiftX + this.pnlMicroscope.Left, this.pctColorFL2.Top));
+					lightPathLines.Add(fl2BarrierToUpLine);
 				}
 			}
 			else

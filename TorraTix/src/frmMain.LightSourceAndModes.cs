@@ -73,13 +73,13 @@ namespace TorraTix
             else
             {
                 bool IsThiltExcitorFlg = false;
-                int Left = 0;
+                int shutterLeft = 0;
 
                 // FL1 takes priority: the FL2 shutter position is used only when the active source
                 // is not routed to FL1.
                 if ((LightPath.Instance.MicFL1Setting & Lightsetting) != 0)
                 {
-                    Left = skinCtrlFL1Shutter.Left;
+                    shutterLeft = skinCtrlFL1Shutter.Left;
                     // Light passes the turret when it is open or under manual control (not auto).
                     // An unmounted turret is treated as passing.
                     if (TurretFilter.Instance.FL1IsMounted)
@@ -89,7 +89,7 @@ namespace TorraTix
                 }
                 else
                 {
-                    Left = skinCtrlFL2Shutter.Left;
+                    shutterLeft = skinCtrlFL2Shutter.Left;
                     if (TurretFilter.Instance.FL2IsMounted)
                         IsThiltExcitorFlg = (TurretFilter.Instance.FL2IsMounted && (TurretFilter.Instance.FL2IsOpen || !TurretFilter.Instance.FL2IsAuto)) ? true : false;
                     else
@@ -104,33 +104,33 @@ namespace TorraTix
 
                     int EXPosition = ExciterFilterWheel.Instance.Position;
 
-                    LightPathLine bullet = new LightPathLine();
+                    LightPathLine exciterLine = new LightPathLine();
                     if (rbtSystemColor.Checked)
-                        bullet.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.Exciter_to_Left);
+                        exciterLine.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.Exciter_to_Left);
                     else
-                        bullet.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Exciter_to_Left);
+                        exciterLine.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.Exciter_to_Left);
                     // Blocked at the turret: the segment ends at the FL shutter's left edge and
                     // BarrierRightSide stays 0.
                     if (!IsThiltExcitorFlg)
                     {
-                        bullet.posList.Add(new System.Drawing.Point(pnlColorExciter.Left, start_y));
-                        bullet.posList.Add(new System.Drawing.Point(Left, start_y));
+                        exciterLine.posList.Add(new System.Drawing.Point(pnlColorExciter.Left, start_y));
+                        exciterLine.posList.Add(new System.Drawing.Point(shutterLeft, start_y));
                     }
                     else
                     {
                         // Passing: the segment runs on to the right edge of the FL1 picture and
                         // the drop toward the sample is drawn below.
-                        bullet.posList.Add(new System.Drawing.Point(pnlColorExciter.Left, start_y));
-                        bullet.posList.Add(new System.Drawing.Point(pctColorFL1.Right, start_y));
+                        exciterLine.posList.Add(new System.Drawing.Point(pnlColorExciter.Left, start_y));
+                        exciterLine.posList.Add(new System.Drawing.Point(pctColorFL1.Right, start_y));
                         BarrierRightSide = 1;
                     }
-                    LightPathLineList.Add(bullet);
+                    LightPathLineList.Add(exciterLine);
                 }
                 else
                 {
                     if (!IsThiltExcitorFlg)
                     {
-                        LightPathLine.posList.Add(new Point(Left, start_y));
+                        LightPathLine.posList.Add(new Point(shutterLeft, start_y));
                     }
                     else
                     {
@@ -148,75 +148,75 @@ namespace TorraTix
 
                     if ((LightPath.Instance.MicFL2Setting & Lightsetting) != 0)
                     {
-                        LightPathLine line_s = new LightPathLine();
+                        LightPathLine fl2ExciterToLeftLine = new LightPathLine();
                         if (rbtSystemColor.Checked)
-                            line_s.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Exciter_to_Left);
+                            fl2ExciterToLeftLine.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Exciter_to_Left);
                         else
-                            line_s.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Exciter_to_Left);
-                        line_s.posList.Add(new Point(pctColorFL1.Right, start_y));
+                            fl2ExciterToLeftLine.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Exciter_to_Left);
+                        fl2ExciterToLeftLine.posList.Add(new Point(pctColorFL1.Right, start_y));
                         // All vertical segments share this x, a fixed offset from the microscope
                         // panel plus LineMargin, so they follow the panel if it moves. For
                         // example, with the panel at Left 300 the drop is at x = 300 + 141 + 4 =
                         // 445.
-                        line_s.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
-                        LightPathLineList.Add(line_s);
+                        fl2ExciterToLeftLine.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
+                        LightPathLineList.Add(fl2ExciterToLeftLine);
 
-                        LightPathLine line_v = new LightPathLine();
+                        LightPathLine fl2DichroicToDownLine = new LightPathLine();
                         if (rbtSystemColor.Checked)
-                            line_v.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Dichroic_to_Down);
+                            fl2DichroicToDownLine.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL2Dichroic_to_Down);
                         else
-                            line_v.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Down);
-                        line_v.posList.Add(new System.Drawing.Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
+                            fl2DichroicToDownLine.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL2Dichroic_to_Down);
+                        fl2DichroicToDownLine.posList.Add(new System.Drawing.Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
                         // start_y is reassigned on purpose. Each next segment starts where the
                         // previous one ended, so these assignments must stay between the two point
                         // adds.
                         start_y = pctColorFL1.Top;
-                        line_v.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
-                        LightPathLineList.Add(line_v);
+                        fl2DichroicToDownLine.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
+                        LightPathLineList.Add(fl2DichroicToDownLine);
 
-                        LightPathLine line_f = new LightPathLine();
+                        LightPathLine fl1BarrierToDownLine = new LightPathLine();
                         if (rbtSystemColor.Checked)
-                            line_f.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Down);
+                            fl1BarrierToDownLine.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Barrier_to_Down);
                         else
-                            line_f.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Down);
-                        line_f.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
+                            fl1BarrierToDownLine.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Barrier_to_Down);
+                        fl1BarrierToDownLine.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
                         // The FL2 route ends its downward run at the vertical centre of the FL1
                         // picture, then continues with the FL1 dichroic colour.
                         start_y = pctColorFL1.Top + pctColorFL1.Height / 2;
-                        line_f.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
-                        LightPathLineList.Add(line_f);
+                        fl1BarrierToDownLine.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
+                        LightPathLineList.Add(fl1BarrierToDownLine);
 
 
-                        LightPathLine line_k = new LightPathLine();
+                        LightPathLine fl1DichroicToDownLine = new LightPathLine();
                         if (rbtSystemColor.Checked)
-                            line_k.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Down);
+                            fl1DichroicToDownLine.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Down);
                         else
-                            line_k.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Down);
-                        line_k.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
+                            fl1DichroicToDownLine.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Down);
+                        fl1DichroicToDownLine.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
                         // Both routes end at the same fixed depth below the microscope panel's top
                         // edge.
-                        line_k.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, pnlMicroscope.Top + 214));
-                        LightPathLineList.Add(line_k);
+                        fl1DichroicToDownLine.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, pnlMicroscope.Top + 214));
+                        LightPathLineList.Add(fl1DichroicToDownLine);
                     }
                     else if ((LightPath.Instance.MicFL1Setting & Lightsetting) != 0)
                     {
-                        LightPathLine line_s2 = new LightPathLine();
+                        LightPathLine fl1ExciterToLeftLine = new LightPathLine();
                         if (rbtSystemColor.Checked)
-                            line_s2.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Exciter_to_Left);
+                            fl1ExciterToLeftLine.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Exciter_to_Left);
                         else
-                            line_s2.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Exciter_to_Left);
-                        line_s2.posList.Add(new Point(pctColorFL1.Right, start_y));
-                        line_s2.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
-                        LightPathLineList.Add(line_s2);
+                            fl1ExciterToLeftLine.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Exciter_to_Left);
+                        fl1ExciterToLeftLine.posList.Add(new Point(pctColorFL1.Right, start_y));
+                        fl1ExciterToLeftLine.posList.Add(new Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
+                        LightPathLineList.Add(fl1ExciterToLeftLine);
 
-                        LightPathLine line_v2 = new LightPathLine();
+                        LightPathLine fl1DichroicToDownLine = new LightPathLine();
                         if (rbtSystemColor.Checked)
-                            line_v2.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Down);
+                            fl1DichroicToDownLine.Color = PathColorManager.Instance.GetSystemColor(PathColorManager.enLightPathType.FL1Dichroic_to_Down);
                         else
-                            line_v2.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Down);
-                        line_v2.posList.Add(new System.Drawing.Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
-                        line_v2.posList.Add(new System.Drawing.Point(pnlMicroscope.Left + 141 + LineMargin, pnlMicroscope.Top + 214));
-                        LightPathLineList.Add(line_v2);
+                            fl1DichroicToDownLine.Color = PathColorManager.Instance.GetCustomColor(PathColorManager.enLightPathType.FL1Dichroic_to_Down);
+                        fl1DichroicToDownLine.posList.Add(new System.Drawing.Point(pnlMicroscope.Left + 141 + LineMargin, start_y));
+                        fl1DichroicToDownLine.posList.Add(new System.Drawing.Point(pnlMicroscope.Left + 141 + LineMargin, pnlMicroscope.Top + 214));
+                        LightPathLineList.Add(fl1DichroicToDownLine);
                     }
                 }
             }

@@ -315,9 +315,9 @@ namespace TorraTix
             this.Cursor = Cursors.WaitCursor;
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "*** Read Status Start ***");
             // use thread for workaround (read status slowly) (windows7)
-            System.Threading.Thread ReadStatus = new System.Threading.Thread(new System.Threading.ThreadStart(this.ReadStatus));
-            ReadStatus.SetApartmentState(ApartmentState.STA);
-            ReadStatus.Start(); // status reading start
+            System.Threading.Thread readStatusThread = new System.Threading.Thread(new System.Threading.ThreadStart(this.ReadStatus));
+            readStatusThread.SetApartmentState(ApartmentState.STA);
+            readStatusThread.Start(); // status reading start
         }
 
         /// <summary>
@@ -514,8 +514,8 @@ namespace TorraTix
         /// </summary>
         private void EnablePresetsButton()
         {
-            bool visible = false;
-            bool visibleEx = false;
+            bool asPresetEnabled = false;
+            bool ndDiaPresetEnabled = false;
 
             if (LightPath.Instance.IsMounted &&
                 Objective.Instance.IsMounted &&
@@ -536,16 +536,16 @@ namespace TorraTix
                     if ((LightPath.Instance.Position != Const.LightPath.Rear) ||
                         (TorraTix.Wrapper.OpticalZoom.Instance.IsMounted))
                     {
-                        visibleEx = true;
+                        ndDiaPresetEnabled = true;
                     }
 
-                    visible = true;
+                    asPresetEnabled = true;
                 }
             }
 
-            skinASPreset.Enabled = visible; //[AS]
-            skinNDPreset.Enabled = visibleEx; //{ND]
-            skinDIAPreset.Enabled = visibleEx; //[DIA]
+            skinASPreset.Enabled = asPresetEnabled; //[AS]
+            skinNDPreset.Enabled = ndDiaPresetEnabled; //{ND]
+            skinDIAPreset.Enabled = ndDiaPresetEnabled; //[DIA]
             // Any preset that remains enabled is reset to unchecked.
             if (skinASPreset.Enabled && skinASPreset.Checked)
             {
@@ -784,18 +784,18 @@ namespace TorraTix
 
                 // Both paths start from the same point. Each draw call advances its array through
                 // ref to where that path ended.
-                var lightPath2Lamp = new[] { 330, 855 };
-                var lightPath2Source = new[] { 330, 855 };
+                var lampWaveLength = new[] { 330, 855 };
+                var sourceWaveLength = new[] { 330, 855 };
 
-                var descLamp = DrawLampToSampleLightPath(grphcs, ref lightPath2Lamp);
-                var descSource = DrawLightSourceToSampleLightPath(grphcs, ref lightPath2Source);
+                var lampReachesSample = DrawLampToSampleLightPath(grphcs, ref lampWaveLength);
+                var sourceReachesSample = DrawLightSourceToSampleLightPath(grphcs, ref sourceWaveLength);
                 // The sample-to-port segment is drawn only if either path returned nonzero. It
                 // continues from the lamp path's end when the lamp returned nonzero, otherwise
                 // from the source path's end.
-                if (descLamp != 0 || descSource != 0)
+                if (lampReachesSample != 0 || sourceReachesSample != 0)
                 {
-                    var lightPath2Sample = descLamp != 0 ? lightPath2Lamp : lightPath2Source;
-                    DrawSampleToPortLightPath(grphcs, lightPath2Sample);
+                    var sampleWaveLength = lampReachesSample != 0 ? lampWaveLength : sourceWaveLength;
+                    DrawSampleToPortLightPath(grphcs, sampleWaveLength);
                 }
 
                 // draw optical path
