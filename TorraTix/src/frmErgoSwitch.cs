@@ -199,17 +199,17 @@ namespace TorraTix
         /// <summary>
         /// GridのCategoryセルに設定する値をセットする
         /// </summary>
-        /// <param name="dtCw"></param>
+        /// <param name="dtCategory"></param>
         /// <param name="cell"></param>
-        private static void SetDataSourceCell_Ctg(DataTable dtCw, DataGridViewComboBoxCell cell)
+        private static void SetDataSourceCell_Ctg(DataTable dtCategory, DataGridViewComboBoxCell cell)
         {
-            if (dtCw != null)
+            if (dtCategory != null)
             {
-                cell.DataSource = dtCw;
-                if (dtCw.Columns != null && dtCw.Columns.Count == 2)
+                cell.DataSource = dtCategory;
+                if (dtCategory.Columns != null && dtCategory.Columns.Count == 2)
                 {
-                    cell.ValueMember = dtCw.Columns[0].ColumnName;
-                    cell.DisplayMember = dtCw.Columns[1].ColumnName;
+                    cell.ValueMember = dtCategory.Columns[0].ColumnName;
+                    cell.DisplayMember = dtCategory.Columns[1].ColumnName;
                 }
                 cell.Value = 0;
             }
@@ -276,10 +276,10 @@ namespace TorraTix
             {
                 Object oChangedValue = this.dgvErgoSetting.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                 Object oCategoryValue = this.dgvErgoSetting.Rows[e.RowIndex].Cells[1].Value;
-                String row = this.dgvErgoSetting.Rows[e.RowIndex].Cells[3].Value.ToString();
-                int iSwitchType = ExamRowType(row);
+                String switchTypeText = this.dgvErgoSetting.Rows[e.RowIndex].Cells[3].Value.ToString();
+                int iSwitchType = ExamRowType(switchTypeText);
                 // The next row with the same CW/CCW text is the partner of this one.
-                bool isPair = iSwitchType == (int)SwitchData.KeyItemFnc.CWCCW && (e.RowIndex + 1) < this.dgvErgoSetting.RowCount && (string.Compare(this.dgvErgoSetting.Rows[e.RowIndex + 1].Cells[3].Value.ToString(), row) == 0);
+                bool isPair = iSwitchType == (int)SwitchData.KeyItemFnc.CWCCW && (e.RowIndex + 1) < this.dgvErgoSetting.RowCount && (string.Compare(this.dgvErgoSetting.Rows[e.RowIndex + 1].Cells[3].Value.ToString(), switchTypeText) == 0);
 
                 if (e.ColumnIndex == 4)
                 {

@@ -25,44 +25,44 @@ namespace TorraTix
             // One map entry per palette colour; entries for selected keys keep default colours,
             // which GDI+ remap treats as no-op mappings.
             var NewMap = new ColorMap[frmSkinBase.poColorList.Count];
-            var Count0 = 0;
+            var mapIndex = 0;
 
             PictMain.Image = new Bitmap(poImgNormal);
 
-            foreach (var v1 in frmSkinBase.poColorList)
+            foreach (var paletteColor in frmSkinBase.poColorList)
             {
                 var map = new ColorMap();
 
-                if (!poSelectedKeyList.Contains(poKeyManage.CmdKeyFromRGB(v1.ToArgb())))
+                if (!poSelectedKeyList.Contains(poKeyManage.CmdKeyFromRGB(paletteColor.ToArgb())))
                 {
-                    var k = poKeyManage.CmdKeyFromRGB(v1.ToArgb());
+                    var k = poKeyManage.CmdKeyFromRGB(paletteColor.ToArgb());
 
                     if (k != null && EditedFlags.ContainsKey(k.Index))
                     {
                         // Source alpha is forced to 255 so the remap matches opaque pixels in the
                         // colour image whatever alpha the palette entry carries.
-                        map.OldColor = Color.FromArgb(255, v1.R, v1.G, v1.B);
+                        map.OldColor = Color.FromArgb(255, paletteColor.R, paletteColor.G, paletteColor.B);
                         map.NewColor = poKeyManage.EditedColor;
                     }
                     else
                     {
-                        map.OldColor = Color.FromArgb(255, v1.R, v1.G, v1.B);
+                        map.OldColor = Color.FromArgb(255, paletteColor.R, paletteColor.G, paletteColor.B);
                         map.NewColor = Color.Black;
                     }
                 }
 
-                NewMap[Count0++] = map;
+                NewMap[mapIndex++] = map;
             }
 
             var imgAtt = new ImageAttributes();
             imgAtt.SetRemapTable(NewMap);
 
-            var Temp = new Bitmap(poImgColor.Width, poImgColor.Height);
+            var keyLayer = new Bitmap(poImgColor.Width, poImgColor.Height);
 
-            using (var g = Graphics.FromImage(Temp))
+            using (var g = Graphics.FromImage(keyLayer))
             {
                 // Black areas of the colour image are made transparent so only key regions are
-                // drawn into Temp.
+                // drawn into keyLayer.
                 var colorCopy = new Bitmap(poImgColor);
                 colorCopy.MakeTransparent(Color.Black);
                 g.DrawImage(colorCopy, new Rectangle(0, 0, poImgColor.Width, poImgColor.Height), 0, 0, poImgColor.Width, poImgColor.Height, GraphicsUnit.Pixel, imgAtt);
@@ -73,17 +73,17 @@ namespace TorraTix
             {
                 // Keys remapped to black become transparent here, so unedited, unselected keys let
                 // the normal image show through.
-                Temp.MakeTransparent(Color.Black);
-                g.DrawImage(Temp, 0, 0, Temp.Width, Temp.Height);
+                keyLayer.MakeTransparent(Color.Black);
+                g.DrawImage(keyLayer, 0, 0, keyLayer.Width, keyLayer.Height);
 
 
                 // Each selected key's own colour is cleared from the composite, exposing the key
                 // area beneath.
                 foreach (var v in poSelectedKeyList)
                 {
-                    var v1 = Color.FromArgb(v.IntRGB);
+                    var selectedKeyColor = Color.FromArgb(v.IntRGB);
 
-                    ((Bitmap)PictMain.Image).MakeTransparent(v1);
+                    ((Bitmap)PictMain.Image).MakeTransparent(selectedKeyColor);
                 }
 
                 PictMain.Refresh();

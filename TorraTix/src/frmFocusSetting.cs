@@ -499,27 +499,27 @@ namespace TorraTix {
             //対物設定を意味する安全位置情報を読み出す
             int[] _safetypos = Wrapper.Objective.Instance.ReadSafetyPos();
 
-            // count walks the same order as btnObjective, so _safetypos needs at least seven
+            // index walks the same order as btnObjective, so _safetypos needs at least seven
             // entries.
-            int count = 0;
+            int index = 0;
 
             //選択準備用 UI アイテム　全てのボタンを走査する
-            foreach (var obj in btnObjective) {
+            foreach (var button in btnObjective) {
 
                 //位置情報データが 0 の場合は現動作ボタン
-                if (_safetypos[count] == 0) {
+                if (_safetypos[index] == 0) {
                     // A safety position of 0 means none stored, giving the default dark colour
                     // that matches the form background.
-                    obj.BackColor = Color.FromArgb(0x1F, 0x28, 0x47);
+                    button.BackColor = Color.FromArgb(0x1F, 0x28, 0x47);
                 }
 
                 //対物設定を意味する位置情報データが 0 以外の場合は設定記憶ボタン
                 else {
-                    obj.BackColor = Color.FromArgb(0, 139, 139);
+                    button.BackColor = Color.FromArgb(0, 139, 139);
                 }
 
                 //　対物定義番号
-                count++;
+                index++;
             }
 
 

@@ -485,9 +485,9 @@ namespace TorraTix
             {
                 // Each SkinControl gets one handler per call, so calling this method again would
                 // make every click run the handler twice.
-                foreach (SkinControl continueX in pnl.Controls.OfType<SkinControl>())
+                foreach (SkinControl skinControl in pnl.Controls.OfType<SkinControl>())
                 {
-                    continueX.MouseDown += new MouseEventHandler(OnSkinControl_MouseClick);
+                    skinControl.MouseDown += new MouseEventHandler(OnSkinControl_MouseClick);
                 }
             }
 

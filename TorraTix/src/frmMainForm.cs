@@ -664,34 +664,34 @@ namespace TorraTix
 						}
 						else if (this._keyDownJobId == JobIdItem.Z_ESC_RET)
 						{
-							int nPosition = Const.Message.ZStageEscape;
-							int ntmp;
+							int messageId = Const.Message.ZStageEscape;
+							int escape;
 							// The action toggles the stage: an escaped stage gets 0 and a stage in
 							// normal position gets 1. The XY branch below works the same way with
 							// code 2.
 							if (ZStage.Instance.IsEscaped)
 							{
-								ntmp = 0;
+								escape = 0;
 							}
 							else
 							{
-								ntmp = 1;
+								escape = 1;
 							}
-							SetbgWorker((short)nPosition, ntmp);
+							SetbgWorker((short)messageId, escape);
 						}
 						else
 						{
-							int nPosition = Const.Message.XStageEscape;
-							int ntmp;
+							int messageId = Const.Message.XStageEscape;
+							int escape;
 							if (XStage.Instance.IsEscaped)
 							{
-								ntmp = 0;
+								escape = 0;
 							}
 							else
 							{
-								ntmp = 1;
+								escape = 1;
 							}
-							SetbgWorker((short)nPosition, ntmp);
+							SetbgWorker((short)messageId, escape);
 						}
 					}
 				}
