@@ -11,8 +11,8 @@ namespace TorraTix {
 
         /// <summary>
         /// These values must match the KeyID each SkinControl gets in the designer (1 up coarse, 2
-        /// up fine, 3 down fine, 4 down coarse); the mouse handler compares against the literal
-        /// numbers, not these names.
+        /// up fine, 3 down fine, 4 down coarse); the mouse handler compares KeyID against these
+        /// names.
         /// </summary>
         private const int keyidUpCorase = 1;
         private const int keyidUpFine = 2;
@@ -20,12 +20,12 @@ namespace TorraTix {
         private const int keyidDownCoarse = 4;
 
         //送信コマンド番号
-        private const short commandNosepiece = 256;
+        private const short commandNosepiece = Const.Message.OBJ_POS;
         /// <summary>
         /// Command numbers passed in MessageParam to delegate_SetbgWorker: 256 selects a nosepiece
         /// position, 16 moves Z to an absolute slider value.
         /// </summary>
-        private const short commandZStage = 16;
+        private const short commandZStage = Const.Message.ZStagePosition;
 
         #endregion
 
@@ -571,42 +571,42 @@ namespace TorraTix {
             //正位置の場合
             if ((Wrapper.ZStage.Instance).IsZDirection == 1) {
                 // 粗上動作(マイナス－100um)
-                if (1 == skinControl.KeyID) {
+                if (keyidUpCorase == skinControl.KeyID) {
                     double posZUpN4 = (Wrapper.ZStage.Instance).Step * 20;
                     (Wrapper.ZStage.Instance).SetRelative(posZUpN4 * -1);
                 }
                 // 細上(マイナス－10um)
-                else if (2 == skinControl.KeyID) {
+                else if (keyidUpFine == skinControl.KeyID) {
                     double posZUpN5 = (Wrapper.ZStage.Instance).Step * 4;
                     (Wrapper.ZStage.Instance).SetRelative(posZUpN5 * -1);
                 }
                 // 細下動作(プラス＋10um)
-                else if (3 == skinControl.KeyID) {
+                else if (keyidDownFine == skinControl.KeyID) {
                     double posZUpN6 = (Wrapper.ZStage.Instance).Step * 4;
                     (Wrapper.ZStage.Instance).SetRelative(posZUpN6);
                 }
                 // 粗下動作(プラス＋100um)
-                else if (4 == skinControl.KeyID) {
+                else if (keyidDownCoarse == skinControl.KeyID) {
                     (Wrapper.ZStage.Instance).SetRelative((Wrapper.ZStage.Instance).Step * 20);
                 }
             }
             //逆位置の場合
             else {
                 // 粗上動作(プラス＋100um)
-                if (1 == skinControl.KeyID) {
+                if (keyidUpCorase == skinControl.KeyID) {
                     (Wrapper.ZStage.Instance).SetRelative((Wrapper.ZStage.Instance).Step * 20);
                 }
                 // 細上(プラス＋10um)
-                else if (2 == skinControl.KeyID) {
+                else if (keyidUpFine == skinControl.KeyID) {
                     (Wrapper.ZStage.Instance).SetRelative((Wrapper.ZStage.Instance).Step * 4);
                 }
                 // 細下動作(マイナス－10um)
-                else if (3 == skinControl.KeyID) {
+                else if (keyidDownFine == skinControl.KeyID) {
                     double posZUpN10 = (Wrapper.ZStage.Instance).Step * 4;
                     (Wrapper.ZStage.Instance).SetRelative(posZUpN10 * -1);
                 }
                 // 粗下動作(マイナス－100um)
-                else if (4 == skinControl.KeyID) {
+                else if (keyidDownCoarse == skinControl.KeyID) {
                     double posZUpN11 = (Wrapper.ZStage.Instance).Step * 20;
                     (Wrapper.ZStage.Instance).SetRelative(posZUpN11 * -1);
                 }

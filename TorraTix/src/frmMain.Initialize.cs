@@ -89,7 +89,7 @@ namespace TorraTix
             if (mType == Wrapper.SystemSetting.MicroscopeType.Ci_Lplus || mType == Wrapper.SystemSetting.MicroscopeType.Ci_E)
             {
                 this.Size = new Size(FORMWIDTH_Ci, this.Size.Height);
-                pnlMicroscope.Location = new Point(IMAGELOCATION_X_Ci, 145);
+                pnlMicroscope.Location = new Point(IMAGELOCATION_X_Ci, IMAGELOCATION_Y_Ci);
                 // The logo moves left by the amount the form shrinks, so it keeps its distance
                 // from the right edge. For example, an old width of 900 and a new width of 700
                 // move it 200 pixels left. If the form grows, the difference is negative and the
@@ -97,7 +97,7 @@ namespace TorraTix
                 pctImageLogo.Location = new Point(pctImageLogo.Location.X - (oldWidth - FORMWIDTH_Ci), pctImageLogo.Location.Y);
                 lblName.Location = new Point(lblName.Location.X - (oldWidth - FORMWIDTH_Ci), lblName.Location.Y);
                 pnlDIALamp.Location = new Point(DIALAMPCTRLLOCATION_X_Ci, DIALAMPCTRLLOCATION_Y_Ci);
-                pnlManualLight.Location = new Point(MANUALINTENSILIGHTLOCATION_X_Ci, 190);
+                pnlManualLight.Location = new Point(MANUALINTENSILIGHTLOCATION_X_Ci, MANUALINTENSILIGHTLOCATION_Y_Ci);
                 pnlHanenoke.Location = new Point(IMAGELOCATION_X_Ci, pnlHanenoke.Location.Y);
                 rbtCustom.Enabled = false;
                 rbtCustom.Text = "";
@@ -113,12 +113,12 @@ namespace TorraTix
             else
             {
                 this.Size = new Size(FORMWIDTH_Ni, this.Size.Height);
-                pnlMicroscope.Location = new Point(IMAGELOCATION_X_Ni, 145);
+                pnlMicroscope.Location = new Point(IMAGELOCATION_X_Ni, IMAGELOCATION_Y_Ni);
                 // This is the same right-edge anchoring as in the Ci branch, using the Ni width.
                 pctImageLogo.Location = new Point(pctImageLogo.Location.X - (oldWidth - FORMWIDTH_Ni), pctImageLogo.Location.Y);
                 lblName.Location = new Point(lblName.Location.X - (oldWidth - FORMWIDTH_Ni), lblName.Location.Y);
                 pnlDIALamp.Location = new Point(DIALAMPCTRLLOCATION_X_Ni, DIALAMPCTRLLOCATION_Y_Ni);
-                pnlManualLight.Location = new Point(MANUALINTENSILIGHTLOCATION_X_Ni, 190);
+                pnlManualLight.Location = new Point(MANUALINTENSILIGHTLOCATION_X_Ni, MANUALINTENSILIGHTLOCATION_Y_Ni);
                 rbtCustom.Enabled = true;
                 rbtCustom.Text = "Custom" + Environment.NewLine + "Observation";
                 skinRear.Visible = true;
@@ -272,14 +272,14 @@ namespace TorraTix
             // System colours need the fluorescence turrets that the pattern uses. When a required
             // turret is missing, custom colours are forced and the system option is greyed out.
             // Pattern 1 never allows system colours.
-            if (pattern == "Pattern 1")
+            if (pattern == Wrapper.LightPath.PATH_PATTER1)
             {
                 rbtSystemColor.Enabled = false;
                 rbtSystemColor.ForeColor = Color.DimGray;
                 rbtCustomColor.Checked = true;
                 return;
             }
-            if (pattern == "Pattern 2" || pattern == "Pattern 3")
+            if (pattern == Wrapper.LightPath.PATH_PATTER2 || pattern == Wrapper.LightPath.PATH_PATTER3)
             {
                 if (!Wrapper.TurretFilter.Instance.FL1IsMounted)
                 {
@@ -289,7 +289,7 @@ namespace TorraTix
                     return;
                 }
             }
-            if (pattern == "Pattern 4" || pattern == "Pattern 5")
+            if (pattern == Wrapper.LightPath.PATH_PATTER4 || pattern == Wrapper.LightPath.PATH_PATTER5)
             {
                 if (!Wrapper.TurretFilter.Instance.FL1IsMounted)
                 {
@@ -299,7 +299,7 @@ namespace TorraTix
                     return;
                 }
             }
-            if (pattern == "Pattern 6" || pattern == "Pattern 7" || pattern == "Pattern 8" || pattern == "Pattern 9" || pattern == "Pattern 10" || pattern == "Pattern 11")
+            if (pattern == Wrapper.LightPath.PATH_PATTER6 || pattern == Wrapper.LightPath.PATH_PATTER7 || pattern == Wrapper.LightPath.PATH_PATTER8 || pattern == Wrapper.LightPath.PATH_PATTER9 || pattern == Wrapper.LightPath.PATH_PATTER10 || pattern == Wrapper.LightPath.PATH_PATTER11)
             {
                 // Patterns 6 to 11 need both FL1 and FL2. Patterns 2 to 5 need only FL1.
                 if (!Wrapper.TurretFilter.Instance.FL1IsMounted || !Wrapper.TurretFilter.Instance.FL2IsMounted)

@@ -781,8 +781,8 @@ namespace TorraTix
 						if (SystemSetting.Instance.GetMicroscopeType() == SystemSetting.MicroscopeType.Ci_E || SystemSetting.Instance.GetMicroscopeType() == SystemSetting.MicroscopeType.Ci_Lplus)
 						{
 							Settings.Default.ConnectedAccesoryMask = SystemSetting.Instance.ConnnectedAccesoryMask;
-							Settings.Default.LigthPathPattern = "Pattern 1";
-							enLightPathCode[] enPattern = lightPathPatternDict["Pattern 1"];
+							Settings.Default.LigthPathPattern = PATH_PATTER1;
+							enLightPathCode[] enPattern = lightPathPatternDict[PATH_PATTER1];
 							LightPath.Instance.SetLightPathSetting(enPattern[0], enPattern[1], enPattern[2], enPattern[3]);
 						}
 						else
