@@ -572,18 +572,15 @@ namespace TorraTix {
             if ((Wrapper.ZStage.Instance).IsZDirection == 1) {
                 // 粗上動作(マイナス－100um)
                 if (keyidUpCorase == skinControl.KeyID) {
-                    double posZUpN4 = (Wrapper.ZStage.Instance).Step * 20;
-                    (Wrapper.ZStage.Instance).SetRelative(posZUpN4 * -1);
+                    (Wrapper.ZStage.Instance).SetRelative((Wrapper.ZStage.Instance).Step * 20 * -1);
                 }
                 // 細上(マイナス－10um)
                 else if (keyidUpFine == skinControl.KeyID) {
-                    double posZUpN5 = (Wrapper.ZStage.Instance).Step * 4;
-                    (Wrapper.ZStage.Instance).SetRelative(posZUpN5 * -1);
+                    (Wrapper.ZStage.Instance).SetRelative((Wrapper.ZStage.Instance).Step * 4 * -1);
                 }
                 // 細下動作(プラス＋10um)
                 else if (keyidDownFine == skinControl.KeyID) {
-                    double posZUpN6 = (Wrapper.ZStage.Instance).Step * 4;
-                    (Wrapper.ZStage.Instance).SetRelative(posZUpN6);
+                    (Wrapper.ZStage.Instance).SetRelative((Wrapper.ZStage.Instance).Step * 4);
                 }
                 // 粗下動作(プラス＋100um)
                 else if (keyidDownCoarse == skinControl.KeyID) {
@@ -602,13 +599,11 @@ namespace TorraTix {
                 }
                 // 細下動作(マイナス－10um)
                 else if (keyidDownFine == skinControl.KeyID) {
-                    double posZUpN10 = (Wrapper.ZStage.Instance).Step * 4;
-                    (Wrapper.ZStage.Instance).SetRelative(posZUpN10 * -1);
+                    (Wrapper.ZStage.Instance).SetRelative((Wrapper.ZStage.Instance).Step * 4 * -1);
                 }
                 // 粗下動作(マイナス－100um)
                 else if (keyidDownCoarse == skinControl.KeyID) {
-                    double posZUpN11 = (Wrapper.ZStage.Instance).Step * 20;
-                    (Wrapper.ZStage.Instance).SetRelative(posZUpN11 * -1);
+                    (Wrapper.ZStage.Instance).SetRelative((Wrapper.ZStage.Instance).Step * 20 * -1);
                 }
             }
         }

@@ -106,7 +106,7 @@ namespace TorraTix
                     // position, with wrap-around at the ends. That value only feeds the range
                     // check below; the move itself is Clockwise() or CounterClockwise() and
                     // ignores dParam.
-                    if (MsgId == (int)Const.Message.OBJ_TO_LOWER)
+                    if (MsgId == Const.Message.OBJ_TO_LOWER)
                     {
                         // At the upper end the target wraps to the lower end. For example, with a
                         // range of 1..6, position 6 gives 1 and position 3 gives 4.
@@ -119,7 +119,7 @@ namespace TorraTix
                             dParam = Objective.Instance.Position + 1;
                         }
                     }
-                    else if (MsgId == (int)Const.Message.OBJ_TO_UPPER)
+                    else if (MsgId == Const.Message.OBJ_TO_UPPER)
                     {
                         // This mirrors the case above. With a range of 1..6, position 1 gives 6
                         // and position 4 gives 3.

@@ -564,7 +564,7 @@ namespace TorraTix
 
 						this.KeyFncTimer.Enabled = false;
 					}
-					else if (((int)nJudgeFunc) == ((int)KeyFuncMgr.JudgeFuncItem.ONCE))
+					else if (nJudgeFunc == ((int)KeyFuncMgr.JudgeFuncItem.ONCE))
 					{
 						if (this._keyDownJobId == JobIdItem.REVO_CW)
 						{
