@@ -80,9 +80,7 @@ namespace TorraTix
         
         public frmNiSwitch(SwitchData swlist)
         {
-            // This instance is replaced by the caller's on the next line. The form keeps a
-            // reference to the caller's SwitchData, not a copy.
-            swData = new SwitchData();
+            // The form keeps a reference to the caller's SwitchData, not a copy.
             swData = swlist;
             //外部リソースからスキンを読み込み(失敗してもデフォルト読み込み)
             this.Font = new Font("MS UI Gothic", 9);
@@ -166,11 +164,11 @@ namespace TorraTix
             //編集フラグをクリア
             this.pbEditedLeft = false;
             //既編集キーを消去
-            this.rbtLeft.BackColor = Color.FromArgb(31, 40, 71);
+            this.rbtLeft.BackColor = Color.FromArgb(Const.BUTTON_NORMAL_R, Const.BUTTON_NORMAL_G, Const.BUTTON_NORMAL_B);
             // 編集済みキー一覧から左を消去
-            foreach (int num in NiSwitch.NILEFT_SWID)
+            foreach (int swId in NiSwitch.NILEFT_SWID)
             {
-                int keyIndex = num + SWIDOFFSET_LEFT;
+                int keyIndex = swId + SWIDOFFSET_LEFT;
                 this.EditedFlags.Remove(keyIndex);
             }
         }
@@ -183,11 +181,11 @@ namespace TorraTix
             //編集フラグをクリア
             this.pbEditedRight = false;
             //既編集キーを消去
-            this.rbtRight.BackColor = Color.FromArgb(31, 40, 71);
+            this.rbtRight.BackColor = Color.FromArgb(Const.BUTTON_NORMAL_R, Const.BUTTON_NORMAL_G, Const.BUTTON_NORMAL_B);
             // 編集済みキー一覧から右を消去
-            foreach (int num in NiSwitch.NIRIGHT_SWID)
+            foreach (int swId in NiSwitch.NIRIGHT_SWID)
             {
-                int keyIndex = num + SWIDOFFSET_RIGHT;
+                int keyIndex = swId + SWIDOFFSET_RIGHT;
                 this.EditedFlags.Remove(keyIndex);
             }
         }
@@ -200,11 +198,11 @@ namespace TorraTix
             //編集フラグをクリア
             this.pbEditedFront = false;
             //既編集キーを消去
-            this.rbtFront.BackColor = Color.FromArgb(31, 40, 71);
+            this.rbtFront.BackColor = Color.FromArgb(Const.BUTTON_NORMAL_R, Const.BUTTON_NORMAL_G, Const.BUTTON_NORMAL_B);
             // 編集済みキー一覧からフロントを消去
-            foreach (int num in NiSwitch.NIFRONT_SWID)
+            foreach (int swId in NiSwitch.NIFRONT_SWID)
             {
-                int keyIndex = num + SWIDOFFSET_FRONT;
+                int keyIndex = swId + SWIDOFFSET_FRONT;
                 this.EditedFlags.Remove(keyIndex);
             }
         }
@@ -249,9 +247,7 @@ namespace TorraTix
             // on the wrong switch or the index runs past the rows.
             foreach (SwitchInfo info in NiSwitch.Instance.FrontSwitchList)
             {
-                int swId = info.SwitchID;
                 int jobid = info.JobID;
-                int status = info.Enabled;
 
                 // CategoryIndex取得
                 int cate_index = swData.GetCategoryIndex(jobid);
@@ -284,7 +280,6 @@ namespace TorraTix
             int idx = 0;
             foreach (SwitchInfo info in NiSwitch.Instance.LeftSwitchList)
             {
-                int swId = info.SwitchID;
                 int jobid = info.JobID;
 
                 // CategoryIndex取得
@@ -316,7 +311,6 @@ namespace TorraTix
             int idx = 0;
             foreach (SwitchInfo info in NiSwitch.Instance.RightSwitchList)
             {
-                int swId = info.SwitchID;
                 int jobid = info.JobID;
 
                 // CategoryIndex取得
@@ -490,22 +484,21 @@ namespace TorraTix
                 // ID
                 this.dgvFrontSetting.Rows[i].Cells[0].Value = NiSwitch.NIFRONT_SWID.ElementAt(i);
                 // カテゴリ
-                DataGridViewComboBoxCell dgvCbb = new DataGridViewComboBoxCell();
-                dgvCbb = (DataGridViewComboBoxCell)this.dgvFrontSetting.Rows[i].Cells[1];
+                DataGridViewComboBoxCell dgvCbb = (DataGridViewComboBoxCell)this.dgvFrontSetting.Rows[i].Cells[1];
                 // Membership in the ID lists picks the category table for each row. IDs in neither
                 // list get the "frontSW" categories, matching type 5 in
                 // dgvFrontSetting_CellValueChanged.
                 if (NiSwitch.NIFRONT_NORMALSWID.Contains(NiSwitch.NIFRONT_SWID[i]))
                 {// 通常MSスイッチ
-                    SetDataSourceCell_Ctg(swData.GetCategoryKey("SW"), dgvCbb);
+                    SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_SW), dgvCbb);
                 }
                 else if (NiSwitch.NIFRONT_CWCCWSWID.Contains(NiSwitch.NIFRONT_SWID[i]))
                 {// CWCCWスイッチ
-                    SetDataSourceCell_Ctg(swData.GetCategoryKey("CWCCW"), dgvCbb);
+                    SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_CWCCW), dgvCbb);
                 }
                 else
                 {// フロントスイッチその他
-                    SetDataSourceCell_Ctg(swData.GetCategoryKey("frontSW"), dgvCbb);
+                    SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_frontSW), dgvCbb);
                 }
             }
             // フロント カット不可
@@ -525,8 +518,8 @@ namespace TorraTix
             this.dgvFrontSetting.Rows[10].DefaultCellStyle.BackColor = SystemColors.ControlDarkDark;
 
             // GridView高を調整
-            int intDispCountF = this.dgvFrontSetting.Rows.GetRowCount(DataGridViewElementStates.Visible);
-            Util.InitDataGridViewHeight(this.dgvFrontSetting, intDispCountF);
+            int visibleRowCount = this.dgvFrontSetting.Rows.GetRowCount(DataGridViewElementStates.Visible);
+            Util.InitDataGridViewHeight(this.dgvFrontSetting, visibleRowCount);
         }
 
         /// <summary>
@@ -551,26 +544,25 @@ namespace TorraTix
             this.dgvLeftSetting.Rows[3].Cells[0].Value = NiSwitch.NILEFT_SWID.ElementAt(3);
 
             //左の矩形の数だけループ
-            DataGridViewComboBoxCell dgvCbbL = new DataGridViewComboBoxCell();
-            dgvCbbL = (DataGridViewComboBoxCell)this.dgvLeftSetting.Rows[0].Cells[1];
-            SetDataSourceCell_Ctg(swData.GetCategoryKey("CWCCW"), dgvCbbL);
+            DataGridViewComboBoxCell dgvCbbL = (DataGridViewComboBoxCell)this.dgvLeftSetting.Rows[0].Cells[1];
+            SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_CWCCW), dgvCbbL);
 
             dgvCbbL = (DataGridViewComboBoxCell)this.dgvLeftSetting.Rows[1].Cells[1];
-            SetDataSourceCell_Ctg(swData.GetCategoryKey("CWCCW"), dgvCbbL);
+            SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_CWCCW), dgvCbbL);
 
             dgvCbbL = (DataGridViewComboBoxCell)this.dgvLeftSetting.Rows[2].Cells[1];
-            SetDataSourceCell_Ctg(swData.GetCategoryKey("SW"), dgvCbbL);
+            SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_SW), dgvCbbL);
 
             dgvCbbL = (DataGridViewComboBoxCell)this.dgvLeftSetting.Rows[3].Cells[1];
-            SetDataSourceCell_Ctg(swData.GetCategoryKey("SW"), dgvCbbL);
+            SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_SW), dgvCbbL);
 
             // カット Jogダイアル
             this.dgvLeftSetting.Rows[1].ReadOnly = true;
             this.dgvLeftSetting.Rows[1].DefaultCellStyle.BackColor = SystemColors.ControlDarkDark;
 
             // GridView高を調整
-            int intDispCountF = this.dgvLeftSetting.Rows.GetRowCount(DataGridViewElementStates.Visible);
-            Util.InitDataGridViewHeight(this.dgvLeftSetting, intDispCountF);
+            int visibleRowCount = this.dgvLeftSetting.Rows.GetRowCount(DataGridViewElementStates.Visible);
+            Util.InitDataGridViewHeight(this.dgvLeftSetting, visibleRowCount);
         }
 
         /// <summary>
@@ -604,30 +596,29 @@ namespace TorraTix
             
             // コンボボックスの中身を構築
             // 右側面
-            DataGridViewComboBoxCell dgvCbbR = new DataGridViewComboBoxCell();
-            dgvCbbR = (DataGridViewComboBoxCell)this.dgvRightSetting.Rows[0].Cells[1];
-            SetDataSourceCell_Ctg(swData.GetCategoryKey("CWCCW"), dgvCbbR);
+            DataGridViewComboBoxCell dgvCbbR = (DataGridViewComboBoxCell)this.dgvRightSetting.Rows[0].Cells[1];
+            SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_CWCCW), dgvCbbR);
 
             dgvCbbR = (DataGridViewComboBoxCell)this.dgvRightSetting.Rows[1].Cells[1];
-            SetDataSourceCell_Ctg(swData.GetCategoryKey("CWCCW"), dgvCbbR);
+            SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_CWCCW), dgvCbbR);
 
             dgvCbbR = (DataGridViewComboBoxCell)this.dgvRightSetting.Rows[2].Cells[1];
-            SetDataSourceCell_Ctg(swData.GetCategoryKey("CWCCW"), dgvCbbR);
+            SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_CWCCW), dgvCbbR);
 
             dgvCbbR = (DataGridViewComboBoxCell)this.dgvRightSetting.Rows[3].Cells[1];
-            SetDataSourceCell_Ctg(swData.GetCategoryKey("CWCCW"), dgvCbbR);
+            SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_CWCCW), dgvCbbR);
 
             dgvCbbR = (DataGridViewComboBoxCell)this.dgvRightSetting.Rows[4].Cells[1];
-            SetDataSourceCell_Ctg(swData.GetCategoryKey("SW"), dgvCbbR);
+            SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_SW), dgvCbbR);
 
             dgvCbbR = (DataGridViewComboBoxCell)this.dgvRightSetting.Rows[5].Cells[1];
-            SetDataSourceCell_Ctg(swData.GetCategoryKey("CWCCW"), dgvCbbR);
+            SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_CWCCW), dgvCbbR);
 
             dgvCbbR = (DataGridViewComboBoxCell)this.dgvRightSetting.Rows[6].Cells[1];
-            SetDataSourceCell_Ctg(swData.GetCategoryKey("CWCCW"), dgvCbbR);
+            SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_CWCCW), dgvCbbR);
 
             dgvCbbR = (DataGridViewComboBoxCell)this.dgvRightSetting.Rows[7].Cells[1];
-            SetDataSourceCell_Ctg(swData.GetCategoryKey("SW"), dgvCbbR);
+            SetDataSourceCell_Ctg(swData.GetCategoryKey(SwitchData.KEY_SW), dgvCbbR);
 
             // カット Jogダイアル
             this.dgvRightSetting.Rows[1].ReadOnly = true;
@@ -640,27 +631,27 @@ namespace TorraTix
             this.dgvRightSetting.Rows[6].DefaultCellStyle.BackColor = SystemColors.ControlDarkDark;
 
             // GridView高を調整
-            int intDispCountF = this.dgvRightSetting.Rows.GetRowCount(DataGridViewElementStates.Visible);
-            Util.InitDataGridViewHeight(this.dgvRightSetting, intDispCountF);
+            int visibleRowCount = this.dgvRightSetting.Rows.GetRowCount(DataGridViewElementStates.Visible);
+            Util.InitDataGridViewHeight(this.dgvRightSetting, visibleRowCount);
         }
 
         /// <summary>
         /// GridのCategoryセルに設定する値をセットする
         /// </summary>
-        /// <param name="dtCw"></param>
+        /// <param name="categoryTable"></param>
         /// <param name="cell"></param>
-        private static void SetDataSourceCell_Ctg(DataTable dtCw, DataGridViewComboBoxCell cell)
+        private static void SetDataSourceCell_Ctg(DataTable categoryTable, DataGridViewComboBoxCell cell)
         {
-            if (dtCw != null)
+            if (categoryTable != null)
             {
-                cell.DataSource = dtCw;
+                cell.DataSource = categoryTable;
                 // Value and display members are set only for a two-column table. Column 0 is taken
                 // as the value and column 1 as the text. A table of any other shape is bound with
                 // the combo box defaults.
-                if (dtCw.Columns != null && dtCw.Columns.Count == 2)
+                if (categoryTable.Columns != null && categoryTable.Columns.Count == 2)
                 {
-                    cell.ValueMember = dtCw.Columns[0].ColumnName;
-                    cell.DisplayMember = dtCw.Columns[1].ColumnName;
+                    cell.ValueMember = categoryTable.Columns[0].ColumnName;
+                    cell.DisplayMember = categoryTable.Columns[1].ColumnName;
                 }
                 // Every category cell starts at value 0, so a row always has a category before
                 // firmware data is loaded.
@@ -748,8 +739,8 @@ namespace TorraTix
         {
             // The front face has no read-only pairing adjustment, so the selected ID maps straight
             // to its key. For example, switch 5 becomes key 105.
-            int swID = (int)this.dgvFrontSetting.SelectedRows[0].Cells[0].Value + SWIDOFFSET_FRONT;
-            SelectKeyIndex = swID;
+            int keyIndex = (int)this.dgvFrontSetting.SelectedRows[0].Cells[0].Value + SWIDOFFSET_FRONT;
+            SelectKeyIndex = keyIndex;
         }
 
         /// <summary>
@@ -978,7 +969,7 @@ namespace TorraTix
         /// <param name="e"></param>
         private void dgvLeftSetting_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            String stMes = string.Format("RowIndex:" + e.RowIndex.ToString() + ", ColumnIndex:" + e.ColumnIndex.ToString());
+            String stMes = "RowIndex:" + e.RowIndex.ToString() + ", ColumnIndex:" + e.ColumnIndex.ToString();
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, stMes);
 
             if (e.RowIndex == -1)
@@ -990,14 +981,14 @@ namespace TorraTix
             {// カテゴリセット失敗が多いログ汚すので暫定対応
                 Object oChangedValue = this.dgvLeftSetting.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                 Object oCategoryValue = this.dgvLeftSetting.Rows[e.RowIndex].Cells[1].Value;
-                String row = this.dgvLeftSetting.Rows[e.RowIndex].Cells[3].Value.ToString();
+                String switchTypeText = this.dgvLeftSetting.Rows[e.RowIndex].Cells[3].Value.ToString();
 
                 if (oCategoryValue == null)
                 {
                     return;
                 }
 
-                int iSwitchType = ExamRowType(row);
+                int iSwitchType = ExamRowType(switchTypeText);
 
                 DataTable dtFnc = swData.GetFunction(oCategoryValue.ToString(), iSwitchType);
 
@@ -1005,15 +996,14 @@ namespace TorraTix
                 {
                     // 行Indexの1つ次もカテゴリを設定(CWCCWスイッチ連動用)
                     this.pblChgLeftCtg = true;
-                    DataGridViewComboBoxCell dgcbLive = new DataGridViewComboBoxCell();
-                    dgcbLive = (DataGridViewComboBoxCell)this.dgvLeftSetting.Rows[e.RowIndex].Cells[2];
+                    DataGridViewComboBoxCell dgcbLive = (DataGridViewComboBoxCell)this.dgvLeftSetting.Rows[e.RowIndex].Cells[2];
                     SetDataSourceCell_Fnc(dtFnc, dgcbLive);
                     // As on the front face, a category change selects the first function. For a
                     // CW/CCW pair, the partner row receives the second function, so the table
                     // needs at least two rows.
                     this.dgvLeftSetting.Rows[e.RowIndex].Cells[2].Value = dtFnc.Rows[0][0];
                     // CWCCWスイッチの場合には対になるIDの値を変更
-                    if (iSwitchType == 3 && (e.RowIndex + 1) < this.dgvLeftSetting.RowCount && (string.Compare(this.dgvLeftSetting.Rows[e.RowIndex + 1].Cells[3].Value.ToString(), row) == 0))
+                    if (iSwitchType == (int)SwitchData.KeyItemFnc.CWCCW && (e.RowIndex + 1) < this.dgvLeftSetting.RowCount && (string.Compare(this.dgvLeftSetting.Rows[e.RowIndex + 1].Cells[3].Value.ToString(), switchTypeText) == 0))
                     {
                         this.dgvLeftSetting.Rows[e.RowIndex + 1].Cells[1].Value = oChangedValue;   // カテゴリ連動
                         if (oChangedValue != null)
@@ -1035,7 +1025,7 @@ namespace TorraTix
                         return;
                     }
                     // 行IDの1つ次もFunctionを変更 (CWCCWスイッチ連動用)
-                    if (iSwitchType == 3 && (e.RowIndex + 1) < this.dgvLeftSetting.RowCount && (string.Compare(this.dgvLeftSetting.Rows[e.RowIndex + 1].Cells[3].Value.ToString(), row) == 0))
+                    if (iSwitchType == (int)SwitchData.KeyItemFnc.CWCCW && (e.RowIndex + 1) < this.dgvLeftSetting.RowCount && (string.Compare(this.dgvLeftSetting.Rows[e.RowIndex + 1].Cells[3].Value.ToString(), switchTypeText) == 0))
                     {
                         // The paired CW/CCW row always takes the other of the first two functions
                         // in the table. If this row picks row 0's function, the next row gets row
@@ -1077,15 +1067,15 @@ namespace TorraTix
             int iSwitchType = 0;
             if (HasString(stRowName, "CW/CCW_"))
             {
-                iSwitchType = 3;
+                iSwitchType = (int)SwitchData.KeyItemFnc.CWCCW;
             }
             else if (HasString(stRowName, "SW"))
             {
-                iSwitchType = 4;
+                iSwitchType = (int)SwitchData.KeyItemFnc.SW;
             }
             else
             {
-                iSwitchType = 5;
+                iSwitchType = (int)SwitchData.KeyItemFnc.frontSW;
             }
             return iSwitchType;
         }
@@ -1097,7 +1087,7 @@ namespace TorraTix
         /// <param name="e"></param>
         private void dgvRightSetting_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            String stMes = string.Format("RowIndex:" + e.RowIndex.ToString() + ", ColumnIndex:" + e.ColumnIndex.ToString());
+            String stMes = "RowIndex:" + e.RowIndex.ToString() + ", ColumnIndex:" + e.ColumnIndex.ToString();
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, stMes);
 
             if (e.RowIndex == -1)
@@ -1109,15 +1099,14 @@ namespace TorraTix
             {// カテゴリセット失敗が多いログ汚すので暫定対応
                 Object oChangedValue = this.dgvRightSetting.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                 Object oCategoryValue = this.dgvRightSetting.Rows[e.RowIndex].Cells[1].Value;
-                Object oValueJob = this.dgvRightSetting.Rows[e.RowIndex].Cells[2].Value;
-                String row = this.dgvRightSetting.Rows[e.RowIndex].Cells[3].Value.ToString();
+                String switchTypeText = this.dgvRightSetting.Rows[e.RowIndex].Cells[3].Value.ToString();
 
                 if (oCategoryValue == null)
                 {
                     return;
                 }
 
-                int iSwitchType = ExamRowType(row);
+                int iSwitchType = ExamRowType(switchTypeText);
 
                 DataTable dtFnc = swData.GetFunction(oCategoryValue.ToString(), iSwitchType);
 
@@ -1125,12 +1114,11 @@ namespace TorraTix
                 {
                     // 行Indexの1つ次もカテゴリを設定(CWCCWスイッチ連動用)
                     this.pblChgRightCtg = true;
-                    DataGridViewComboBoxCell dgcbLive = new DataGridViewComboBoxCell();
-                    dgcbLive = (DataGridViewComboBoxCell)this.dgvRightSetting.Rows[e.RowIndex].Cells[2];
+                    DataGridViewComboBoxCell dgcbLive = (DataGridViewComboBoxCell)this.dgvRightSetting.Rows[e.RowIndex].Cells[2];
                     SetDataSourceCell_Fnc(dtFnc, dgcbLive);
                     this.dgvRightSetting.Rows[e.RowIndex].Cells[2].Value = dtFnc.Rows[0][0];
                     // CWCCWスイッチの場合には対になるIDの値を変更
-                    if (iSwitchType == 3 && (e.RowIndex + 1) < this.dgvRightSetting.RowCount && (string.Compare(this.dgvRightSetting.Rows[e.RowIndex + 1].Cells[3].Value.ToString(), row) == 0))
+                    if (iSwitchType == (int)SwitchData.KeyItemFnc.CWCCW && (e.RowIndex + 1) < this.dgvRightSetting.RowCount && (string.Compare(this.dgvRightSetting.Rows[e.RowIndex + 1].Cells[3].Value.ToString(), switchTypeText) == 0))
                     {
                         this.dgvRightSetting.Rows[e.RowIndex + 1].Cells[1].Value = oChangedValue;   // カテゴリ連動
                         if (oChangedValue != null)
@@ -1150,7 +1138,7 @@ namespace TorraTix
                         return;
                     }
                     // 行IDの1つ次もFunctionを変更 (CWCCWスイッチ連動用)
-                    if (iSwitchType == 3 && (e.RowIndex + 1) < this.dgvRightSetting.RowCount && (string.Compare(this.dgvRightSetting.Rows[e.RowIndex + 1].Cells[3].Value.ToString(), row) == 0))
+                    if (iSwitchType == (int)SwitchData.KeyItemFnc.CWCCW && (e.RowIndex + 1) < this.dgvRightSetting.RowCount && (string.Compare(this.dgvRightSetting.Rows[e.RowIndex + 1].Cells[3].Value.ToString(), switchTypeText) == 0))
                     {
                         int iRowValue = (int)oChangedValue == (int)dtFnc.Rows[0][0] ? (int)dtFnc.Rows[1][0] : (int)dtFnc.Rows[0][0];
                         this.dgvRightSetting.Rows[e.RowIndex + 1].Cells[2].Value = iRowValue;      // Function変更
@@ -1196,7 +1184,7 @@ namespace TorraTix
         /// <param name="e"></param>
         private void dgvFrontSetting_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            String stMes = string.Format("RowIndex:" + e.RowIndex.ToString() + ", ColumnIndex:" + e.ColumnIndex.ToString());
+            String stMes = "RowIndex:" + e.RowIndex.ToString() + ", ColumnIndex:" + e.ColumnIndex.ToString();
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, stMes);
 
             if (e.RowIndex == -1)
@@ -1208,7 +1196,7 @@ namespace TorraTix
             {// カテゴリセット失敗が多いログ汚すので暫定対応
                 Object oChangedValue = this.dgvFrontSetting.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                 Object oCategoryValue = this.dgvFrontSetting.Rows[e.RowIndex].Cells[1].Value;
-                String row = this.dgvFrontSetting.Rows[e.RowIndex].Cells[3].Value.ToString();
+                String switchTypeText = this.dgvFrontSetting.Rows[e.RowIndex].Cells[3].Value.ToString();
 
                 // An event can fire while rows are being added, before the ID cell is filled. Such
                 // events are ignored rather than cast from null.
@@ -1219,7 +1207,7 @@ namespace TorraTix
                 int id = (int)this.dgvFrontSetting.Rows[e.RowIndex].Cells[0].Value;
 
                 //変更なしだから何もしない
-                if (oChangedValue == null || oCategoryValue == null || row == null)
+                if (oChangedValue == null || oCategoryValue == null || switchTypeText == null)
                 {
                     return;
                 }
@@ -1231,21 +1219,20 @@ namespace TorraTix
                     int iSwitchType = 0;
                     if (NiSwitch.NIFRONT_NORMALSWID.Contains(id))
                     {
-                        iSwitchType = 4;
+                        iSwitchType = (int)SwitchData.KeyItemFnc.SW;
                     }
                     else if (NiSwitch.NIFRONT_CWCCWSWID.Contains(id))
                     {
-                        iSwitchType = 3;
+                        iSwitchType = (int)SwitchData.KeyItemFnc.CWCCW;
                     }
                     else
                     {
-                        iSwitchType = 5;
+                        iSwitchType = (int)SwitchData.KeyItemFnc.frontSW;
                     }
 
                     DataTable dtFnc = swData.GetFunction(oCategoryValue.ToString(), iSwitchType);
 
-                    DataGridViewComboBoxCell dgcbLive = new DataGridViewComboBoxCell();
-                    dgcbLive = (DataGridViewComboBoxCell)this.dgvFrontSetting.Rows[e.RowIndex].Cells[2];
+                    DataGridViewComboBoxCell dgcbLive = (DataGridViewComboBoxCell)this.dgvFrontSetting.Rows[e.RowIndex].Cells[2];
                     SetDataSourceCell_Fnc(dtFnc, dgcbLive);
 
                     // After a category change the function always resets to the first entry of the

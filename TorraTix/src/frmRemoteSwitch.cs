@@ -145,9 +145,9 @@ namespace TorraTix
 
             // メモリ情報取得
             this.dgvRemoteSetting.Rows[0].Selected = true;
-            // The key index 1 matches row 0, which was just selected, so the picture and the grid
+            // The EPI shutter key matches row 0, which was just selected, so the picture and the grid
             // start in agreement.
-            SelectKeyIndex = 1;
+            SelectKeyIndex = keyid_EPIShutter;
 
             SetMemoryDataToControl();
             // The positions are in pnlImage coordinates and override the designer layout. They
@@ -364,9 +364,9 @@ namespace TorraTix
         private void dgvRemoteSetting_SelectionChanged(object sender, EventArgs e)
         {
             // ログ出力
-            string log = string.Format(
+            string log =
                               "RowIndex:" + this.dgvRemoteSetting.CurrentCellAddress.Y.ToString()
-                             + ", ColumnIndex:" + this.dgvRemoteSetting.CurrentCellAddress.X.ToString());
+                             + ", ColumnIndex:" + this.dgvRemoteSetting.CurrentCellAddress.X.ToString();
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, log);
 
             // No row is selected while the old row is deselected, and the ID cell (column 0) can

@@ -366,7 +366,7 @@ namespace TorraTix
                     this.exTxtLimit.Text = string.Format("{0:0.000}um", position);
                     // The highlight colour marks a freshly memorised limit. The VisibleChanged
                     // handler puts back the panel background when the form is hidden.
-                    this.exTxtLimit.BackColor = Color.FromArgb(0, 139, 139);
+                    this.exTxtLimit.BackColor = Color.FromArgb(Const.BUTTON_SET_R, Const.BUTTON_SET_G, Const.BUTTON_SET_B);
                 }
                 else
                 {
@@ -507,7 +507,7 @@ namespace TorraTix
             }
             else
             {
-                this.exTxtLimit.BackColor = Color.FromArgb(31, 40, 71);
+                this.exTxtLimit.BackColor = Color.FromArgb(Const.BUTTON_NORMAL_R, Const.BUTTON_NORMAL_G, Const.BUTTON_NORMAL_B);
             }
         }
 

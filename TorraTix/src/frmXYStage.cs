@@ -649,7 +649,7 @@ namespace TorraTix
 		{
 
 			// ログ出力
-			string msg = string.Format("RowIndex:" + e.RowIndex.ToString() + ", ColumnIndex:" + e.ColumnIndex.ToString());
+			string msg = "RowIndex:" + e.RowIndex.ToString() + ", ColumnIndex:" + e.ColumnIndex.ToString();
 			LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, msg);
 
 			// 選択行のメモリを取得
