@@ -76,13 +76,13 @@ namespace TorraTix
                     colorCopy.MakeTransparent(Color.Black);
                     graphics.DrawImage(colorCopy, new Rectangle(0, 0, this.poImgColor.Width, this.poImgColor.Height), 0, 0, this.poImgColor.Width, this.poImgColor.Height, GraphicsUnit.Pixel, imageAttr);
                     colorCopy.Dispose();
-                    using (Graphics graphics2 = Graphics.FromImage(this.PictMain.Image))
+                    using (Graphics pictureGraphics = Graphics.FromImage(this.PictMain.Image))
                     {
                         image.MakeTransparent(Color.Black);
-                        graphics2.DrawImage(image, 0, 0, image.Width, image.Height);
-                        foreach (CmdKey key2 in this.poSelectedKeyList)
+                        pictureGraphics.DrawImage(image, 0, 0, image.Width, image.Height);
+                        foreach (CmdKey selectedKey in this.poSelectedKeyList)
                         {
-                            Color transparencyKey = Color.FromArgb(key2.IntRGB);
+                            Color transparencyKey = Color.FromArgb(selectedKey.IntRGB);
                             ((Bitmap) this.PictMain.Image).MakeTransparent(transparencyKey);
                         }
                         this.PictMain.Refresh();

@@ -96,9 +96,9 @@ namespace TorraTix
                 List<CmdKey> list = this.poSelectedKeyList.FindAll(oKey => oKey.GroupID == this.poCurrentKey.GroupID);
                 if (list != null)
                 {
-                    foreach (CmdKey key2 in list)
+                    foreach (CmdKey groupKey in list)
                     {
-                        this.poSelectedKeyList.Remove(key2);
+                        this.poSelectedKeyList.Remove(groupKey);
                     }
                 }
                 this.poSelectedKeyList.Add(key);
@@ -147,12 +147,12 @@ namespace TorraTix
                     colorCopy.MakeTransparent(Color.Black);
                     graphics.DrawImage(colorCopy, new Rectangle(0, 0, this.poImgColor.Width, this.poImgColor.Height), 0, 0, this.poImgColor.Width, this.poImgColor.Height, GraphicsUnit.Pixel, imageAttr);
                     colorCopy.Dispose();
-                    using (Graphics graphics2 = Graphics.FromImage(this.pictMain.Image))
+                    using (Graphics pictureGraphics = Graphics.FromImage(this.pictMain.Image))
                     {
                         // Regions mapped to black become see-through, so the normal image stays
                         // visible there.
                         image.MakeTransparent(Color.Black);
-                        graphics2.DrawImage(image, 0, 0, image.Width, image.Height);
+                        pictureGraphics.DrawImage(image, 0, 0, image.Width, image.Height);
                         // Each selected key's color is cut out of the picture, which exposes the
                         // down background image behind pictMain in that region.
                         foreach (CmdKey key in this.poSelectedKeyList)
@@ -453,12 +453,12 @@ namespace TorraTix
                 if (((e.X >= 0) && (this.poImgColor.Width > e.X)) && ((e.Y >= 0) && (this.poImgColor.Height > e.Y)))
                 {
                     Color pixel = this.poImgColor.GetPixel(e.X, e.Y);
-                    int num = pixel.ToArgb();
-                    if ((num & 0xffffff) != (Color.Black.ToArgb() & 0xffffff))
+                    int argb = pixel.ToArgb();
+                    if ((argb & 0xffffff) != (Color.Black.ToArgb() & 0xffffff))
                     {
                         // Assigned before AddKeyList because AddKeyList reads its type. A color
                         // with no key leaves poCurrentKey null.
-                        this.poCurrentKey = this.poKeyManage.CmdKeyFromRGB(num);
+                        this.poCurrentKey = this.poKeyManage.CmdKeyFromRGB(argb);
                         if ((this.poCurrentKey != null) && this.AddKeyList(this.poCurrentKey))
                         {
                             this.IsKeySelected = true;
