@@ -151,7 +151,7 @@ namespace TorraTix
                 try
                 {
                     var type = SystemSetting.Instance.GetMicroscopeType();
-                    var version = SystemSetting.Instance.ReadVersion(1, 1);
+                    var version = SystemSetting.Instance.ReadVersion(1, (int)Const.DeviceCode.CPU1);
                     var zDirection = ZStage.Instance.IsZDirection;
                     var zObjIsM = ZStage.Instance.ZObjectiveIsMounted;
 
@@ -322,7 +322,7 @@ namespace TorraTix
                     SetControlDataToMemory(this.tabProfile.SelectedIndex);
 
                     var type = SystemSetting.Instance.GetMicroscopeType();
-                    var version = SystemSetting.Instance.ReadVersion(1, 1);
+                    var version = SystemSetting.Instance.ReadVersion(1, (int)Const.DeviceCode.CPU1);
                     var zDirection = ZStage.Instance.IsZDirection;
                     var zObjIsM = ZStage.Instance.ZObjectiveIsMounted;
 

@@ -79,20 +79,20 @@ namespace TorraTix
                 // a second showing would repeat the whole list after the design-time sample text.
                 label1.Text = "";
 
-                string strTempVerH8 = null;
+                string version = null;
 
                 Wrapper.SystemSetting.MicroscopeType mt = Wrapper.SystemSetting.Instance.GetMicroscopeType();
 
                 // Ni-U reads its body through the first argument 2, while every other model uses
-                // 1; the second argument selects CPU (1), FPGA (17, 18) or SDK (49) in both
+                // 1; the second argument selects the DeviceCode (CPU1, FPGA1, FPGA2 or SDK) in both
                 // branches.
                 if (mt != Wrapper.SystemSetting.MicroscopeType.Ni_U)
                 {
                     // read H8 version
-                    strTempVerH8 = Wrapper.SystemSetting.Instance.ReadVersion(1, 1);
+                    version = Wrapper.SystemSetting.Instance.ReadVersion(1, (int)Common.Const.DeviceCode.CPU1);
                     // An empty string means no version was read, so the model heading and its CPU
                     // line are both left out and the dialog shows nothing for the body.
-                    if (strTempVerH8.Length!=0)
+                    if (version.Length!=0)
                     {
                         // Any type that is neither Ni-U, Ni-E nor Ci-E is listed as "Ci-L plus".
                         if (mt == Wrapper.SystemSetting.MicroscopeType.Ni_E)
@@ -107,44 +107,41 @@ namespace TorraTix
                         {
                             label1.Text += "Ci-L plus" + Environment.NewLine;
                         }
-                        label1.Text += "      CPU1:" + strTempVerH8 + Environment.NewLine;
+                        label1.Text += "      CPU1:" + version + Environment.NewLine;
                     }
 
 
                     // read FPGA version
                     if (mt == Wrapper.SystemSetting.MicroscopeType.Ni_E)
                     {
-                        strTempVerH8 = null;
-                        strTempVerH8 = Wrapper.SystemSetting.Instance.ReadVersion(1, 17);
-                        if (strTempVerH8.Length != 0)
+                        version = Wrapper.SystemSetting.Instance.ReadVersion(1, (int)Common.Const.DeviceCode.FPGA1);
+                        if (version.Length != 0)
                         {
-                            label1.Text += "    FPGA1:V" + strTempVerH8 + Environment.NewLine;
+                            label1.Text += "    FPGA1:V" + version + Environment.NewLine;
                         }
-                        strTempVerH8 = null;
-                        strTempVerH8 = Wrapper.SystemSetting.Instance.ReadVersion(1, 18);
-                        if (strTempVerH8.Length != 0)
+                        version = Wrapper.SystemSetting.Instance.ReadVersion(1, (int)Common.Const.DeviceCode.FPGA2);
+                        if (version.Length != 0)
                         {
-                            label1.Text += "    FPGA2:V" + strTempVerH8 + Environment.NewLine;
+                            label1.Text += "    FPGA2:V" + version + Environment.NewLine;
                         }
                     }
 
                     //read Sdk version
-                    strTempVerH8 = null;
                     // The SDK version goes to its own label, not the firmware list, and is written
                     // only when non-empty, so the design-time text stays if the read returns
                     // nothing.
-                    strTempVerH8 = Wrapper.SystemSetting.Instance.ReadVersion(1, 49);
-                    if (strTempVerH8.Length != 0)
+                    version = Wrapper.SystemSetting.Instance.ReadVersion(1, (int)Common.Const.DeviceCode.SDK);
+                    if (version.Length != 0)
                     {
                         if (mt==Wrapper.SystemSetting.MicroscopeType.Ni_E)
                         {
                             // Spaces are removed from the SDK string only, so a reading such as
                             // "1. 2 0" shows as "V1.20"; CPU and FPGA strings are shown as read.
-                            lblSDK.Text = "NiSDK Version :V" + strTempVerH8.Replace(" ","") + Environment.NewLine;
+                            lblSDK.Text = "NiSDK Version :V" + version.Replace(" ","") + Environment.NewLine;
                         }
                         else
                         {
-                            lblSDK.Text = "CiSDK Version :V" + strTempVerH8.Replace(" ", "") + Environment.NewLine;
+                            lblSDK.Text = "CiSDK Version :V" + version.Replace(" ", "") + Environment.NewLine;
                         }
                     }
 
@@ -153,28 +150,25 @@ namespace TorraTix
                 {
                     //read H8  verion Ni-U
 
-                    strTempVerH8 = null;
-                    strTempVerH8 = Wrapper.SystemSetting.Instance.ReadVersion(2, 1);
-                    if (strTempVerH8.Length != 0)
+                    version = Wrapper.SystemSetting.Instance.ReadVersion(2, (int)Common.Const.DeviceCode.CPU1);
+                    if (version.Length != 0)
                     {
                         label1.Text += "Ni-U" + Environment.NewLine;
-                        label1.Text += "      CPU1:" + strTempVerH8 + Environment.NewLine;
+                        label1.Text += "      CPU1:" + version + Environment.NewLine;
                     }
 
                     // read FPGA version
-                    strTempVerH8 = null;
-                    strTempVerH8 = Wrapper.SystemSetting.Instance.ReadVersion(2, 17);
-                    if (strTempVerH8.Length != 0)
+                    version = Wrapper.SystemSetting.Instance.ReadVersion(2, (int)Common.Const.DeviceCode.FPGA1);
+                    if (version.Length != 0)
                     {
-                        label1.Text += "    FPGA1:V" + strTempVerH8 + Environment.NewLine;
+                        label1.Text += "    FPGA1:V" + version + Environment.NewLine;
                     }
 
                     //read Sdk version
-                    strTempVerH8 = null;
-                    strTempVerH8 = Wrapper.SystemSetting.Instance.ReadVersion(2, 49);
-                    if (strTempVerH8.Length != 0)
+                    version = Wrapper.SystemSetting.Instance.ReadVersion(2, (int)Common.Const.DeviceCode.SDK);
+                    if (version.Length != 0)
                     {
-                        lblSDK.Text = "NiSDK Version :V" + strTempVerH8.Replace(" ", "") + Environment.NewLine;
+                        lblSDK.Text = "NiSDK Version :V" + version.Replace(" ", "") + Environment.NewLine;
                     }
 
                 }
@@ -183,12 +177,11 @@ namespace TorraTix
                 if (mt == Wrapper.SystemSetting.MicroscopeType.Ni_E)
                 {
                     // read ergo version
-                    strTempVerH8 = null;
-                    strTempVerH8 = Wrapper.SystemSetting.Instance.ReadVersion(6, 1);
-                    if (strTempVerH8.Length != 0)
+                    version = Wrapper.SystemSetting.Instance.ReadVersion(6, (int)Common.Const.DeviceCode.CPU1);
+                    if (version.Length != 0)
                     {
                         label1.Text += "Ergo" + Environment.NewLine;
-                        label1.Text += "      CPU1:" + strTempVerH8 + Environment.NewLine;
+                        label1.Text += "      CPU1:" + version + Environment.NewLine;
                     }
 
                 }
@@ -198,12 +191,11 @@ namespace TorraTix
                 if (mt != Wrapper.SystemSetting.MicroscopeType.Ci_E && mt != Wrapper.SystemSetting.MicroscopeType.Ci_Lplus)
                 {
                     //read intensilight version
-                    strTempVerH8 = null;
-                    strTempVerH8 = Wrapper.SystemSetting.Instance.ReadVersion(7, 1);
-                    if (strTempVerH8.Length != 0)
+                    version = Wrapper.SystemSetting.Instance.ReadVersion(7, (int)Common.Const.DeviceCode.CPU1);
+                    if (version.Length != 0)
                     {
                         label1.Text += "Intensilight" + Environment.NewLine;
-                        label1.Text += "      CPU1:" + strTempVerH8 + Environment.NewLine;
+                        label1.Text += "      CPU1:" + version + Environment.NewLine;
                     }
 
                 }
@@ -214,12 +206,11 @@ namespace TorraTix
                 if (mt == Wrapper.SystemSetting.MicroscopeType.Ni_E)
                 {
                     //read joystick version
-                    strTempVerH8 = null;
-                    strTempVerH8 = Wrapper.SystemSetting.Instance.ReadVersion(8, 1);
-                    if (strTempVerH8.Length != 0)
+                    version = Wrapper.SystemSetting.Instance.ReadVersion(8, (int)Common.Const.DeviceCode.CPU1);
+                    if (version.Length != 0)
                     {
                         label1.Text += "Joy Stick" + Environment.NewLine;
-                        label1.Text += "      CPU1:" + strTempVerH8 + Environment.NewLine;
+                        label1.Text += "      CPU1:" + version + Environment.NewLine;
                     }
                 }
 
