@@ -12,7 +12,7 @@ namespace TorraTix
     public partial class frmSetupBaFilter : Form
     {
         List<Item> poDBBarrierList;
-        List<Item> poDBBarrierListForConfocal;
+        List<Item> poDBBarrierListWithoutOpen;
         List<Item> poBarrierWheelList;
 
         public frmSetupBaFilter()
@@ -26,16 +26,16 @@ namespace TorraTix
             poDBBarrierList = new List<Item>(piDBBarrierList);
             // The conditions test a code of 300 or more and the name of the copy's first entry.
             poDBBarrierList.RemoveAll(new And<Item>(obj => obj.Name == poDBBarrierList[0].Name,
-                                                    obj => obj.Code >= 300));
+                                                    obj => obj.Code >= Const.CUSTOM_NO));
 
             // Code 99 is the open setting and is shown only on the first tab, so the list for the
             // other tabs leaves it out.
-            poDBBarrierListForConfocal = new List<Item>(poDBBarrierList);
-            Item removeItem = poDBBarrierListForConfocal.Find(
-                info => info.Code == 99);
+            poDBBarrierListWithoutOpen = new List<Item>(poDBBarrierList);
+            Item removeItem = poDBBarrierListWithoutOpen.Find(
+                info => info.Code == Const.CONFOCAL_CODE);
             if (removeItem != null)
             {
-                poDBBarrierListForConfocal.RemoveAt(removeItem.Index);
+                poDBBarrierListWithoutOpen.RemoveAt(removeItem.Index);
             }
 
             SetViewBaList();
@@ -95,7 +95,7 @@ namespace TorraTix
 
             foreach (Item FilterData in poBarrierWheelList)
             {
-                if (FilterData.Code >= 300)
+                if (FilterData.Code >= Const.CUSTOM_NO)
                 {
                     Item FoundData = BarrierWheelList.Find(delegate (Item Data) { return Data.Code == FilterData.Code; });
 
@@ -127,7 +127,7 @@ namespace TorraTix
 
             if (Index == 0)
             {
-                Item info = poDBBarrierList.Find(Info => Info.Code == 99);
+                Item info = poDBBarrierList.Find(Info => Info.Code == Const.CONFOCAL_CODE);
                 if (info != null)
                 {
                     lstBAFilter.Items.Add(info.Name);
@@ -137,8 +137,8 @@ namespace TorraTix
             }
             else
             {
-                lstBAFilter.Items.AddRange(WrapperUtil.GetItemNameList(poDBBarrierListForConfocal));
-                int findIndex = poDBBarrierListForConfocal.FindIndex(Info => Info.Code == poBarrierWheelList[Index].Code);
+                lstBAFilter.Items.AddRange(WrapperUtil.GetItemNameList(poDBBarrierListWithoutOpen));
+                int findIndex = poDBBarrierListWithoutOpen.FindIndex(Info => Info.Code == poBarrierWheelList[Index].Code);
                 if (findIndex != -1)
                 {
                     lstBAFilter.SelectedIndex = findIndex;
@@ -169,17 +169,17 @@ namespace TorraTix
             // and SetListData. No copy is made.
             Item wheelItem = poBarrierWheelList[Index];
 
-            if (lstBAFilter.SelectedItem.ToString() == "OPEN")
+            if (lstBAFilter.SelectedItem.ToString() == Const.CONFOCAL_NAME)
             {
                 wheelItem.Name = lstBAFilter.SelectedItem.ToString();
-                wheelItem.Code = 99;
+                wheelItem.Code = Const.CONFOCAL_CODE;
             }
             else
             {
-                // The list box was filled from poDBBarrierListForConfocal in the same order, so
+                // The list box was filled from poDBBarrierListWithoutOpen in the same order, so
                 // its index maps straight onto that list.
-                wheelItem.Name = poDBBarrierListForConfocal[lstBAFilter.SelectedIndex].Name;
-                wheelItem.Code = poDBBarrierListForConfocal[lstBAFilter.SelectedIndex].Code;
+                wheelItem.Name = poDBBarrierListWithoutOpen[lstBAFilter.SelectedIndex].Name;
+                wheelItem.Code = poDBBarrierListWithoutOpen[lstBAFilter.SelectedIndex].Code;
             }
         }
 

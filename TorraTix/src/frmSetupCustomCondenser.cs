@@ -20,7 +20,6 @@ namespace TorraTix
             InitializeComponent();
 
             var DGVRows = new DataGridViewRow[10];
-            DGVRows = new DataGridViewRow[10];
             for (int i = 0; i < DGVRows.Count(); i++)
             {
                 DGVRows[i] = new DataGridViewRow();

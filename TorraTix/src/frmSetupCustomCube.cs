@@ -118,25 +118,25 @@ namespace TorraTix
         }
         private void DispSelectedCustomCube(int index)
         {
-            FilterInfo tmp = poDBFilterList[poDBFilterList.Count - 10 + index];
+            FilterInfo cube = poDBFilterList[poDBFilterList.Count - 10 + index];
 
-            this.txtOptCubeName.Text = tmp.Name;
+            this.txtOptCubeName.Text = cube.Name;
 
-            int list_index = poDBExciterList.FindIndex(info => tmp.ExciterCode == info.Code);
+            int list_index = poDBExciterList.FindIndex(info => cube.ExciterCode == info.Code);
             if (list_index != -1)
             {
                 this.lstOptCubeEX.SelectedIndex = list_index;
                 this.txtOptCubeEX.Text = poDBExciterList[list_index].Name;
             }
 
-            list_index = poDBDichroicList.FindIndex(info => tmp.DichroicCode == info.Code);
+            list_index = poDBDichroicList.FindIndex(info => cube.DichroicCode == info.Code);
             if (list_index != -1)
             {
                 this.lstOptCubeDM.SelectedIndex = list_index;
                 this.txtOptCubeDM.Text = poDBDichroicList[list_index].Name;
             }
 
-            list_index = poDBBarrierList.FindIndex(info => tmp.BarrierCode == info.Code);
+            list_index = poDBBarrierList.FindIndex(info => cube.BarrierCode == info.Code);
             if (list_index != -1)
             {
                 this.lstOptCubeBA.SelectedIndex = list_index;
@@ -159,14 +159,14 @@ namespace TorraTix
             poDBBarrierList = new List<Item>(dbBarrier);
             //最初の要素と同名かつ Code >= 300 の要素を選択肢リストから除外する
             //エキサイタ選択肢リスト
-            poDBExciterList.RemoveAll(new And<Item>(obj => obj.Name == poDBExciterList[0].Name, obj => obj.Code >= 300));
+            poDBExciterList.RemoveAll(new And<Item>(obj => obj.Name == poDBExciterList[0].Name, obj => obj.Code >= Const.CUSTOM_NO));
             //ダイクロ選択肢リスト
-            poDBDichroicList.RemoveAll(new And<Item>(obj => obj.Name == poDBDichroicList[0].Name, obj => obj.Code >= 300));
+            poDBDichroicList.RemoveAll(new And<Item>(obj => obj.Name == poDBDichroicList[0].Name, obj => obj.Code >= Const.CUSTOM_NO));
             //バリア選択肢リスト
-            poDBBarrierList.RemoveAll(new And<Item>(obj => obj.Name == poDBBarrierList[0].Name, obj => obj.Code >= 300));
+            poDBBarrierList.RemoveAll(new And<Item>(obj => obj.Name == poDBBarrierList[0].Name, obj => obj.Code >= Const.CUSTOM_NO));
             // Only the first barrier with Code 99 is dropped, because FindIndex stops at the first
             // match.
-            int index = poDBBarrierList.FindIndex(Obj => Obj.Code == 99);
+            int index = poDBBarrierList.FindIndex(Obj => Obj.Code == Const.CONFOCAL_CODE);
             if (index != -1)
             {
                 poDBBarrierList.RemoveAt(index);

@@ -80,7 +80,7 @@ namespace TorraTix
                 else
                 {
                     // An empty cell takes the name of the first list item.
-                    dbExciter[dbExciter.Count - 10 + DataRow.Index].Name = (String)dbExciter[0].Name;
+                    dbExciter[dbExciter.Count - 10 + DataRow.Index].Name = dbExciter[0].Name;
                 }
             }
         }

@@ -145,15 +145,15 @@ namespace TorraTix
                 if (sName != "")
                 {
                     // Row 0 gives 300 and row 9 gives 309.
-                    int pos = currentcell.RowIndex + 300;
+                    int code = currentcell.RowIndex + Const.CUSTOM_NO;
 
                     CheckFilterData cfd = new CheckFilterData(frmSetup.SetupInstance.CheckFilter);
-                    string ret = cfd.Invoke(sName, pos);
+                    string message = cfd.Invoke(sName, code);
                     // Non-empty text is a message saying why the slot may not change. Cancelling
                     // the edit leaves the cell as it was.
-                    if (ret != "")
+                    if (message != "")
                     {
-                        MessageBox.Show(this, ret, "check Data", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(this, message, "check Data", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         e.Cancel = true;
                     }
                 }

@@ -225,14 +225,14 @@ namespace TorraTix
 				this.validatingControl = this.txtOptObjWD;
 				return;
 			}
-			double num;
+			double wd;
 			// Only the upper bound is checked. Text that fails to parse and a value over the
 			// maximum get the same message, and both cancel so focus stays in the box.
-			if (double.TryParse(this.txtOptObjWD.Text, out num))
+			if (double.TryParse(this.txtOptObjWD.Text, out wd))
 			{
 				// The limit is NUM_OF_MAX_WD. The default "40.00" and MaxLength 5 match this
 				// bound.
-				if (num > 40.0)
+				if (wd > NUM_OF_MAX_WD)
 				{
 					MessageBox.Show(this, "The input value is incorrect, please input again." + Environment.NewLine + "The range is from 0.00 to " + 40.0.ToString() + ".", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					e.Cancel = true;
@@ -259,12 +259,12 @@ namespace TorraTix
 				this.validatingControl = this.txtOptObjMinNA;
 				return;
 			}
-			double num;
-			if (double.TryParse(this.txtOptObjMinNA.Text, out num))
+			double minNA;
+			if (double.TryParse(this.txtOptObjMinNA.Text, out minNA))
 			{
-				// The limit is NUM_OF_MAX_NA, written here as a literal. The designer default
+				// The limit is NUM_OF_MAX_NA. The designer default
 				// "9.99" and MaxLength 4 match this bound.
-				if (num > 9.99)
+				if (minNA > NUM_OF_MAX_NA)
 				{
 					MessageBox.Show(this, "The input value is incorrect, please input again." + Environment.NewLine + "The range is from 0.00 to " + 9.99.ToString() + ".", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					e.Cancel = true;
@@ -291,10 +291,10 @@ namespace TorraTix
 				this.validatingControl = this.txtOptObjNA;
 				return;
 			}
-			double num;
-			if (double.TryParse(this.txtOptObjNA.Text, out num))
+			double na;
+			if (double.TryParse(this.txtOptObjNA.Text, out na))
 			{
-				if (num > 9.99)
+				if (na > NUM_OF_MAX_NA)
 				{
 					MessageBox.Show(this, "The input value is incorrect, please input again." + Environment.NewLine + "The range is from 0.00 to " + 9.99.ToString() + ".", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					e.Cancel = true;

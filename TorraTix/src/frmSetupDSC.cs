@@ -247,9 +247,9 @@ namespace TorraTix
                 && type != SystemSetting.MicroscopeType.Ci_Lplus
                 )
             {
-                int tmpShutter = TorraTix.Wrapper.DSC.Instance.Shutter1Port;
+                int currentPort = TorraTix.Wrapper.DSC.Instance.Shutter1Port;
                 //シャッター用ポートが設定されている場合
-                if (tmpShutter > 0)
+                if (currentPort > 0)
                 {
                     string selectedItemEPI = (string)cboEPIShutterPort.SelectedItem;
                     if (selectedItemEPI != null)
@@ -257,7 +257,7 @@ namespace TorraTix
                         if (Const.ShutterDict.ContainsKey(selectedItemEPI))
                         {
                             //設定値と比べて変更があれば保存
-                            if (tmpShutter != Const.ShutterDict[selectedItemEPI])
+                            if (currentPort != Const.ShutterDict[selectedItemEPI])
                             {
                                 TorraTix.Wrapper.DSC.Instance.Shutter1Port = Const.ShutterDict[selectedItemEPI];
                             }
@@ -272,9 +272,9 @@ namespace TorraTix
                         LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, "EPI Shutter is Null");
                     }
                 }
-                tmpShutter = TorraTix.Wrapper.DSC.Instance.Shutter2Port;
+                currentPort = TorraTix.Wrapper.DSC.Instance.Shutter2Port;
                 //シャッター用ポートが設定されている場合
-                if (tmpShutter > 0)
+                if (currentPort > 0)
                 {
                     string selectedItemDIA = (string)cboDIAShutterPort.SelectedItem;
                     if (selectedItemDIA != null)
@@ -282,7 +282,7 @@ namespace TorraTix
                         if (Const.ShutterDict.ContainsKey(selectedItemDIA))
                         {
                             //設定値と比べて変更があれば保存
-                            if (tmpShutter != Const.ShutterDict[selectedItemDIA])
+                            if (currentPort != Const.ShutterDict[selectedItemDIA])
                             {
                                 TorraTix.Wrapper.DSC.Instance.Shutter2Port = Const.ShutterDict[selectedItemDIA];
                             }
@@ -391,17 +391,17 @@ namespace TorraTix
             {
                 // Any other choice frees the ports, so the full DIA list is restored if an earlier
                 // pick had removed one.
-                bool aFlag = false;
+                bool anyRemoved = false;
                 foreach (string s in Const.ShutterList)
                 {
                     if (!cboDIAShutterPort.Items.Contains(s))
                     {
-                        aFlag = true;
+                        anyRemoved = true;
                         break;
                     }
                 }
 
-                if (aFlag)
+                if (anyRemoved)
                 {
                     cboDIAShutterPort.Items.Clear();
                     cboDIAShutterPort.Items.AddRange(Const.ShutterList.ToArray());
@@ -430,17 +430,17 @@ namespace TorraTix
             }
             else
             {
-                bool aFlag = false;
+                bool anyRemoved = false;
                 foreach (string s in Const.ShutterList)
                 {
                     if (!cboEPIShutterPort.Items.Contains(s))
                     {
-                        aFlag = true;
+                        anyRemoved = true;
                         break;
                     }
                 }
 
-                if (aFlag)
+                if (anyRemoved)
                 {
                     cboEPIShutterPort.Items.Clear();
                     cboEPIShutterPort.Items.AddRange(Const.ShutterList.ToArray());

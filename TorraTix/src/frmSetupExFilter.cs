@@ -26,7 +26,7 @@ namespace TorraTix
             // Entries coded 300 and above are custom filters. Those still carrying the first
             // entry's name count as unset and are hidden from the choice list.
             poDBExciterList.RemoveAll(new And<Item>(obj => obj.Name == poDBExciterList[0].Name, 
-                                                    obj => obj.Code >= 300));
+                                                    obj => obj.Code >= Const.CUSTOM_NO));
 
             // Set ListBox
             lstSetEx.Items.Clear();
@@ -111,7 +111,7 @@ namespace TorraTix
             // or the placeholder name. Codes with no entry in the list are ignored.
             foreach (Item FilterData in poExciterWheelList)
             {
-                if (FilterData.Code >= 300)
+                if (FilterData.Code >= Const.CUSTOM_NO)
                 {
                     Item DbData = piDBExciterList.Find(Data => Data.Code == FilterData.Code);
                     if (DbData != null)

@@ -37,13 +37,13 @@ namespace TorraTix
             // Drops custom cubes (code 300 and up) that still carry the first entry's name. The
             // first entry itself stays if its code is below 300.
             _poDBFilterList.RemoveAll(obj =>
-                obj.Name == _poDBFilterList[0].Name && obj.Code >= 300);
+                obj.Name == _poDBFilterList[0].Name && obj.Code >= Const.CUSTOM_NO);
 
             _poDBNonConfocalFilterList =
                 new List<FilterInfo>(_poDBFilterList);
             var oInfo =
                 _poDBNonConfocalFilterList.Find(info =>
-                    info.Code == 99);
+                    info.Code == Const.CONFOCAL_CODE);
             // RemoveAt uses the entry's own Index as its position in this list.
             if (oInfo != null)
                 _poDBNonConfocalFilterList.RemoveAt(oInfo.Index);
@@ -98,23 +98,23 @@ namespace TorraTix
                 return;
             }
 
-            int TabIndex = tabFilterCube1.SelectedIndex;
+            int tabIndex = tabFilterCube1.SelectedIndex;
 
-            var oIndex = 1;
+            int oIndex;
             // Address 1 offers every cube, while the other addresses offer the list without code
             // 99. Row positions follow the chosen list, so UpdateFilterCubeList must pick the same
             // list for the same tab.
-            switch (TabIndex)
+            switch (tabIndex)
             {
                 case 0:
                     SetFilterList(_poDBFilterList);
                     oIndex = _poDBFilterList.FindIndex((FilterInfo info) =>
-                        info.Code == _poFilterCubeList[TabIndex].Code);
+                        info.Code == _poFilterCubeList[tabIndex].Code);
                     break;
                 default:
                     SetFilterList(_poDBNonConfocalFilterList);
                     oIndex = _poDBNonConfocalFilterList.FindIndex((FilterInfo info) =>
-                        info.Code == _poFilterCubeList[TabIndex].Code);
+                        info.Code == _poFilterCubeList[tabIndex].Code);
                     break;
             }
 
@@ -241,7 +241,7 @@ namespace TorraTix
                 // custom cube has an empty name or still has the first entry's name. Codes absent
                 // from DBFilterList are skipped, and DBFilterList[0] is only read after Find has
                 // matched, so the list is not empty then.
-                if (FilterData.Code >= 300)
+                if (FilterData.Code >= Const.CUSTOM_NO)
                 {
                     FilterInfo Info = DBFilterList.Find(Data => Data.Code == FilterData.Code);
                     if (Info != null)
@@ -328,29 +328,29 @@ namespace TorraTix
 
         #endregion
 
-        private void UpdateFilterCubeList(int TabIndex)
+        private void UpdateFilterCubeList(int tabIndex)
         {
             if (_poFilterCubeList == null || _poDBFilterList == null)
                 return;
 
-            if (_poFilterCubeList.Count <= TabIndex)
+            if (_poFilterCubeList.Count <= tabIndex)
                 return;
 
             if (lvwFL1Info.SelectedItems.Count == 0)
                 return;
 
-            _poFilterCubeList[TabIndex].Name = txtFL1Name.Text;
+            _poFilterCubeList[tabIndex].Name = txtFL1Name.Text;
 
-            switch (TabIndex)
+            switch (tabIndex)
             {
                 case 0:
                     // Needs a selected row; its index is a position in the list that
                     // SetViewFilterList showed for this tab.
-                    _poFilterCubeList[TabIndex].Code =
+                    _poFilterCubeList[tabIndex].Code =
                         _poDBFilterList[lvwFL1Info.SelectedItems[0].Index].Code;
                     break;
                 default:
-                    _poFilterCubeList[TabIndex].Code =
+                    _poFilterCubeList[tabIndex].Code =
                         _poDBNonConfocalFilterList[lvwFL1Info.SelectedItems[0].Index].Code;
                     break;
             }

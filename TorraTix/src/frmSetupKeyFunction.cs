@@ -40,7 +40,7 @@ namespace TorraTix
         {
             // Any count other than 16 (8 keys per page times 2 pages) is ignored. The current list
             // and all combo boxes are then left as they are.
-            if (data.ShortcutKey.Count != 16)
+            if (data.ShortcutKey.Count != (int)KeyFuncMgr.KeyFuncItem.NUM_OF_MAX_KEYCODE)
             {
                 return;
             }

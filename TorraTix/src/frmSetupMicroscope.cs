@@ -52,14 +52,14 @@ namespace TorraTix
             var type = Wrapper.SystemSetting.Instance.GetMicroscopeType();
 
             // High CRI LED 対応時のみ有効
-            bool tmpIsMounted = Wrapper.SystemSetting.Instance.IsSupportHighCRILED;
+            bool isHighCriLedSupported = Wrapper.SystemSetting.Instance.IsSupportHighCRILED;
             // The lamp type can be changed only when High CRI LED is supported.
-            this.cboDiaLamp.Enabled = tmpIsMounted;
+            this.cboDiaLamp.Enabled = isHighCriLedSupported;
 
             if (type == Wrapper.SystemSetting.MicroscopeType.Ci_Lplus)
             {
                 // イメージスイッチ
-                int tmpList = Wrapper.CiSwitch.Instance.GetCiSwitchEnable();
+                Wrapper.CiSwitch.Instance.GetCiSwitchEnable();
                 // Inverted mapping: a device value of 0 means the switch is enabled. Regist writes
                 // 0 when checked, so both sides must change together.
                 this.chkSWEnable.Checked = (Wrapper.CiSwitch.Instance.GetCiSwitchEnable(0) == 0) ? true : false;
@@ -109,7 +109,7 @@ namespace TorraTix
             }
 
             // halogenとcriledで切替
-            if (tmpIsMounted)
+            if (isHighCriLedSupported)
             {
                 this.cboDiaLamp.SelectedIndex = Wrapper.NiControls.Instance.DiaLampMounted;
             }
@@ -123,26 +123,26 @@ namespace TorraTix
             this.chkNiZKnobEnable.Checked = (Wrapper.NiControls.Instance.MainZKobEnable == 0) ? false : true;
 
             this.cboOutputPath.Items.Clear();
-            int tmp = Wrapper.NiControls.Instance.CaptureSetting;
+            int captureSetting = Wrapper.NiControls.Instance.CaptureSetting;
 
             if ((type == Wrapper.SystemSetting.MicroscopeType.Ci_E) || (type == Wrapper.SystemSetting.MicroscopeType.Ci_Lplus))
             {
                 this.cboOutputPath.Items.AddRange(Common.Const.OutputPathListForCi.ToArray());
                 // Non-Ni_E combos are selected by text from the full OutputPathList, so the stored
                 // value is a position in that list, not in the shorter shown list.
-                this.cboOutputPath.SelectedItem = Common.Const.OutputPathList[tmp];
+                this.cboOutputPath.SelectedItem = Common.Const.OutputPathList[captureSetting];
             }
             else if (type == Wrapper.SystemSetting.MicroscopeType.Ni_U)
             {
                 this.cboOutputPath.Items.AddRange(Common.Const.OutputPathListForNiU.ToArray());
-                this.cboOutputPath.SelectedItem = Common.Const.OutputPathList[tmp];
+                this.cboOutputPath.SelectedItem = Common.Const.OutputPathList[captureSetting];
             }
             else
             {
                 this.cboOutputPath.Items.AddRange(Common.Const.OutputPathListForNiE.ToArray());
                 // On Ni_E the stored value is the combo position itself. It must be within
                 // OutputPathListForNiE, or the SelectedIndex setter throws.
-                this.cboOutputPath.SelectedIndex = tmp;
+                this.cboOutputPath.SelectedIndex = captureSetting;
             }
 
             if ((type != Wrapper.SystemSetting.MicroscopeType.Ci_E) && (type != Wrapper.SystemSetting.MicroscopeType.Ci_Lplus))
@@ -237,8 +237,8 @@ namespace TorraTix
             var type = Wrapper.SystemSetting.Instance.GetMicroscopeType();
 
             // halogen or criled
-            bool tmpIsMounted = Wrapper.SystemSetting.Instance.IsSupportHighCRILED;
-            this.cboDiaLamp.Enabled = tmpIsMounted;
+            bool isHighCriLedSupported = Wrapper.SystemSetting.Instance.IsSupportHighCRILED;
+            this.cboDiaLamp.Enabled = isHighCriLedSupported;
 
             if (type == Wrapper.SystemSetting.MicroscopeType.Ci_Lplus)
             {
@@ -263,7 +263,7 @@ namespace TorraTix
             }
 
             // 共通
-            if (tmpIsMounted)
+            if (isHighCriLedSupported)
             {
                 this.cboDiaLamp.SelectedIndex = data.DiaLampMounted;
             }
@@ -275,19 +275,19 @@ namespace TorraTix
 
             this.chkNiZKnobEnable.Checked = (data.MainZKobEnable == 0) ? false : true;
 
-            int tmp = data.CaptureSetting;
+            int captureSetting = data.CaptureSetting;
 
             if ((type == Wrapper.SystemSetting.MicroscopeType.Ci_E) || (type == Wrapper.SystemSetting.MicroscopeType.Ci_Lplus))
             {
-                this.cboOutputPath.SelectedItem = Common.Const.OutputPathList[tmp];
+                this.cboOutputPath.SelectedItem = Common.Const.OutputPathList[captureSetting];
             }
             else if (type == Wrapper.SystemSetting.MicroscopeType.Ni_U)
             {
-                this.cboOutputPath.SelectedItem = Common.Const.OutputPathList[tmp];
+                this.cboOutputPath.SelectedItem = Common.Const.OutputPathList[captureSetting];
             }
             else
             {
-                this.cboOutputPath.SelectedIndex = tmp;
+                this.cboOutputPath.SelectedIndex = captureSetting;
             }
 
             if ((type != Wrapper.SystemSetting.MicroscopeType.Ci_E) && (type != Wrapper.SystemSetting.MicroscopeType.Ci_Lplus))
@@ -416,8 +416,8 @@ namespace TorraTix
             Wrapper.SystemSetting.MicroscopeType selecttype = Wrapper.SystemSetting.Instance.GetMicroscopeType();
 
             // halogen or criled
-            bool tmpIsMounted = Wrapper.SystemSetting.Instance.IsSupportHighCRILED;
-            this.cboDiaLamp.Enabled = tmpIsMounted;
+            bool isHighCriLedSupported = Wrapper.SystemSetting.Instance.IsSupportHighCRILED;
+            this.cboDiaLamp.Enabled = isHighCriLedSupported;
 
             #region DIALamp表示切替
             // Snapshot of the label and combo's designer parent and location, taken on the first
@@ -550,11 +550,11 @@ namespace TorraTix
                     return;
                 }
 
-                var val = ((Form)this.TopLevelControl).ActiveControl;
+                var focusedControl = ((Form)this.TopLevelControl).ActiveControl;
 
                 // When focus moves to a control with the text "Receive" or "Exit", the check is
                 // skipped and the box is recorded in ValidatingControl for the caller.
-                if (val.Text == "Receive" || val.Text == "Exit")
+                if (focusedControl.Text == "Receive" || focusedControl.Text == "Exit")
                 {
                     validatingControl = this.txtEchoModeTime;
                 }
@@ -589,7 +589,7 @@ namespace TorraTix
         /// </summary>
         private class ObjDefInfo
         {
-            private Control obj = null;
+            private Control control = null;
             private Control parent = null;
             private System.Drawing.Point location = new System.Drawing.Point();
 
@@ -600,9 +600,9 @@ namespace TorraTix
 
             public void Save(Control ctl)
             {
-                obj = ctl;
-                parent = obj.Parent;
-                location = obj.Location;
+                control = ctl;
+                parent = control.Parent;
+                location = control.Location;
             }
 
             /// <summary>
@@ -613,9 +613,9 @@ namespace TorraTix
             {
                 if (parent != null)
                 {
-                    obj.Parent.Controls.Remove(obj);
-                    parent.Controls.Add(obj);
-                    obj.Location = location;
+                    control.Parent.Controls.Remove(control);
+                    parent.Controls.Add(control);
+                    control.Location = location;
                 }
             }
         }

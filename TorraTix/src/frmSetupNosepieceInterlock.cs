@@ -271,41 +271,41 @@ namespace TorraTix
             for (int nosepiecePos = 0, pos = Objective.Instance.RangePhysUpper; nosepiecePos < pos; nosepiecePos++) {
                 // One record is appended per position in tab order, from 0 to RangePhysUpper - 1.
                 // The list is appended to, not cleared.
-                RevoInterlockType data1 = new RevoInterlockType();
+                RevoInterlockType interlock = new RevoInterlockType();
 
                 // キソ値の読み出し
-                data1.AperturePos = NosepieceInterlock.Instance.GettmpRevoInterlockAddress(
+                interlock.AperturePos = NosepieceInterlock.Instance.GettmpRevoInterlockAddress(
                     nosepiecePos,
                     NosepieceInterlock.NosepieceInterLockItem.ApertureStop);
-                data1.FieldStopPos = NosepieceInterlock.Instance.GettmpRevoInterlockAddress(
+                interlock.FieldStopPos = NosepieceInterlock.Instance.GettmpRevoInterlockAddress(
                     nosepiecePos,
                     NosepieceInterlock.NosepieceInterLockItem.FiledStop);
-                data1.CondenserPos = NosepieceInterlock.Instance.GettmpRevoInterlockAddress(
+                interlock.CondenserPos = NosepieceInterlock.Instance.GettmpRevoInterlockAddress(
                     nosepiecePos,
                     NosepieceInterlock.NosepieceInterLockItem.Condenser);
-                data1.NDPos = NosepieceInterlock.Instance.GettmpRevoInterlockAddress(
+                interlock.NDPos = NosepieceInterlock.Instance.GettmpRevoInterlockAddress(
                     nosepiecePos,
                     NosepieceInterlock.NosepieceInterLockItem.ND);
 
-                data1.ApertureEnable = NosepieceInterlock.Instance.GettmpRevoInterlockEnable(
+                interlock.ApertureEnable = NosepieceInterlock.Instance.GettmpRevoInterlockEnable(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.ApertureStop);
-                data1.FieldStopEnable = NosepieceInterlock.Instance.GettmpRevoInterlockEnable(
+                interlock.FieldStopEnable = NosepieceInterlock.Instance.GettmpRevoInterlockEnable(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.FiledStop);
-                data1.CondenserEnable = NosepieceInterlock.Instance.GettmpRevoInterlockEnable(
+                interlock.CondenserEnable = NosepieceInterlock.Instance.GettmpRevoInterlockEnable(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.Condenser);
-                data1.NDEnable = NosepieceInterlock.Instance.GettmpRevoInterlockEnable(
+                interlock.NDEnable = NosepieceInterlock.Instance.GettmpRevoInterlockEnable(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.ND);
-                data1.KnobEnable = NosepieceInterlock.Instance.GettmpRevoInterlockEnable(
+                interlock.KnobEnable = NosepieceInterlock.Instance.GettmpRevoInterlockEnable(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.Knob);
                 // Every record gets the same ZFocusEnable, because focus is not kept per position.
-                data1.ZFocusEnable = FocusSetting;
+                interlock.ZFocusEnable = FocusSetting;
                 // アドレス配列に格納
-                data.NosepieceInterlock.Add(data1);
+                data.NosepieceInterlock.Add(interlock);
             }
             //-------------------------------
             // -Objctive
@@ -327,50 +327,50 @@ namespace TorraTix
                 //-------------------------------
                 int nosepiecePos = 0;
                 // ファイルから取得した値をメモリに移す
-                foreach (RevoInterlockType data1 in data.NosepieceInterlock) {
+                foreach (RevoInterlockType interlock in data.NosepieceInterlock) {
                     // MasterIOからとり出した数値をセット
                     NosepieceInterlock.Instance.SettmpRevoInterlockAddress(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.ApertureStop,
-                        data1.AperturePos);
+                        interlock.AperturePos);
                     NosepieceInterlock.Instance.SettmpRevoInterlockAddress(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.Condenser,
-                        data1.CondenserPos);
+                        interlock.CondenserPos);
                     NosepieceInterlock.Instance.SettmpRevoInterlockAddress(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.FiledStop,
-                        data1.FieldStopPos);
+                        interlock.FieldStopPos);
                     NosepieceInterlock.Instance.SettmpRevoInterlockAddress(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.ND,
-                        data1.NDPos);
+                        interlock.NDPos);
 
 
                     NosepieceInterlock.Instance.SettmpRevoInterlockEnable(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.ApertureStop,
-                        data1.ApertureEnable);
+                        interlock.ApertureEnable);
                     NosepieceInterlock.Instance.SettmpRevoInterlockEnable(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.Condenser,
-                        data1.CondenserEnable);
+                        interlock.CondenserEnable);
                     NosepieceInterlock.Instance.SettmpRevoInterlockEnable(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.FiledStop,
-                        data1.FieldStopEnable);
+                        interlock.FieldStopEnable);
                     NosepieceInterlock.Instance.SettmpRevoInterlockEnable(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.Knob,
-                        data1.KnobEnable);
+                        interlock.KnobEnable);
                     NosepieceInterlock.Instance.SettmpRevoInterlockEnable(
                         nosepiecePos,
                         NosepieceInterlock.NosepieceInterLockItem.ND,
-                        data1.NDEnable);
+                        interlock.NDEnable);
 
                     // After the loop FocusSetting holds the last record's value. An empty list
                     // leaves it unchanged.
-                    FocusSetting = data1.ZFocusEnable;
+                    FocusSetting = interlock.ZFocusEnable;
                     // Records map to positions by their order in the file. Positions with no
                     // record keep their previous memory values.
                     nosepiecePos++;
@@ -388,9 +388,9 @@ namespace TorraTix
                 //-------------------------------
                 int nosepiecePos = 0;
                 // ファイルから取得した値をメモリに移す
-                foreach (int isOut in data.CiCondenserInterlock) {
+                foreach (int condenserAddress in data.CiCondenserInterlock) {
                     // MasterIOからとり出した数値をセット
-                    NosepieceInterlock.Instance.SetCiRevoInterlockAddress(nosepiecePos,isOut);
+                    NosepieceInterlock.Instance.SetCiRevoInterlockAddress(nosepiecePos,condenserAddress);
                     nosepiecePos++;
 
                 }
@@ -476,13 +476,13 @@ namespace TorraTix
                 //　ミクコンだだと、0が入る これをいれると順序が狂うので初期化させる
                 cboCondenser.Items.Clear();
                 //　コンデンサーのデータを格納する
-                int pmQty = Condenser.Instance.RangePhysLower;
-                int pmPos = Condenser.Instance.RangePhysUpper;
+                int lower = Condenser.Instance.RangePhysLower;
+                int upper = Condenser.Instance.RangePhysUpper;
                 // Both bounds are inclusive, so lower 1 and upper 4 gives Address1 to Address4.
                 // The index-to-address mapping above matches the item text only when lower is 1.
                 // Only Ni_E rebuilds this list; other non-Ci types keep the designer's seven
                 // items.
-                SetComboBoxAddressValue(ref cboCondenser, pmQty, pmPos);
+                SetComboBoxAddressValue(ref cboCondenser, lower, upper);
                 #endregion
             }
 

@@ -40,7 +40,7 @@ namespace TorraTix
         {
             foreach (var NosepieceData in poNosepieceList)
             {
-                bool isCustom = (500 <= NosepieceData.Code) ? true : false;   // メーカーコードが500以上はカスタムデータ
+                bool isCustom = Const.CUSTOM_NOSEPIECE_NO <= NosepieceData.Code;   // メーカーコードが500以上はカスタムデータ
 
                 if (isCustom)
                 {
@@ -110,7 +110,7 @@ namespace TorraTix
             // The list is copied so RemoveAll leaves the caller's list untouched. Custom entries
             // (code 500 or more) that still carry the first entry's name are dropped, the same
             // test CheckCustomData uses.
-            poDBObjectiveList.RemoveAll(new And<ObjectInfo>(obj => obj.Name == poDBObjectiveList[0].Name, obj => 500 <= obj.Code));
+            poDBObjectiveList.RemoveAll(new And<ObjectInfo>(obj => obj.Name == poDBObjectiveList[0].Name, obj => Const.CUSTOM_NOSEPIECE_NO <= obj.Code));
 
             lstSeries.Items.Clear();
             lstSeries.Items.AddRange(Wrapper.DBObjective.Instance.GetSeriesList());
@@ -147,7 +147,7 @@ namespace TorraTix
             // The list is copied so RemoveAll leaves the caller's list untouched. Custom entries
             // (code 500 or more) that still carry the first entry's name are dropped, the same
             // test CheckCustomData uses.
-            poDBObjectiveList.RemoveAll(new And<ObjectInfo>(obj => obj.Name == poDBObjectiveList[0].Name, obj => 500 <= obj.Code));
+            poDBObjectiveList.RemoveAll(new And<ObjectInfo>(obj => obj.Name == poDBObjectiveList[0].Name, obj => Const.CUSTOM_NOSEPIECE_NO <= obj.Code));
             ObjectInfo NosepiecetInfo = poDBObjectiveList.Find(obj => obj.Code == poNosepieceList[tabNosepiece.SelectedIndex].Code);
             if (NosepiecetInfo != null)
             {
@@ -421,10 +421,10 @@ namespace TorraTix
         public string CheckSetData(int Code)
         {
             // An empty result means the lens is not set to any position.
-            string Dir = "";
+            string message = "";
             try
             {
-                List<int> index = new List<int>();
+                List<int> addresses = new List<int>();
 
                 // Positions are counted from 1 to match the tab captions.
                 int count = 1;
@@ -437,24 +437,24 @@ namespace TorraTix
                     // not compared.
                     if ((item != null) && (item.NA == objInfo.NA) && (item.MagIndex == objInfo.MagIndex) && (item.MethodIndex == objInfo.MethodIndex) && (item.Name == objInfo.Name) && (item.SeriesIndex == objInfo.SeriesIndex) && (item.TypeIndex == objInfo.TypeIndex) && (item.WD == objInfo.WD) && (item.WDSeriesIndex == objInfo.WDSeriesIndex))
                     {
-                        index.Add(count);
+                        addresses.Add(count);
                     }
 
                     count++;
                 }
 
-                if (index.Count != 0)
+                if (addresses.Count != 0)
                 {
-                    Dir = "The Optional Objective Data cannot be changed/deleted because it is set to  the address ";
-                    foreach (int i in index)
+                    message = "The Optional Objective Data cannot be changed/deleted because it is set to  the address ";
+                    foreach (int i in addresses)
                     {
-                        Dir = Dir + i + ",";
+                        message = message + i + ",";
                     }
                     // Drops the trailing comma, so positions 2 and 5 read "2,5".
-                    Dir = Dir.Remove(Dir.Length - 1);
-                    Dir += " in Nosepiece.\nPlease release the setting to the address when changing/deleting it.";
+                    message = message.Remove(message.Length - 1);
+                    message += " in Nosepiece.\nPlease release the setting to the address when changing/deleting it.";
                 }
-                LogOutput.Instance.LogOut(LogOutput.LogCategory.InforSentence, "ObjCode:" + Code.ToString() + " Count:" + index.Count.ToString());
+                LogOutput.Instance.LogOut(LogOutput.LogCategory.InforSentence, "ObjCode:" + Code.ToString() + " Count:" + addresses.Count.ToString());
             }
             catch (SystemException SE)
             {
@@ -462,7 +462,7 @@ namespace TorraTix
                 // empty string is returned.
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.ErrorSentence, SE.ToString());
             }
-            return Dir;
+            return message;
         }
 
         private IContainer components = null;

@@ -340,12 +340,12 @@ namespace TorraTix
             UnMountedAccesory = notMountedAccs.ToString();
 
             // Ci-LPlus & There is nothing in Not Mounted Accessories
-            int unMountedAccessoryCount = System.Text.RegularExpressions.Regex.Matches(UnMountedAccesory, Environment.NewLine).Count;
+            int lineBreakCount = System.Text.RegularExpressions.Regex.Matches(UnMountedAccesory, Environment.NewLine).Count;
             // The count is the number of line breaks, not entries. The header line adds 1 and the
             // trailing break adds 1, so 2 means no accessory was listed; three missing accessories
             // would give 5. Only Ci_Lplus drops the empty block; every other model still shows the
             // bare header.
-            if (microscopeType == MicroscopeType.Ci_Lplus && unMountedAccessoryCount == 2)
+            if (microscopeType == MicroscopeType.Ci_Lplus && lineBreakCount == 2)
             {
                 UnMountedAccesory = string.Empty;
             }

@@ -82,7 +82,7 @@ namespace TorraTix
                 cboToggle2B.Items.RemoveAt((cboToggle2B.Items).Count - 1);
             }
 
-            bool flg = false;
+            bool repaired = false;
             ToggleError = string.Empty;
             // A pattern with A == B is repaired by moving B to the next address, wrapping at the
             // upper limit. For example, 5/5 becomes 5/6, and with an upper limit of 98, 98/98
@@ -104,7 +104,7 @@ namespace TorraTix
                 // moved address.
                 Wrapper.ToggleMgr.Instance.SetAdr1(Toggle1);
                 Wrapper.ToggleMgr.Instance.SetAdr2(Toggle2);
-                flg = true;
+                repaired = true;
             }
 
             if (Toggle1[1] == Toggle2[1] && Toggle1[1] != 0)
@@ -120,7 +120,7 @@ namespace TorraTix
 
                 // A blank line separates this message from pattern 1's when both patterns were
                 // repaired.
-                if (flg)
+                if (repaired)
                 {
                     ToggleError += "\r\n";
                 }
@@ -130,12 +130,12 @@ namespace TorraTix
                 ToggleError += Toggle1[1].ToString() + " and Address " + Toggle2[1].ToString() + "\r\n";
                 Wrapper.ToggleMgr.Instance.SetAdr1(Toggle1);
                 Wrapper.ToggleMgr.Instance.SetAdr2(Toggle2);
-                flg = true;
+                repaired = true;
             }
 
             // Registered once, and only when something was moved, so an unchanged read writes
             // nothing back.
-            if (flg)
+            if (repaired)
             {
                 Wrapper.ToggleMgr.Instance.RegistAdr();
             }
@@ -149,28 +149,28 @@ namespace TorraTix
 
             // Each side's choice is dropped from the other side's list, so the user cannot pick
             // the same address twice. After this, SelectedIndex no longer equals address - 1.
-            string A1 = cboToggle1A.Text;
-            string A2 = cboToggle1B.Text;
-            if (cboToggle1B.Items.Contains(A1))
+            string textA = cboToggle1A.Text;
+            string textB = cboToggle1B.Text;
+            if (cboToggle1B.Items.Contains(textA))
             {
-                cboToggle1B.Items.Remove(A1);
+                cboToggle1B.Items.Remove(textA);
             }
 
-            if (cboToggle1A.Items.Contains(A2))
+            if (cboToggle1A.Items.Contains(textB))
             {
-                cboToggle1A.Items.Remove(A2);
+                cboToggle1A.Items.Remove(textB);
             }
 
-            A1 = cboToggle2A.Text;
-            A2 = cboToggle2B.Text;
-            if (cboToggle2B.Items.Contains(A1))
+            textA = cboToggle2A.Text;
+            textB = cboToggle2B.Text;
+            if (cboToggle2B.Items.Contains(textA))
             {
-                cboToggle2B.Items.Remove(A1);
+                cboToggle2B.Items.Remove(textA);
             }
 
-            if (cboToggle2A.Items.Contains(A2))
+            if (cboToggle2A.Items.Contains(textB))
             {
-                cboToggle2A.Items.Remove(A2);
+                cboToggle2A.Items.Remove(textB);
             }
         }
         #endregion
@@ -194,30 +194,30 @@ namespace TorraTix
             ResetItems(cboToggle2A);
             ResetItems(cboToggle2B);
 
-            int buf1 = Toggle1[0] - 1;
+            int listIndex = Toggle1[0] - 1;
             // A value of 0 (unset) is skipped. So is an address not in that list, for example one
             // trimmed by the upper-limit check, which leaves the current selection unchanged.
-            if (buf1 >= 0 && cboToggle1A.Items.Contains(Common.Const.ToggleSetItemList[buf1]))
+            if (listIndex >= 0 && cboToggle1A.Items.Contains(Common.Const.ToggleSetItemList[listIndex]))
             {
-                cboToggle1A.SelectedItem = Common.Const.ToggleSetItemList[buf1];
+                cboToggle1A.SelectedItem = Common.Const.ToggleSetItemList[listIndex];
             }
 
-            buf1 = Toggle1[1] - 1;
-            if (buf1 >= 0 && cboToggle2A.Items.Contains(Common.Const.ToggleSetItemList[buf1]))
+            listIndex = Toggle1[1] - 1;
+            if (listIndex >= 0 && cboToggle2A.Items.Contains(Common.Const.ToggleSetItemList[listIndex]))
             {
-                cboToggle2A.SelectedItem = Common.Const.ToggleSetItemList[buf1];
+                cboToggle2A.SelectedItem = Common.Const.ToggleSetItemList[listIndex];
             }
 
-            buf1 = Toggle2[0] - 1;
-            if (buf1 >= 0 && cboToggle1B.Items.Contains(Common.Const.ToggleSetItemList[buf1]))
+            listIndex = Toggle2[0] - 1;
+            if (listIndex >= 0 && cboToggle1B.Items.Contains(Common.Const.ToggleSetItemList[listIndex]))
             {
-                cboToggle1B.SelectedItem = Common.Const.ToggleSetItemList[buf1];
+                cboToggle1B.SelectedItem = Common.Const.ToggleSetItemList[listIndex];
             }
 
-            buf1 = Toggle2[1] - 1;
-            if (buf1 >= 0 && cboToggle2B.Items.Contains(Common.Const.ToggleSetItemList[buf1]))
+            listIndex = Toggle2[1] - 1;
+            if (listIndex >= 0 && cboToggle2B.Items.Contains(Common.Const.ToggleSetItemList[listIndex]))
             {
-                cboToggle2B.SelectedItem = Common.Const.ToggleSetItemList[buf1];
+                cboToggle2B.SelectedItem = Common.Const.ToggleSetItemList[listIndex];
             }
 
             ExcludeEachOther(cboToggle1A, cboToggle1B);
@@ -303,12 +303,12 @@ namespace TorraTix
                 Toggle1[0] = Common.Const.ToggleSetItemList.IndexOf(CB.Text) + 1;
             }
 
-            string A1 = cboToggle1A.Text;
-            string A2 = cboToggle1B.Text;
+            string textA = cboToggle1A.Text;
+            string textB = cboToggle1B.Text;
             // If B's list still offers the new A address, B's list is rebuilt in full. This brings
             // back the previous A address, trims the list by the same upper-limit rule as
             // UpdateDatas, and then removes the new A address.
-            if (cboToggle1B.Items.Contains(A1))
+            if (cboToggle1B.Items.Contains(textA))
             {
                 cboToggle1B.Items.Clear();
                 cboToggle1B.Items.AddRange(Common.Const.ToggleSetItemList.ToArray());
@@ -317,10 +317,10 @@ namespace TorraTix
                 {
                     cboToggle1B.Items.RemoveAt((cboToggle1B.Items).Count - 1);
                 }
-                cboToggle1B.Items.Remove(A1);
-                // Restores B's choice. It differs from A1 because A's list never offered it, so it
+                cboToggle1B.Items.Remove(textA);
+                // Restores B's choice. It differs from textA because A's list never offered it, so it
                 // is still present after the removal.
-                cboToggle1B.SelectedItem = A2;
+                cboToggle1B.SelectedItem = textB;
             }
         }
 
@@ -333,11 +333,11 @@ namespace TorraTix
                 Toggle2[0] = Common.Const.ToggleSetItemList.IndexOf(CB.Text) + 1;
             }
 
-            string A1 = cboToggle1A.Text;
-            string A2 = cboToggle1B.Text;
+            string textA = cboToggle1A.Text;
+            string textB = cboToggle1B.Text;
             // Mirror of the A handler: if A's list still offers the new B address, A's list is
             // rebuilt without it and A's choice is kept.
-            if (cboToggle1A.Items.Contains(A2))
+            if (cboToggle1A.Items.Contains(textB))
             {
                 cboToggle1A.Items.Clear();
                 cboToggle1A.Items.AddRange(Common.Const.ToggleSetItemList.ToArray());
@@ -346,8 +346,8 @@ namespace TorraTix
                 {
                     cboToggle1A.Items.RemoveAt((cboToggle1A.Items).Count - 1);
                 }
-                cboToggle1A.Items.Remove(A2);
-                cboToggle1A.SelectedItem = A1;
+                cboToggle1A.Items.Remove(textB);
+                cboToggle1A.SelectedItem = textA;
             }
         }
 
@@ -360,10 +360,10 @@ namespace TorraTix
                 Toggle1[1] = Common.Const.ToggleSetItemList.IndexOf(CB.Text) + 1;
             }
 
-            string A1 = cboToggle2A.Text;
-            string A2 = cboToggle2B.Text;
+            string textA = cboToggle2A.Text;
+            string textB = cboToggle2B.Text;
             // Same rebuild as for pattern 1, applied to pattern 2's B list.
-            if (cboToggle2B.Items.Contains(A1))
+            if (cboToggle2B.Items.Contains(textA))
             {
                 cboToggle2B.Items.Clear();
                 cboToggle2B.Items.AddRange(Common.Const.ToggleSetItemList.ToArray());
@@ -372,8 +372,8 @@ namespace TorraTix
                 {
                     cboToggle2B.Items.RemoveAt((cboToggle2B.Items).Count - 1);
                 }
-                cboToggle2B.Items.Remove(A1);
-                cboToggle2B.SelectedItem = A2;
+                cboToggle2B.Items.Remove(textA);
+                cboToggle2B.SelectedItem = textB;
             }
         }
 
@@ -386,10 +386,10 @@ namespace TorraTix
                 Toggle2[1] = Common.Const.ToggleSetItemList.IndexOf(CB.Text) + 1;
             }
 
-            string A1 = cboToggle2A.Text;
-            string A2 = cboToggle2B.Text;
+            string textA = cboToggle2A.Text;
+            string textB = cboToggle2B.Text;
             // Same rebuild as for pattern 1, applied to pattern 2's A list.
-            if (cboToggle2A.Items.Contains(A2))
+            if (cboToggle2A.Items.Contains(textB))
             {
                 cboToggle2A.Items.Clear();
                 cboToggle2A.Items.AddRange(Common.Const.ToggleSetItemList.ToArray());
@@ -398,8 +398,8 @@ namespace TorraTix
                 {
                     cboToggle2A.Items.RemoveAt((cboToggle2A.Items).Count - 1);
                 }
-                cboToggle2A.Items.Remove(A2);
-                cboToggle2A.SelectedItem = A1;
+                cboToggle2A.Items.Remove(textB);
+                cboToggle2A.SelectedItem = textA;
             }
         }
         #endregion
