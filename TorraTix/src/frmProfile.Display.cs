@@ -129,10 +129,10 @@ namespace TorraTix
 				double diaInt = ModeInterlock.Instance.GetAdr(modeIndex, ModeInterlock.InterLockItem.DIALampIntensity);
 				double intenND = ModeInterlock.Instance.GetAdr(modeIndex, ModeInterlock.InterLockItem.IntensiLightND);
 
-				double asInt = ModeInterlock.Instance.GetAdr(modeIndex, ModeInterlock.InterLockItem.ApertureStop);
-				double fsInt = ModeInterlock.Instance.GetAdr(modeIndex, ModeInterlock.InterLockItem.FieldStop);
-				double zoomInt = ModeInterlock.Instance.GetAdr(modeIndex, ModeInterlock.InterLockItem.OpticalZoom);
-				double ndInt = ModeInterlock.Instance.GetAdr(modeIndex, ModeInterlock.InterLockItem.ND);
+				double apertureStop = ModeInterlock.Instance.GetAdr(modeIndex, ModeInterlock.InterLockItem.ApertureStop);
+				double fieldStop = ModeInterlock.Instance.GetAdr(modeIndex, ModeInterlock.InterLockItem.FieldStop);
+				double zoom = ModeInterlock.Instance.GetAdr(modeIndex, ModeInterlock.InterLockItem.OpticalZoom);
+				double nd = ModeInterlock.Instance.GetAdr(modeIndex, ModeInterlock.InterLockItem.ND);
 
 				// When NiControls reports a DIA lamp mounted, a stored value equal to the photo
 				// voltage is cleared to 0 first, so the photo branch further down is skipped and
@@ -208,27 +208,27 @@ namespace TorraTix
 				}
 				if (ApertureStop.Instance.IsMounted)
 				{
-					spnAS.Value = asInt;
-					txtAS.Text = string.Format("{0:0.0}mm", asInt);
-					spnASPos = asInt;
+					spnAS.Value = apertureStop;
+					txtAS.Text = string.Format("{0:0.0}mm", apertureStop);
+					spnASPos = apertureStop;
 				}
 				if (FieldStop.Instance.IsMounted)
 				{
-					spnFS.Value = fsInt;
-					txtFS.Text = string.Format("{0:0.0}mm", fsInt);
-					spnFSPos = fsInt;
+					spnFS.Value = fieldStop;
+					txtFS.Text = string.Format("{0:0.0}mm", fieldStop);
+					spnFSPos = fieldStop;
 				}
 				if (OpticalZoom.Instance.IsMounted)
 				{
-					spnZoom.Value = zoomInt;
-					txtZoom.Text = string.Format("{0:0.0}x", zoomInt);
-					spnZoomPos = zoomInt;
+					spnZoom.Value = zoom;
+					txtZoom.Text = string.Format("{0:0.0}x", zoom);
+					spnZoomPos = zoom;
 				}
 				if (NDFilter.Instance.IsMounted)
 				{
-					spnND.Value = ndInt;
-					txtND.Text = string.Format("{0:0.0}%", ndInt);
-					spnNDPos = ndInt;
+					spnND.Value = nd;
+					txtND.Text = string.Format("{0:0.0}%", nd);
+					spnNDPos = nd;
 				}
 
 			}
@@ -246,13 +246,13 @@ namespace TorraTix
 			// Hidden forms are not refreshed; the values are loaded again when the form is in use.
 			if (!base.Visible) { return; }
 
-			bool isFoundPhoto = 0 != NiControls.Instance.DiaLampMounted;
+			bool isDiaLampTypeMounted = 0 != NiControls.Instance.DiaLampMounted;
 
 			// The photo checkbox is hidden whenever NiControls reports a DIA lamp mounted, and is
 			// unchecked so a stale photo state is not kept.
-			skinPhoto.Visible = !isFoundPhoto;
+			skinPhoto.Visible = !isDiaLampTypeMounted;
 
-			if (isFoundPhoto)
+			if (isDiaLampTypeMounted)
 			{
 				skinPhoto.Checked = false;
 			}

@@ -250,13 +250,13 @@ namespace TorraTix
                 {
                     TextBox source = (TextBox)sender;
                     String original = source.Text;
-                    int keyPress = source.SelectionStart;
-                    int keyLength = source.SelectionLength;
+                    int selectionStart = source.SelectionStart;
+                    int selectionLength = source.SelectionLength;
                     // This builds the text as it will be after the key replaces the current
                     // selection. For example, in "12.5" with the "2" selected (start 1, length 1),
                     // typing '7' gives "17.5".
                     String currentTextAfterKeyPress
-                        = original.Substring(0, keyPress) + e.KeyChar + original.Substring(keyPress + keyLength, original.Length - (keyPress + keyLength));
+                        = original.Substring(0, selectionStart) + e.KeyChar + original.Substring(selectionStart + selectionLength, original.Length - (selectionStart + selectionLength));
 
                     // Partial inputs that double.Parse would reject are still let through, so a
                     // user can begin typing a signed or fractional number.
@@ -267,7 +267,7 @@ namespace TorraTix
                     }
                     // The parse result is not used; only success matters. Input such as "1.2.3" or
                     // "--" throws and is rejected.
-                    double value = double.Parse(currentTextAfterKeyPress);
+                    double.Parse(currentTextAfterKeyPress);
                     return true;
                 }
                 catch

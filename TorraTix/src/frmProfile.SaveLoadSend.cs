@@ -322,7 +322,7 @@ namespace TorraTix
         private void txtProfileName_KeyPress(object sender, KeyPressEventArgs e)
         {
             // CommonIniAccessorで使われている文字のみを許可
-            if (e.KeyChar == 8)
+            if (e.KeyChar == (char)Keys.Back)
             {
                 return;
             }
@@ -416,7 +416,7 @@ namespace TorraTix
             ModeInterlock.Instance.ReceiveStatus();
 
             // データ設定
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < ModeInterlock.MAX_NUM_OF_MODE; i++)
             {
                 tabProfile.TabPages[i].Text = ModeInterlock.Instance.GetName(i);
             }
@@ -522,7 +522,7 @@ namespace TorraTix
                     MessageBox.Show(this, "Setting Failed.", "send settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // すべてのブロック名をタブに表示する
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < ModeInterlock.MAX_NUM_OF_MODE; i++)
                 {
                     tabProfile.TabPages[i].Text = ModeInterlock.Instance.GetName(i);
                 }

@@ -122,9 +122,6 @@ namespace TorraTix
 
         private string GetProfileSettingsFilePath()
         {
-            string rootPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
-            AssemblyCompanyAttribute attribute = (AssemblyCompanyAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyCompanyAttribute));
-
             // Plain concatenation adds no separator, so the configured file name has to begin with
             // one to land inside UserAppDataPath.
             var savePath = Application.UserAppDataPath + Settings.Default.ProfileSettingsFileName;
@@ -150,7 +147,6 @@ namespace TorraTix
 
                 try
                 {
-                    var type = SystemSetting.Instance.GetMicroscopeType();
                     var version = SystemSetting.Instance.ReadVersion(1, (int)Const.DeviceCode.CPU1);
                     var zDirection = ZStage.Instance.IsZDirection;
                     var zObjIsM = ZStage.Instance.ZObjectiveIsMounted;
@@ -264,7 +260,7 @@ namespace TorraTix
                     // Success needs exactly eight InterlockMode elements. Fewer or more both
                     // return false, but the modes read so far have already been written into
                     // ModeInterlock.
-                    if (index == 8)
+                    if (index == ModeInterlock.MAX_NUM_OF_MODE)
                     {
                         ret = true;
                     }
@@ -354,7 +350,7 @@ namespace TorraTix
 
                     var modeNumber = 0;
                     // Always eight modes, matching the exact count ReadProfileSettings requires.
-                    for (int index = 0; index < 8; index++)
+                    for (int index = 0; index < ModeInterlock.MAX_NUM_OF_MODE; index++)
                     {
                         SaveInterlockMode(modeNumber, writer);
                         modeNumber++;
