@@ -209,25 +209,25 @@ namespace TorraTix
 				if (ApertureStop.Instance.IsMounted)
 				{
 					spnAS.Value = apertureStop;
-					txtAS.Text = string.Format("{0:0.0}mm", apertureStop);
+					txtAS.Text = string.Format(Const.FORMAT_STOP_WITH_UNIT, apertureStop);
 					spnASPos = apertureStop;
 				}
 				if (FieldStop.Instance.IsMounted)
 				{
 					spnFS.Value = fieldStop;
-					txtFS.Text = string.Format("{0:0.0}mm", fieldStop);
+					txtFS.Text = string.Format(Const.FORMAT_STOP_WITH_UNIT, fieldStop);
 					spnFSPos = fieldStop;
 				}
 				if (OpticalZoom.Instance.IsMounted)
 				{
 					spnZoom.Value = zoom;
-					txtZoom.Text = string.Format("{0:0.0}x", zoom);
+					txtZoom.Text = string.Format(Const.FORMAT_SCALE, zoom);
 					spnZoomPos = zoom;
 				}
 				if (NDFilter.Instance.IsMounted)
 				{
 					spnND.Value = nd;
-					txtND.Text = string.Format("{0:0.0}%", nd);
+					txtND.Text = string.Format(Const.FORMAT_PERSENT, nd);
 					spnNDPos = nd;
 				}
 

@@ -302,7 +302,7 @@ namespace TorraTix
                 // On release, the text and the stored position are synced to where the spin button
                 // ended.
                 case "Mouse_Up":
-                    txtAS.Text = string.Format("{0:0.0}mm", spnAS.Value);
+                    txtAS.Text = string.Format(Const.FORMAT_STOP_WITH_UNIT, spnAS.Value);
                     spnASPos = spnAS.Value;
                     break;
                 // Every other notification is a repeat step while the button is held. It moves
@@ -328,7 +328,7 @@ namespace TorraTix
                         }
                     }
                     spnAS.Value = newValue;
-                    txtAS.Text = string.Format("{0:0.0}mm", spnAS.Value);
+                    txtAS.Text = string.Format(Const.FORMAT_STOP_WITH_UNIT, spnAS.Value);
                     // The position is updated after every step, so the next comparison starts from
                     // the clamped value.
                     spnASPos = spnAS.Value;
@@ -355,7 +355,7 @@ namespace TorraTix
                     }
                     break;
                 case "Mouse_Up":
-                    txtFS.Text = string.Format("{0:0.0}mm", spnFS.Value);
+                    txtFS.Text = string.Format(Const.FORMAT_STOP_WITH_UNIT, spnFS.Value);
                     spnFSPos = spnFS.Value;
                     break;
                 default:
@@ -378,7 +378,7 @@ namespace TorraTix
                         }
                     }
                     spnFS.Value = newValue;
-                    txtFS.Text = string.Format("{0:0.0}mm", spnFS.Value);
+                    txtFS.Text = string.Format(Const.FORMAT_STOP_WITH_UNIT, spnFS.Value);
                     spnFSPos = spnFS.Value;
                     break;
             }
@@ -403,7 +403,7 @@ namespace TorraTix
                     }
                     break;
                 case "Mouse_Up":
-                    txtND.Text = string.Format("{0:0.0}%", spnND.Value);
+                    txtND.Text = string.Format(Const.FORMAT_PERSENT, spnND.Value);
                     spnNDPos = spnND.Value;
                     break;
                 default:
@@ -426,7 +426,7 @@ namespace TorraTix
                         }
                     }
                     spnND.Value = newValue;
-                    txtND.Text = string.Format("{0:0.0}%", spnND.Value);
+                    txtND.Text = string.Format(Const.FORMAT_PERSENT, spnND.Value);
                     spnNDPos = spnND.Value;
                     break;
             }
@@ -451,7 +451,7 @@ namespace TorraTix
                     }
                     break;
                 case "Mouse_Up":
-                    txtZoom.Text = string.Format("{0:0.0}x", spnZoom.Value);
+                    txtZoom.Text = string.Format(Const.FORMAT_SCALE, spnZoom.Value);
                     spnZoomPos = spnZoom.Value;
                     break;
                 default:
@@ -474,7 +474,7 @@ namespace TorraTix
                         }
                     }
                     spnZoom.Value = newValue;
-                    txtZoom.Text = string.Format("{0:0.0}x", spnZoom.Value);
+                    txtZoom.Text = string.Format(Const.FORMAT_SCALE, spnZoom.Value);
                     spnZoomPos = spnZoom.Value;
                     break;
             }

@@ -607,7 +607,7 @@ namespace TorraTix
                     // ToString(".0") already gives the one-decimal text, so the "{0:0.0}" format
                     // only wraps that string and adds the unit; for example, 2.345 is shown as
                     // 2.3mm.
-                    this.txtAS.Text = string.Format("{0:0.0}mm", Math.Round(val, 1).ToString(".0"));
+                    this.txtAS.Text = string.Format(Const.FORMAT_STOP_WITH_UNIT, Math.Round(val, 1).ToString(".0"));
                     // spnAS.Value, spnASPos and the text all take the same rounded value, so they
                     // cannot drift apart.
                     spnAS.Value = Math.Round(val, 1);
@@ -646,7 +646,7 @@ namespace TorraTix
                 if (spnFS.Minimum <= val &&
                     val <= spnFS.Maximum)
                 {
-                    this.txtFS.Text = string.Format("{0:0.0}mm", Math.Round(val, 1).ToString(".0"));
+                    this.txtFS.Text = string.Format(Const.FORMAT_STOP_WITH_UNIT, Math.Round(val, 1).ToString(".0"));
                     spnFS.Value = Math.Round(val, 1);
                     this.spnFSPos = Math.Round(val, 1);
                 }
@@ -681,7 +681,7 @@ namespace TorraTix
                 if (spnND.Minimum <= val &&
                     val <= spnND.Maximum)
                 {
-                    this.txtND.Text = string.Format("{0:0.0}%", Math.Round(val, 1).ToString(".0"));
+                    this.txtND.Text = string.Format(Const.FORMAT_PERSENT, Math.Round(val, 1).ToString(".0"));
                     spnND.Value = Math.Round(val, 1);
                     this.spnNDPos = Math.Round(val, 1);
                 }
@@ -716,7 +716,7 @@ namespace TorraTix
                 if (spnZoom.Minimum <= val &&
                     val <= spnZoom.Maximum)
                 {
-                    this.txtZoom.Text = string.Format("{0:0.0}x", Math.Round(val, 1).ToString(".0"));
+                    this.txtZoom.Text = string.Format(Const.FORMAT_SCALE, Math.Round(val, 1).ToString(".0"));
                     spnZoom.Value = Math.Round(val, 1);
                     this.spnZoomPos = Math.Round(val, 1);
                 }

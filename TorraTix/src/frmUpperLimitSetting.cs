@@ -159,7 +159,7 @@ namespace TorraTix
 					}
 					
 					this.sliderZ.Value = position;
-					this.txtUpperLimit.Text = string.Format("{0:0.000}um",position);
+					this.txtUpperLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT,position);
 				}
 				else if( e.PropertyName == frmMain.PropertyNames.ZRANGE_LOG)
 				{
@@ -169,11 +169,11 @@ namespace TorraTix
 					{
 						if( IsZStage == true)
 						{
-							exTxtLimit.Text = string.Format("{0:0.000}um",ZStage.Instance.RangeLogLower);
+							exTxtLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT,ZStage.Instance.RangeLogLower);
 						}
 						else
 						{
-							exTxtLimit.Text = string.Format("{0:0.000}um",ZStage.Instance.RangeLogUpper);
+							exTxtLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT,ZStage.Instance.RangeLogUpper);
 						}
 					}
 					// Z Down
@@ -181,11 +181,11 @@ namespace TorraTix
 					{
 						if( IsZStage == true)
 						{
-							exTxtLimit.Text = string.Format("{0:0.000}um",ZStage.Instance.RangeLogUpper);
+							exTxtLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT,ZStage.Instance.RangeLogUpper);
 						}
 						else
 						{
-							exTxtLimit.Text = string.Format("{0:0.000}um",ZStage.Instance.RangeLogLower);
+							exTxtLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT,ZStage.Instance.RangeLogLower);
 						}
 					}
 				}
@@ -363,7 +363,7 @@ namespace TorraTix
 
                 if (result == true)
                 {
-                    this.exTxtLimit.Text = string.Format("{0:0.000}um", position);
+                    this.exTxtLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, position);
                     // The highlight colour marks a freshly memorised limit. The VisibleChanged
                     // handler puts back the panel background when the form is hidden.
                     this.exTxtLimit.BackColor = Color.FromArgb(Const.BUTTON_SET_R, Const.BUTTON_SET_G, Const.BUTTON_SET_B);
@@ -503,7 +503,7 @@ namespace TorraTix
 					position = ZStage.Instance.Position + ZStage.Instance.ZOffset;
 				}
                 this.sliderZ.Value = position;
-                this.txtUpperLimit.Text = string.Format("{0:0.000}um", this.sliderZ.Value);
+                this.txtUpperLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, this.sliderZ.Value);
             }
             else
             {
@@ -520,7 +520,7 @@ namespace TorraTix
             if (ZStage.Instance.ZStageIsMounted == true)
             {
                 IsZStage = true;
-                exTxtLimit.Text = string.Format("{0:0.000}um", (ZStage.Instance.IsZDirection == 1 ? ZStage.Instance.RangeLogLower : ZStage.Instance.RangeLogUpper));
+                exTxtLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, (ZStage.Instance.IsZDirection == 1 ? ZStage.Instance.RangeLogLower : ZStage.Instance.RangeLogUpper));
                 // The Z stage defaults are pulled down by the offset at both ends, giving
                 // 249.5..1999.5.
                 LimitLower = LIMIT_Z_LOWER - LIMIT_OFFSET;
@@ -532,11 +532,11 @@ namespace TorraTix
                 IsZStage = false;
                 if (ZStage.Instance.IsZDirection == 1)
                 {
-                    exTxtLimit.Text = string.Format("{0:0.000}um", (ZStage.Instance.RangeLogUpper));
+                    exTxtLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, (ZStage.Instance.RangeLogUpper));
                 }
                 else
                 {
-                    exTxtLimit.Text = string.Format("{0:0.000}um", (ZStage.Instance.RangeLogLower));
+                    exTxtLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, (ZStage.Instance.RangeLogLower));
                 }
                 // The objective stage defaults are pushed up by the offset at both ends, giving
                 // -1999.5..-249.5.
@@ -572,7 +572,7 @@ namespace TorraTix
                 // Here the offset is always added, whatever IsAbsolute says. The PropertyChanged
                 // and VisibleChanged handlers add it only when IsAbsolute is not 1.
                 sliderZ.Value = ZStage.Instance.Position + ZStage.Instance.ZOffset;
-                this.txtUpperLimit.Text = string.Format("{0:0.000}um", this.sliderZ.Value);
+                this.txtUpperLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, this.sliderZ.Value);
             }
         }
 

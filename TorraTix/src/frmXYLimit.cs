@@ -147,12 +147,12 @@ namespace TorraTix
                 // X駆動位置
                 if (e.PropertyName == frmMain.PropertyNames.XDRIVE_POS)
                 {
-                    txtXPosition.Text = string.Format("{0:0.000}um", XStage.Instance.Position);
+                    txtXPosition.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, XStage.Instance.Position);
                 }
                 // Y駆動位置
                 else if (e.PropertyName == frmMain.PropertyNames.YDRIVE_POS)
                 {
-                    txtYPosition.Text = string.Format("{0:0.000}um", YStage.Instance.Position);
+                    txtYPosition.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, YStage.Instance.Position);
                 }
                 else if (e.PropertyName == frmMain.PropertyNames.YRANGE_LOG)
                 {

@@ -204,12 +204,12 @@ namespace TorraTix
 				{
 					// Positions are shown with three decimals and a "um" suffix. For example,
 					// 1234.5 is shown as "1234.500um".
-					txtXPos.Text = String.Format("{0:0.000}um", XStage.Instance.Position);
+					txtXPos.Text = String.Format(Const.FORMAT_ADDRESS_WITH_UNIT, XStage.Instance.Position);
 					findFlag = true;
 				}
 				else if (e.PropertyName == frmMain.PropertyNames.YDRIVE_POS)
 				{
-					txtYPos.Text = String.Format("{0:0.000}um", YStage.Instance.Position);
+					txtYPos.Text = String.Format(Const.FORMAT_ADDRESS_WITH_UNIT, YStage.Instance.Position);
 					findFlag = true;
 				}
 				else if (e.PropertyName == frmMain.PropertyNames.XYESCAPE)
@@ -394,10 +394,10 @@ namespace TorraTix
 		/// </summary>
 		private void SetRangeLabel()
 		{
-			txtXMax.Text = string.Format("{0:0.000}um", stageXY.XRangeMax);
-			txtXMin.Text = string.Format("{0:0.000}um", stageXY.XRangeMin);
-			txtYMax.Text = string.Format("{0:0.000}um", stageXY.YRangeMax);
-			txtYMin.Text = string.Format("{0:0.000}um", stageXY.YRangeMin);
+			txtXMax.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, stageXY.XRangeMax);
+			txtXMin.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, stageXY.XRangeMin);
+			txtYMax.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, stageXY.YRangeMax);
+			txtYMin.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, stageXY.YRangeMin);
 		}
 
 		/// <summary>
@@ -617,8 +617,8 @@ namespace TorraTix
 				// speed are all reloaded from the stage.
 				stageXY.XValue = XStage.Instance.Position;
 				stageXY.YValue = YStage.Instance.Position;
-				txtXPos.Text = string.Format("{0:0.000}um", stageXY.XValue);
-				txtYPos.Text = string.Format("{0:0.000}um", stageXY.YValue);
+				txtXPos.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, stageXY.XValue);
+				txtYPos.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, stageXY.YValue);
 				chkEscape.Checked = XStage.Instance.IsEscaped;
 				if (XStage.Instance.IsEscaped)
 				{
@@ -777,7 +777,7 @@ namespace TorraTix
 					else if (stageXY.YRangeMax > value)
 					{
 						// テキストボックス更新
-						txtYMin.Text = string.Format("{0:0.000}um", value);
+						txtYMin.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, value);
 						// 値を登録
 						stageXY.YRangeMin = value;
 						// 座標表示ラベル更新
@@ -861,7 +861,7 @@ namespace TorraTix
 					else if (stageXY.YRangeMin < value)
 					{
 						// テキストボックス更新
-						txtYMax.Text = string.Format("{0:0.000}um", value);
+						txtYMax.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, value);
 						// 値を登録
 						stageXY.YRangeMax = value;
 						// 座標表示ラベル更新
@@ -947,7 +947,7 @@ namespace TorraTix
 					if (stageXY.XRangeMax > value)
 					{
 						// テキストボックス更新
-						txtXMin.Text = string.Format("{0:0.000}um", value);
+						txtXMin.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, value);
 						// 値を登録
 						stageXY.XRangeMin = value;
 						// 座標表示ラベル更新
@@ -1031,7 +1031,7 @@ namespace TorraTix
 					if (stageXY.XRangeMin < value)
 					{
 						// テキストボックス更新
-						txtXMax.Text = string.Format("{0:0.000}um", value);
+						txtXMax.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, value);
 						// 値を登録
 						stageXY.XRangeMax = value;
 						// 座標表示ラベル更新
@@ -1149,12 +1149,12 @@ namespace TorraTix
 		{
 			LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, ((ExButton)sender).Text);
 			// テキストボックス更新
-			txtXMax.Text = string.Format("{0:0.000}um", xRangePhysUpper);
+			txtXMax.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, xRangePhysUpper);
 			// Reset restores all four limits to the physical range. It goes straight to stageXY,
 			// without validation.
-			txtXMin.Text = string.Format("{0:0.000}um", xRangePhysLower);
-			txtYMax.Text = string.Format("{0:0.000}um", yRangePhysUpper);
-			txtYMin.Text = string.Format("{0:0.000}um", yRangePhysLower);
+			txtXMin.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, xRangePhysLower);
+			txtYMax.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, yRangePhysUpper);
+			txtYMin.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, yRangePhysLower);
 
 			// 値登録
 			stageXY.XRangeMax = xRangePhysUpper;

@@ -247,7 +247,7 @@ namespace TorraTix
                 Double position = ZStage.Instance.Position;
                 this.sliderZ.Value = position;
                 // Three decimals with a unit suffix, e.g. 12.3456 is shown as "12.346um".
-                this.txtUpperLimit.Text = string.Format("{0:0.000}um", position);
+                this.txtUpperLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, position);
             }
             else if (e.PropertyName == frmMain.PropertyNames.ZESCAPE)
             {
@@ -458,7 +458,7 @@ namespace TorraTix
             {
                 //現在位置を同期する
                 this.sliderZ.Value = ZStage.Instance.Position;
-                this.txtUpperLimit.Text = string.Format("{0:0.000}um", this.sliderZ.Value);
+                this.txtUpperLimit.Text = string.Format(Const.FORMAT_ADDRESS_WITH_UNIT, this.sliderZ.Value);
 
                 // Cleared first, so no icon is shown when neither a stage nor an objective is
                 // mounted.
