@@ -189,7 +189,7 @@ namespace TorraTix
 
             // Captures the live position only if it is already a legal upper limit. Otherwise the
             // pending value and its display stay unchanged.
-            if (pos >= 1000 && pos <= X_LIMIT_MAX_UPPER)
+            if (pos >= X_LIMIT_MAX_LOWER && pos <= X_LIMIT_MAX_UPPER)
             {
                 // Logs the captured position at one decimal, while the display shows three.
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, pos.ToString("0.0"));
@@ -200,7 +200,7 @@ namespace TorraTix
             {
                 // The message quotes the same bounds as the check above. If the check changes,
                 // change the message too.
-                MessageBox.Show("Out of range.\nThe range is from " + 1000.0.ToString() + " to " + X_LIMIT_MAX_UPPER.ToString() + ".", Properties.Resources.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Out of range.\nThe range is from " + X_LIMIT_MAX_LOWER.ToString() + " to " + X_LIMIT_MAX_UPPER.ToString() + ".", Properties.Resources.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -240,7 +240,7 @@ namespace TorraTix
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, (sender as Button).Text);
             double pos = YStage.Instance.Position;
 
-            if (pos >= 1000 && pos <= Y_LIMIT_MAX_UPPER)
+            if (pos >= Y_LIMIT_MAX_LOWER && pos <= Y_LIMIT_MAX_UPPER)
             {
                 LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence, pos.ToString("0.0"));
                 yLogUpper = pos;
@@ -248,7 +248,7 @@ namespace TorraTix
             }
             else
             {
-                MessageBox.Show("Out of range.\nThe range is from " + 1000.0.ToString() + " to " + Y_LIMIT_MAX_UPPER.ToString() + ".", Properties.Resources.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Out of range.\nThe range is from " + Y_LIMIT_MAX_LOWER.ToString() + " to " + Y_LIMIT_MAX_UPPER.ToString() + ".", Properties.Resources.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -413,9 +413,8 @@ namespace TorraTix
                 // with the range message. The Enter handler strips the suffix so normal edits
                 // parse.
                 double val = double.Parse(txtXUpper.Text);
-                // Upper limits must lie in [1000, X_LIMIT_MAX_UPPER]. The literal 1000 here and in
-                // the message must be kept in step with X_LIMIT_MAX_LOWER by hand.
-                if (val >= 1000 && val <= X_LIMIT_MAX_UPPER)
+                // Upper limits must lie in [X_LIMIT_MAX_LOWER, X_LIMIT_MAX_UPPER].
+                if (val >= X_LIMIT_MAX_LOWER && val <= X_LIMIT_MAX_UPPER)
                 {
                     xLogUpper = val;
 
@@ -441,7 +440,7 @@ namespace TorraTix
                 // キャンセルが発行される場合
                 if (e.Cancel == true)
                 {
-                    MessageBox.Show("Out of range.\nThe range is from " + 1000.0.ToString() + " to " + X_LIMIT_MAX_UPPER.ToString() + ".", Properties.Resources.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("Out of range.\nThe range is from " + X_LIMIT_MAX_LOWER.ToString() + " to " + X_LIMIT_MAX_UPPER.ToString() + ".", Properties.Resources.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
         }
@@ -503,7 +502,7 @@ namespace TorraTix
                 }
 
                 double val = double.Parse(txtYUpper.Text);
-                if (val >= 1000 && val <= Y_LIMIT_MAX_UPPER)
+                if (val >= Y_LIMIT_MAX_LOWER && val <= Y_LIMIT_MAX_UPPER)
                 {
                     yLogUpper = val;
 
@@ -524,7 +523,7 @@ namespace TorraTix
                 // キャンセルが発行される場合
                 if (e.Cancel == true)
                 {
-                    MessageBox.Show("Out of range.\nThe range is from " + 1000.0.ToString() + " to " + Y_LIMIT_MAX_UPPER.ToString() + ".", Properties.Resources.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("Out of range.\nThe range is from " + Y_LIMIT_MAX_LOWER.ToString() + " to " + Y_LIMIT_MAX_UPPER.ToString() + ".", Properties.Resources.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
         }
@@ -587,7 +586,7 @@ namespace TorraTix
                 e.Handled = true;
             }
 
-            if (e.KeyChar == 13) //Enterキー
+            if (e.KeyChar == (char)Keys.Enter) //Enterキー
             {
                 // Moving focus to the label forces this box to validate, so Enter commits the
                 // value the same way leaving the box does.
@@ -612,7 +611,7 @@ namespace TorraTix
                 e.Handled = true;
             }
 
-            if (e.KeyChar == 13) //Enterキー
+            if (e.KeyChar == (char)Keys.Enter) //Enterキー
             {
                 lblXLower.Focus();
             }
@@ -633,7 +632,7 @@ namespace TorraTix
                 e.Handled = true;
             }
 
-            if (e.KeyChar == 13) //Enterキー
+            if (e.KeyChar == (char)Keys.Enter) //Enterキー
             {
                 // Focus goes to lblXUpper, the same target as the X upper box, rather than
                 // lblYUpper.
@@ -656,7 +655,7 @@ namespace TorraTix
                 e.Handled = true;
             }
 
-            if (e.KeyChar == 13) //Enterキー
+            if (e.KeyChar == (char)Keys.Enter) //Enterキー
             {
                 lblYLower.Focus();
             }

@@ -199,18 +199,18 @@ namespace TorraTix
 			// everything when the form is shown again.
 			if (this.Visible)
 			{
-				bool findFlag = false;
+				bool positionChanged = false;
 				if (e.PropertyName == frmMain.PropertyNames.XDRIVE_POS)
 				{
 					// Positions are shown with three decimals and a "um" suffix. For example,
 					// 1234.5 is shown as "1234.500um".
 					txtXPos.Text = String.Format(Const.FORMAT_ADDRESS_WITH_UNIT, XStage.Instance.Position);
-					findFlag = true;
+					positionChanged = true;
 				}
 				else if (e.PropertyName == frmMain.PropertyNames.YDRIVE_POS)
 				{
 					txtYPos.Text = String.Format(Const.FORMAT_ADDRESS_WITH_UNIT, YStage.Instance.Position);
-					findFlag = true;
+					positionChanged = true;
 				}
 				else if (e.PropertyName == frmMain.PropertyNames.XYESCAPE)
 				{
@@ -224,12 +224,12 @@ namespace TorraTix
 						chkEscape.Text = "Escape";
 					}
 					chkEscape.Enabled = true;
-					findFlag = true;
+					positionChanged = true;
 				}
 
 				// The map marker is only redrawn when one of the three handled properties changed.
 				// Other property changes leave it untouched.
-				if (findFlag)
+				if (positionChanged)
 				{
 					stageXY.SetPosition(XStage.Instance.Position, YStage.Instance.Position);
 				}
@@ -532,7 +532,7 @@ namespace TorraTix
 
 
 
-			delegate_SetbgWorker(new MessageParam(Const.Message.XStageEscape, chkEscape.Checked ? (double)1 : (double)0));
+			delegate_SetbgWorker(new MessageParam(Const.Message.XStageEscape, chkEscape.Checked ? 1 : 0));
 		}
 
 		/// <summary>
@@ -685,7 +685,7 @@ namespace TorraTix
 		{
 
 			// Character 8 is Backspace, which is always let through.
-			if (e.KeyChar == 8) // BackSpace
+			if (e.KeyChar == (char)Keys.Back) // BackSpace
 			{
 				return true;
 			}
@@ -697,15 +697,15 @@ namespace TorraTix
 				{
 
 					string text = sender.Text;
-					int end = sender.SelectionStart;
+					int selectionStart = sender.SelectionStart;
 					int length = sender.SelectionLength;
 					// This builds the text as it would look after the key replaces the current
 					// selection. For example, with "12.5", the caret at 2 and no selection, typing
 					// '3' gives "123.5".
 					string input =
-						  text.Substring(0, end)
+						  text.Substring(0, selectionStart)
 						+ e.KeyChar.ToString()
-						+ text.Substring(end + length, text.Length - (end + length));
+						+ text.Substring(selectionStart + length, text.Length - (selectionStart + length));
 					// A lone sign, or a sign followed by a point, is a valid start of a number but
 					// fails double.Parse, so it is accepted here.
 					if (input == "+"
