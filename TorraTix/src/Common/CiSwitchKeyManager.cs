@@ -99,9 +99,7 @@ namespace TorraTix.Common
             }
             catch (SystemException ex)
             {
-                // The stream is closed on failure as well as in finally, and "throw ex" resets the stack trace.
-                if (fs != null)
-                    fs.Dispose();
+                // The stream is closed in finally, and "throw ex" resets the stack trace.
                 throw ex;
             }
             finally

@@ -536,10 +536,6 @@ namespace TorraTix.Common
             }
             catch (SystemException e)
             {
-                if(fs != null)
-                {
-                    fs.Dispose();   //ファイルのストリームオブジェクト
-                }
                 // Rethrowing with "throw e" resets the stack trace to this line.
                 throw e;
             }

@@ -134,8 +134,6 @@ namespace TorraTix.Common
             }
             catch (SystemException ex)
             {
-                if (fs != null)
-                    fs.Dispose();
                 // Rethrowing with "throw ex" resets the stack trace to this line.
                 throw ex;
             }
