@@ -135,11 +135,9 @@ namespace TorraTix.Wrapper
             // ten items throws.
             for (int i = max, j = 10; i > max - 10; i--, j--)
             {
-                // The name is copied into a zero-padded 16-char array that is pinned only for the
-                // call; the driver is told the buffer is 16 chars.
-                char[] nameBuffer = new char[16];
-                aiInfo[i].Name.CopyTo(0, nameBuffer, 0, System.Math.Min(aiInfo[i].Name.Length, 16));
-                fixed (char* pointer = nameBuffer)
+                // The name is zero-padded to 16 chars and pinned only for the call; the driver is
+                // told the buffer is 16 chars.
+                fixed (char* pointer = aiInfo[i].Name.PadRight(16, '\0').ToCharArray())
                 {
                     LogOutput.Instance.LogOut(LogOutput.LogCategory.DebugSentence,
                         "SetCustomBAFilter Index:" + j + " Code:" + aiInfo[i].Code + " Name:" + aiInfo[i].Name);
