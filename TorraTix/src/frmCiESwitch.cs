@@ -256,7 +256,11 @@ namespace TorraTix
                 this.pctMicroscopeImage.Image = Properties.Resources.Ci_Left;
                 // The selected row's SWID plus the left offset gives the key, for example 1 + 300
                 // = 301.
-                SelectKeyIndex = (int)dgvLeftSetting.SelectedRows[0].Cells[0].Value + SWIDOFFSET_LEFT;
+                // A face whose grid has no selected row is shown with no key lit.
+                if (dgvLeftSetting.SelectedRows.Count > 0)
+                {
+                    SelectKeyIndex = (int)dgvLeftSetting.SelectedRows[0].Cells[0].Value + SWIDOFFSET_LEFT;
+                }
             }
             else if (this.rbtRight.Checked)
             {
@@ -266,7 +270,10 @@ namespace TorraTix
                 this.poCurrentKey = null;
                 this.SetRightSkin();
                 this.pctMicroscopeImage.Image = Properties.Resources.Ci_Right;
-                SelectKeyIndex = (int)dgvRightSetting.SelectedRows[0].Cells[0].Value + SWIDOFFSET_RIGHT;
+                if (dgvRightSetting.SelectedRows.Count > 0)
+                {
+                    SelectKeyIndex = (int)dgvRightSetting.SelectedRows[0].Cells[0].Value + SWIDOFFSET_RIGHT;
+                }
             }
 
             // The SWID labels are moved last, after the side's image has been set.

@@ -133,11 +133,11 @@ namespace TorraTix
         private void dgvErgoSetting_SelectionChanged(object sender, EventArgs e)
         {
             // 選択行がなかところでフォーカスアウトがあると例外が起きるのでガード入れる
-            if (this.dgvErgoSetting.SelectedCells.Count == 0 || this.dgvErgoSetting.SelectedCells[0].Value == null)
+            if (this.dgvErgoSetting.SelectedRows.Count == 0 || this.dgvErgoSetting.SelectedRows[0].Cells[0].Value == null)
             {
                 return;
             }
-            int swID = (int)this.dgvErgoSetting.SelectedCells[0].Value;
+            int swID = (int)this.dgvErgoSetting.SelectedRows[0].Cells[0].Value;
             // 読み取り専用のスイッチ番号の場合には、対になるスイッチに合わせて-1する
             if (ErgoSwitch.ERGO_READONLY.Contains(swID))
             {

@@ -709,6 +709,11 @@ namespace TorraTix
         /// </summary>
         private void UpdateLeftSelectedKeyIndex()
         {
+            // A face whose grid has no selected row is shown with no key lit.
+            if (this.dgvLeftSetting.SelectedRows.Count == 0)
+            {
+                return;
+            }
             int swID = (int)this.dgvLeftSetting.SelectedRows[0].Cells[0].Value;
             // 読み取り専用のスイッチ番号の場合には、対になるスイッチに合わせて-1する
             if (NiSwitch.NILEFT_READONLY.Contains(swID))
@@ -723,6 +728,11 @@ namespace TorraTix
         /// </summary>
         private void UpdateRightSelectedKeyIndex()
         {
+            // A face whose grid has no selected row is shown with no key lit.
+            if (this.dgvRightSetting.SelectedRows.Count == 0)
+            {
+                return;
+            }
             int swID = (int)this.dgvRightSetting.SelectedRows[0].Cells[0].Value;
             // 読み取り専用のスイッチ番号の場合には、対になるスイッチに合わせて-1する
             if (NiSwitch.NIRIGHT_READONLY.Contains(swID))
@@ -737,6 +747,11 @@ namespace TorraTix
         /// </summary>
         private void UpdateFrontSelectedKeyIndex()
         {
+            // A face whose grid has no selected row is shown with no key lit.
+            if (this.dgvFrontSetting.SelectedRows.Count == 0)
+            {
+                return;
+            }
             // The front face has no read-only pairing adjustment, so the selected ID maps straight
             // to its key. For example, switch 5 becomes key 105.
             int keyIndex = (int)this.dgvFrontSetting.SelectedRows[0].Cells[0].Value + SWIDOFFSET_FRONT;

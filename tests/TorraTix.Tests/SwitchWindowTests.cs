@@ -244,6 +244,26 @@ namespace TorraTix.Tests
         }
 
         [Fact]
+        public void FaceWithNoSelectedRowIsShownWithNoKeyLit()
+        {
+            var window = Open(out DataGridView right);
+            var front = SwitchWindow.Get<DataGridView>(window, "dgvFrontSetting");
+            fx.Ui(() =>
+            {
+                SwitchWindow.Get<RadioButton>(window, "rbtFront").Checked = true;
+                front.ClearSelection();
+                SwitchWindow.Get<RadioButton>(window, "rbtRight").Checked = true;
+                SwitchWindow.Get<RadioButton>(window, "rbtFront").Checked = true;
+            });
+            Assert.Null(fx.Ui(() => window.CurrentKey));
+
+            // a row picked afterwards lights its key (ID 8 on the front)
+            fx.Ui(() => front.CurrentCell = front.Rows[3].Cells[0]);
+            Assert.Equal(108, fx.Ui(() => window.CurrentKey.Index));
+            Close(window);
+        }
+
+        [Fact]
         public void ObjectiveFunctionsLockWithToggleAndSendFailureIsShown()
         {
             var window = Open(out DataGridView right);
@@ -296,6 +316,10 @@ namespace TorraTix.Tests
             var grid = SwitchWindow.Get<DataGridView>(window, "dgvErgoSetting");
             Assert.True(fx.Ui(() => window.Visible));
             int shown = fx.Ui(() => SwitchWindow.Int(grid.Rows[0], 2));
+
+            // a switch clicked after another row was picked lights that switch (SW7)
+            fx.Ui(() => { grid.CurrentCell = grid.Rows[2].Cells[0]; SwitchWindow.Click(window, 304, 51); });
+            Assert.Equal(7, fx.Ui(() => window.CurrentKey.Index));
 
             // the picture's dial is the controller's CW/CCW pair, switches 1 and 2
             fx.Ui(() => { grid.ClearSelection(); SwitchWindow.Click(window, 223, 123); });
@@ -360,6 +384,19 @@ namespace TorraTix.Tests
                 left.Rows[0].Cells[4].Value = false;
                 SwitchWindow.Answer(window, DialogResult.Yes, () => SwitchWindow.Press(window, "btnReadAllSWFunc"));
                 Assert.Equal(new[] { true, true, false, false, false }, left.Rows.Cast<DataGridViewRow>().Concat(right.Rows.Cast<DataGridViewRow>()).Select(r => (bool)r.Cells[4].Value));
+            });
+        }
+
+        [Fact]
+        public void CiSwitch_FaceWithNoSelectedRowIsShown()
+        {
+            SwitchWindow.OnModel(3, () => new frmCiESwitch(), window =>
+            {
+                var right = SwitchWindow.Get<DataGridView>(window, "dgvRightSetting");
+                right.ClearSelection();
+                SwitchWindow.Get<RadioButton>(window, "rbtLeft").Checked = true;
+                SwitchWindow.Get<RadioButton>(window, "rbtRight").Checked = true;
+                Assert.Null(window.CurrentKey);
             });
         }
 
