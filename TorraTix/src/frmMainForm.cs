@@ -510,7 +510,8 @@ namespace TorraTix
 		/// </summary>
 		private void frmMain_KeyUp(object sender, KeyEventArgs e)
 		{
-			// _downKeyData is cleared at the end, so a key-up for any other key does nothing here.
+			// _downKeyData is cleared only when its own key is released, so a key-up for any other
+			// key, such as a modifier, does nothing here.
 			if (this._downKeyData != Keys.None)
 			{
 				if (this._downKeyData == e.KeyData)
@@ -694,9 +695,9 @@ namespace TorraTix
 							SetbgWorker((short)messageId, escape);
 						}
 					}
-				}
 
-				this._downKeyData = Keys.None;
+					this._downKeyData = Keys.None;
+				}
 			}
 
 			// XOR removes the three modifier bits from KeyData, so the test matches exactly

@@ -202,8 +202,8 @@ namespace TorraTix
 
             makeSeriesList(lstSeries.SelectedIndex);
 
-            // Rebuilding the list clears the selection. The current position's lens is reselected,
-            // or the first row if it is not in this series.
+            // Rebuilding the list clears the selection. The current position's lens is reselected
+            // if it is in this series.
             setTargetFocus(poNosepieceList[tabNosepiece.SelectedIndex].Code);
         }
 
@@ -286,8 +286,9 @@ namespace TorraTix
         {
             int SelectInex = this.poSelectedObj.FindIndex(obj => obj.Code == Code);
             LogOutput.Instance.LogOut(LogOutput.LogCategory.SessionSentence, "Code:" + Code.ToString() + " Index:" + SelectInex.ToString());
-            // If the code is not in the shown list, the first row is selected.
-            if (SelectInex == -1) { SelectInex = 0; }
+            // If the code is not in the shown list, no row is selected, so the position keeps its
+            // lens until one is picked.
+            if (SelectInex == -1) { return; }
 
             if (0 < lvwObjInfo.Items.Count)
             {

@@ -488,6 +488,8 @@ namespace TorraTix.Tests
 
                 Fire("frmMain_KeyDown", null, new KeyEventArgs(Keys.PageUp));
                 fx.Settle(900);
+                // a modifier pressed and released during the hold leaves the held key to stop it
+                Fire("frmMain_KeyUp", null, new KeyEventArgs(Keys.ShiftKey));
                 Fire("frmMain_KeyUp", null, new KeyEventArgs(Keys.PageUp));
                 double stopped = z.Position;
                 Assert.True(stopped > 1001);

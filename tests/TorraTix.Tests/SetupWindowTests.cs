@@ -158,6 +158,14 @@ namespace TorraTix.Tests
                     lenses.Items[row].Selected = true;
                     return Field<Control>(page, "txtNosepieceName").Text;
                 });
+                // Browsing a series that does not hold position 4's lens leaves that lens set.
+                string kept = Objective.Instance.GetNosepieceList()[3].Name;
+                fx.Ui(() =>
+                {
+                    Form page = Page(setup, "Objective");
+                    Field<TabControl>(page, "tabNosepiece").SelectedIndex = 3;
+                    Field<ListBox>(page, "lstSeries").SelectedIndex = 3;
+                });
                 string cube = fx.Ui(() =>
                 {
                     Form page = Page(setup, "Filter Cube");
@@ -211,6 +219,7 @@ namespace TorraTix.Tests
                 Assert.Equal(2, NiControls.Instance.MainDisplay);
                 Objective.Instance.GetStatus();
                 Assert.Equal(objective, Objective.Instance.GetNosepieceList()[2].Name);
+                Assert.Equal(kept, Objective.Instance.GetNosepieceList()[3].Name);
                 TurretFilter.Instance.ReceiveFL1Status();
                 Assert.Equal(cube, TurretFilter.Instance.GetFL1List()[1].Name);
                 ExciterFilterWheel.Instance.GetStatus();
@@ -328,6 +337,7 @@ namespace TorraTix.Tests
                     Form page = Page(setup, "Objective");
                     Field<TabControl>(page, "tabNosepiece").SelectedIndex = 2;
                     Field<ListBox>(page, "lstSeries").SelectedIndex = 4;
+                    Field<ListView>(page, "lvwObjInfo").Items[0].Selected = true;
                     return Field<Control>(Page(setup, "Custom Objective"), "txtOptObjName");
                 });
 
